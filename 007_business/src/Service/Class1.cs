@@ -1,0 +1,6 @@
+namespace Service
+{
+    public class Class1
+    {
+    }
+}
