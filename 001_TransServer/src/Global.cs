@@ -5,7 +5,7 @@ namespace TransServer
 	/// <summary>
 	/// Global 的摘要描述。
 	/// </summary>
-	public class Global
+	public partial class Global
 	{
 		public Global()
 		{

@@ -6,7 +6,7 @@ using System.Diagnostics;
 
 namespace TransServer
 {
-	public class Share
+	public partial class Share
 	{
         public static int GetUserType(string typeName)
         {

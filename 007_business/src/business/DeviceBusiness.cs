@@ -3,8 +3,6 @@ using WelteTia;
 using org.quanora.helper;
 using org.quanora.comservice;
 using org.quanora.db;
-using org.quanora.common;
-using org.quanora.commonsys;
 using System.Data;
 
 namespace business

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using org.quanora.comservice;
 using org.quanora.db;
 using org.quanora.helper;
-using org.quanora.web;
 
 using WelteTia;
 

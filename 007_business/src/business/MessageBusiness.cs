@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Collections;
-using ColEngine;
 
 namespace business
 {

@@ -1,7 +1,5 @@
 using System;
 using model;
-using org.quanora.database;
-using org.quanora.comlib;
 using org.quanora.comservice;
 using org.quanora.helper;
 

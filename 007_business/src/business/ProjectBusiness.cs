@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections;
-using org.quanora.comdb;
 using org.quanora.comservice;
 using org.quanora.helper;
 using org.quanora.db;

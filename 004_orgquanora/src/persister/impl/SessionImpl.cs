@@ -5,8 +5,6 @@ using org.quanora.persister.helper;
 using org.quanora.helper;
 
 using org.quanora.db;
-using org.quanora.config;
-using org.quanora.log;
 using org.quanora.persister.translation;
 
 namespace org.quanora.persister.impl

@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 
 using org.quanora.mapping;
 using org.quanora.helper;
-using org.quanora.util;
 
 namespace org.quanora.persister.sql
 {
