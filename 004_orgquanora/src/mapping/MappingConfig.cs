@@ -336,7 +336,7 @@ namespace org.quanora.mapping
 			if(fileName.Length<1)	return "";
 
 			string pureName = fileName;
-			int lastIndex = fileName.LastIndexOf("\\");
+			int lastIndex = fileName.LastIndexOfAny(new char[] { '\\', '/' });
 			if(lastIndex >= 0) 
 				pureName = fileName.Substring(lastIndex+1);
 			return pureName;

@@ -455,6 +455,8 @@ namespace WelteTia
 
 
                 IsAppInited = true;
+                Share.InitService(0, "1234");
+                Share.StartService(0, "1234");
                 
 
                 //永久检测用户的在线情况

@@ -45,7 +45,7 @@ namespace business{
 
 				//防止关键词作为字段
 				string dbType = DBUtil.getDBType(dbSourceName);
-				if(dbType.Trim().ToUpper()=="MSSQL" || dbType.Trim().ToUpper()=="ACCESS")
+				if(dbType.Trim().ToUpper()=="MSSQL" || dbType.Trim().ToUpper()=="ACCESS" || dbType.Trim().ToUpper()=="MYSQL")
 				{
 					strSqlHan1 = "delete from [{0}] where [key] = '{1}'";
 					strSqlHan2 = "insert into [{0}] ([key], [value]) values( '{1}','{2}')";
@@ -94,7 +94,7 @@ namespace business{
 
 			//防止关键词作为字段
 			string dbType = DBUtil.getDBType(dbSourceName);
-			if(dbType.Trim().ToUpper()=="MSSQL" || dbType.Trim().ToUpper()=="ACCESS")
+			if(dbType.Trim().ToUpper()=="MSSQL" || dbType.Trim().ToUpper()=="ACCESS" || dbType.Trim().ToUpper()=="MYSQL")
 			{
 				strSqlHan1 = "select value from [{0}] where [key] = '{1}'";
 			}			
@@ -143,7 +143,7 @@ namespace business{
 
 			//防止关键词作为字段
 			string dbType = DBUtil.getDBType(dbSourceName);
-			if(dbType.Trim().ToUpper()=="MSSQL" || dbType.Trim().ToUpper()=="ACCESS")
+			if(dbType.Trim().ToUpper()=="MSSQL" || dbType.Trim().ToUpper()=="ACCESS" || dbType.Trim().ToUpper()=="MYSQL")
 			{
 				strSqlHan1 = "select value from [{0}] where [key] = '{1}'";
 			}			

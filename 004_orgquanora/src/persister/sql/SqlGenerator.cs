@@ -187,6 +187,7 @@ namespace org.quanora.persister.sql
                         }
                     }
                 }//----End for---------------------------------
+                valuePair = valuePair.TrimEnd(',');
 
                 string insertColumnStr = MappingHelper.getInsertColumnStrFromXml(mapInfo.xml, dbType);
                 string tbName = mapInfo.tableName;
@@ -310,6 +311,7 @@ namespace org.quanora.persister.sql
                         }
                     }
                 }//----End for---------------------------------
+                valuePair = valuePair.TrimEnd(',');
 
                 //Based field info and type info , get primary key value from object through Reflection
                 string strPKeyValue = "";

@@ -123,6 +123,7 @@ namespace org.quanora.db
                 }
                 else if (conType.ToLower().Equals("MySql.Data.MySqlClient.MySqlConnection".ToLower()))
                 {
+                    sql = System.Text.RegularExpressions.Regex.Replace(sql, @"^\s*select\s+top\s+(\d+)\s+(.*)$", "select $2 limit $1", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
                     da = new MySql.Data.MySqlClient.MySqlDataAdapter(sql, (MySql.Data.MySqlClient.MySqlConnection)con);
                 }
                 else
