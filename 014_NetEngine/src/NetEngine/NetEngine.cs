@@ -10,7 +10,7 @@ namespace NetEngine
         public bool IsInited { get { return _isInited; } }
         public bool IsEnable { get { return _isEnable; } set { _isEnable = value; } }
 
-        private Service NetService { get { return _netService; } }
+        private WebService.Service NetService { get { return _netService; } }
 
         public string Address { get { return _address; } }
         public int Port { get { return _port; } }
@@ -26,7 +26,7 @@ namespace NetEngine
         #region 字段
         private bool _isInited = false;
         private bool _isEnable = false;
-        private Service _netService = null;
+        private WebService.Service _netService = null;
 
         private string _address = "localhost";
         private int _port = 80;
@@ -46,7 +46,7 @@ namespace NetEngine
 
             try
             {
-                _netService = new Service();
+                _netService = new WebService.Service();
                 _netService.Timeout = 15000;
 
                 address = address.Trim();
