@@ -13,7 +13,6 @@ using System.Security;
 using System.Security.Permissions;
 using System.Configuration.Assemblies;
 
-using Interop;
 using CfgEngine;
 using System.Resources;
 

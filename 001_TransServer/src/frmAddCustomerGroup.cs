@@ -723,11 +723,11 @@ namespace TransServer
         private void btnAdv_Click(object sender, System.EventArgs e)
         {
             frmGroupCondition frm = new frmGroupCondition();
-            frm.FGroup = this.FGroup;
+            frm.FUserGroup.condition = this.FGroup.condition; frm.FUserGroup.conditionType = this.FGroup.conditionType;
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                this.FGroup.conditionType = frm.FGroup.conditionType;
-                this.FGroup.condition = frm.FGroup.condition;
+                this.FGroup.conditionType = frm.FUserGroup.conditionType;
+                this.FGroup.condition = frm.FUserGroup.condition;
                 this.btnAdd.Enabled = this.FGroup.conditionType != 1 ? true : false;
                 this.btnDelete.Enabled = this.btnAdd.Enabled;
 

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MailerControls;
-using halcyon;
-using server;
 
 namespace TransServer
 {

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using model;
-using MyXPButton;
-using Excel = Microsoft.Office.Interop.Excel;
 namespace TransServer
 {
 	/// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TransServer.model;
+using model;
 
 namespace TransServer
 {
@@ -2740,7 +2740,7 @@ namespace TransServer
                     gi = (ic + pts.Length / 2) / pts.Length;
                 // The customer text must be a numeric id. If it is not, the outer catch skips the
                 // whole re-rating without a message.
-                TransServer.model.Customer cu = Global.netCustomerEngine.GetCustomerById(int.Parse(project.customer));
+                model.Customer cu = Global.netCustomerEngine.GetCustomerById(int.Parse(project.customer));
                 cu.exIntJ = gi;
                 Global.netCustomerEngine.ModifyCustomer(cu);
             }

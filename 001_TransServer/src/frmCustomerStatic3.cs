@@ -1,4 +1,3 @@
-using os;
 namespace TransServer
 {
 	using System;
@@ -10,8 +9,6 @@ namespace TransServer
 	using System.Data;
 
 	using model;
-	using Excel;
-	using os;
 	using WelraNor;
 	using TransServer;
 

@@ -104,14 +104,14 @@ namespace TransServer
         {
             string[] args = System.Environment.GetCommandLineArgs();
 
-            string ingnoreloginCheck = model.Share.GetParamFromArgs("IgnoreLoginCheck", args);
+            string ingnoreloginCheck = Share.GetParamFromArgs("IgnoreLoginCheck", args);
             Global.IgnoreLoginCheck = ingnoreloginCheck.ToLower() == "true";
-            string user = model.Share.GetParamFromArgs("UserName", args);
-            string pass = model.Share.GetParamFromArgs("Password", args);
-            string autoLogin = model.Share.GetParamFromArgs("AutoLogin", args);
-            string serverAddress = model.Share.GetParamFromArgs("ServerAddress", args);
-            string serverPort = model.Share.GetParamFromArgs("ServerPort", args);
-            string subAddress = model.Share.GetParamFromArgs("SubAddress", args);
+            string user = Share.GetParamFromArgs("UserName", args);
+            string pass = Share.GetParamFromArgs("Password", args);
+            string autoLogin = Share.GetParamFromArgs("AutoLogin", args);
+            string serverAddress = Share.GetParamFromArgs("ServerAddress", args);
+            string serverPort = Share.GetParamFromArgs("ServerPort", args);
+            string subAddress = Share.GetParamFromArgs("SubAddress", args);
             if (user.Length > 0) Global.UserName = user;
             if (pass.Length > 0) Global.Password = pass;
             if (serverAddress.Length > 0) Global.ServerAddress = serverAddress;
@@ -127,7 +127,7 @@ namespace TransServer
             }
             if (subAddress.Length > 0) Global.ServerSubAddress = subAddress;
             Global.paramAutoLogin = autoLogin;
-            string userId = model.Share.GetParamFromArgs("UserId", args);
+            string userId = Share.GetParamFromArgs("UserId", args);
             if (userId.Length > 0)
             {
                 try
@@ -138,7 +138,7 @@ namespace TransServer
                 {
                 }
             }
-            Global.CheckString = model.Share.GetParamFromArgs("CheckString", args);
+            Global.CheckString = Share.GetParamFromArgs("CheckString", args);
 
             if (Global.isAppLocalVer)
             {
@@ -172,7 +172,7 @@ namespace TransServer
                     }
                     else
                     {
-                        FrmLoginST frm = new FrmLoginST();
+                        FrmLoginMW frm = new FrmLoginMW();
                         if (frm.ShowDialog() != DialogResult.OK)
                         {
                             Environment.Exit(0);
@@ -182,7 +182,7 @@ namespace TransServer
                 }
                 else
                 {
-                    FrmLoginSTLocal frm = new FrmLoginSTLocal();
+                    FrmLoginMW frm = new FrmLoginMW();
                     if (frm.ShowDialog() != DialogResult.OK)
                     {
                         Environment.Exit(0);

@@ -2354,14 +2354,14 @@ namespace TransServer
         private void DoAddMeetingFinished(object sender, frmAddMeeting.AddEventArgs e)
         {
             // 添加对象
-            TransServer.model.Meeting obj = e.meeting;
+            model.Meeting obj = e.meeting;
             this.AddMeetingToListView(obj, this.lvMeeting);
         }
 
         private void DoAddDeviceFinished(object sender, frmAddDevice.AddEventArgs e)
         {
             // 添加对象
-            TransServer.model.Device obj = e.device;
+            model.Device obj = e.device;
             this.AddDeviceToListView(obj, this.lvDevice);
         }
 
@@ -2575,9 +2575,8 @@ namespace TransServer
                         return;
                     }
                 }
-                // This compares the paid amount, not the prepayment parsed just above, against the
-                // order total.
-                if (paidPrice > project.totalPrice)
+                // An equal prepayment is allowed. Only a prepayment above the order total is refused.
+                if (prePayTotalPrice > project.totalPrice)
                 {
                     // 有错误填写
                     MessageBox.Show("预付款金额不能大于订单金额，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2900,7 +2899,7 @@ namespace TransServer
                     #region 订单费用明细
                     // Each order has at most one breakdown row, and the first one found is reused.
                     // good1 staying true means none exists, so a new row is added.
-                    model.ProPrice obj = new TransServer.model.ProPrice();
+                    model.ProPrice obj = new model.ProPrice();
                     bool good1 = true;
                     try
                     {

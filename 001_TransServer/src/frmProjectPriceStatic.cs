@@ -10,7 +10,6 @@ using System.Web.Services.Protocols;
 using LocalService;
 using System.Web;
 using CfgEngine;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TransServer
 {
@@ -1440,14 +1439,13 @@ namespace TransServer
 
         private void btnSetUp_Click(object sender, System.EventArgs e)
         {
-            frmStaticSetupB f1 = new frmStaticSetupB();
-            f1.StaticDateBasis = this.StaticDateBasis;
+            frmStaticSetup f1 = new frmStaticSetup();
 
             // The basis changes only on OK, and it takes effect at the next search, not on the
             // list already shown.
             if (f1.ShowDialog() == DialogResult.OK)
             {
-                this.StaticDateBasis = f1.StaticDateBasis;
+                this.StaticDateBasis = Global.StaticDateBasis;
             }
         }
     }

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.IO;
-using Excel;
 using WelraNor;
 using MyXPButton;
 using model;

@@ -158,7 +158,7 @@ namespace TransServer
             }
             Global.StaticDateBasis = r_classValue ;
 
-            Close() ;
+            DialogResult = DialogResult.OK ;
         }
 
         private void frmStaticSetup_Load(object sender, System.EventArgs e)

@@ -5,9 +5,6 @@ namespace TransServer
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Web.Services.Protocols;
-	using TransDataSetTableAdapters;
-	using DESEncrypt;
-	using Microsoft.Office.Interop.Excel;
 
 	/// <summary>
 	/// Summary description for frmUserManager.

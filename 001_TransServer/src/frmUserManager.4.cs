@@ -17,72 +17,17 @@ using MailerControls;
 using Microsoft.Win32;
 using System.Security.AccessControl;
 
-using TransServer.Modules;
-using TransServer.WebReferences;
-using TransServer.ToptenPP;
-
-using OurEntity = TransServer.Utilities.OurEntity;
-using xyDecode = TransServer.Utilities.xyDecode;
-
-using clsEntityUnit = TransServer.Utilities.OurEntity.clsEntityUnit;
-using clsEntityLog = TransServer.Utilities.OurEntity.clsEntityLog;
-using clsEntityMailLog = TransServer.Utilities.OurEntity.clsEntityMailLog;
-using clsEntityMailAccount = TransServer.Utilities.OurEntity.clsEntityMailAccount;
-using clsEntityUserAccountM = TransServer.Utilities.OurEntity.clsEntityUserAccountM;
-using clsEntityUserGroup = TransServer.Utilities.OurEntity.clsEntityUserGroup;
-using clsEntityUser = TransServer.Utilities.OurEntity.clsEntityUser;
-using clsEntityUserModule = TransServer.Utilities.OurEntity.clsEntityUserModule;
-using clsEntityClient = TransServer.Utilities.OurEntity.clsEntityClient;
-using clsEntityClientWithUser = TransServer.Utilities.OurEntity.clsEntityClientWithUser;
-using clsEntityRecord = TransServer.Utilities.OurEntity.clsEntityRecord;
-using clsEntityProject = TransServer.Utilities.OurEntity.clsEntityProject;
-using clsEntityProjectWithUser = TransServer.Utilities.OurEntity.clsEntityProjectWithUser;
-using clsEntityProjectFeedback = TransServer.Utilities.OurEntity.clsEntityProjectFeedback;
-using clsEntityProjectReceipt = TransServer.Utilities.OurEntity.clsEntityProjectReceipt;
-using clsEntityTranslator = TransServer.Utilities.OurEntity.clsEntityTranslator;
-using clsEntityProjectCharge = TransServer.Utilities.OurEntity.clsEntityProjectCharge;
-using clsEntityProjectTranslator = TransServer.Utilities.OurEntity.clsEntityProjectTranslator;
-using clsEntityProjectGoal = TransServer.Utilities.OurEntity.clsEntityProjectGoal;
-using clsEntityTarget = TransServer.Utilities.OurEntity.clsEntityTarget;
-using clsEntityResource = TransServer.Utilities.OurEntity.clsEntityResource;
-using clsEntityTransServer = TransServer.Utilities.OurEntity.clsEntityTransServer;
-using clsEntityTrainWork = TransServer.Utilities.OurEntity.clsEntityTrainWork;
-using clsEntityToptenSet = TransServer.Utilities.OurEntity.clsEntityToptenSet;
-using clsEntityServerUser = TransServer.Utilities.OurEntity.clsEntityServerUser;
-using clsEntityMessageServerSet = TransServer.Utilities.OurEntity.clsEntityMessageServerSet;
-using clsEntityServerSet = TransServer.Utilities.OurEntity.clsEntityServerSet;
-using clsEntityLong = TransServer.Utilities.OurEntity.clsEntityLong;
-using clsRX = TransServer.Utilities.OurEntity.clsRX;
-using clsEntityTask = TransServer.Utilities.OurEntity.clsEntityTask;
-using clsEntityProjectTaskGoal = TransServer.Utilities.OurEntity.clsEntityProjectTaskGoal;
-using clsEntityProjectCost = TransServer.Utilities.OurEntity.clsEntityProjectCost;
-using clsEntityCost = TransServer.Utilities.OurEntity.clsEntityCost;
-using clsEntityProjectFile = TransServer.Utilities.OurEntity.clsEntityProjectFile;
-using clsEntityProjectFileLog = TransServer.Utilities.OurEntity.clsEntityProjectFileLog;
 
 
 
-using HttpEntity = TransServer.Utilities.HttpServiceTT.HttpEntity;
 
-using CfgEngine.Schema;
-using System.ServiceModel.Description;
+
 using System.ServiceProcess;
 using System.Runtime.Serialization.Formatters.Binary;
-using TransServer.UI;
 
 
 
-using CalbeRenApp;
-using TransServer.EntityManage.ProUnitManage;
-using TransServer.EntityManage.ProjectPriceManage;
-using TransServer.EntityManage.ClientManage;
-using TransServer.EntityManage.ClientProjectManage;
-using OfficeOpenXml;
 
-using TransServer.EntityManage.EntityManagement;
-using TransServer.LService;
-using TransServer.Services;
-using TransServer.Services.Model;
 
 
 

@@ -155,6 +155,10 @@ namespace TransServer
 			{
 				Act_ProSendAgreement();
 			}
+			else if (e.Button.Tag == "project")
+			{
+				new frmProjectManager().ShowDialog();
+			}
 		}
 
 
@@ -1254,7 +1258,7 @@ namespace TransServer
 
 		private void Act_NewGroup()
 		{
-			EnumCustomerGroupManagerType mngrType = EnumCustomerGroupManagerType.AllManager;
+			int mngrType = 0; // a new group (frmAddCustomerGroup.ManagerType 0)
 			frmAddCustomerGroup frm = new frmAddCustomerGroup();
 			frm.ManagerType = mngrType;
 

@@ -146,7 +146,7 @@ namespace TransServer
                 }
             }
 
-            frmWorkStatic f = new frmWorkStatic();
+            frmWorkStatic2 f = new frmWorkStatic2();
             f.XUserName = user.name;
             f.ShowDialog();
 

@@ -3,15 +3,12 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using Mailer.Controls;
-using CServer;
 using LocalService;
 
 namespace TransServer
 {
 	public partial class frmUserManager : System.Windows.Forms.Form
 	{
-		public model.Customer NowCustomer = null;
-		public model.Project NowProject = null;
 		private void Act_DownCustomerFile(string fileType)
 		{
 			if(fileType == null) return;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using model;
 using WelraNor;
@@ -18,63 +17,6 @@ namespace TransServer
     /// </summary>
     public partial class frmUserManager : System.Windows.Forms.Form
     {
-        public int NowGroup;
-        public int PageSize = 0;
-        public int PageIndex = 0;
-        public int NowPageIndex = 0;
-        public int PageCount = 0;
-        public int totalRecordCount = 0;
-        public string NowCondition = "";
-        public string NowOrderBy = "";
-        public string UserCondition = "";
-        public model.Customer NowCustomer;
-
-        private Panel pnlDetail;
-
-        private ListView lvContacter;
-        private ListView lvrecord;
-
-        private System.Windows.Forms.ListView lvProjectList;
-        private System.Windows.Forms.Panel pnlRecordTop;
-        private System.Windows.Forms.CheckBox chbxProDate;
-        private System.Windows.Forms.DateTimePicker dateTimePicker12;
-        private System.Windows.Forms.DateTimePicker dateTimePicker11;
-        private System.Windows.Forms.ComboBox edtProStateS;
-        private System.Windows.Forms.TextBox edtProNameS;
-        private System.Windows.Forms.TextBox edtProCodeS;
-        private System.Windows.Forms.CheckBox chbxRecordDate;
-        private System.Windows.Forms.DateTimePicker dateTimePicker42;
-        private System.Windows.Forms.DateTimePicker dateTimePicker41;
-        private System.Windows.Forms.ComboBox edtRecordMarkState;
-        private System.Windows.Forms.ComboBox edtRecordType;
-        private System.Windows.Forms.TextBox edtRecordClude;
-        private System.Windows.Forms.ComboBox edtCustomerS;
-        private System.Windows.Forms.ComboBox edtProTypeS;
-        private System.Windows.Forms.ComboBox edtProDomainS;
-        private System.Windows.Forms.ComboBox edtProTargetLanS;
-        private System.Windows.Forms.ComboBox edtProSourceLanS;
-        private System.Windows.Forms.CheckBox chbxProEndDate;
-        private System.Windows.Forms.DateTimePicker dateTimePicker22;
-        private System.Windows.Forms.DateTimePicker dateTimePicker21;
-        private System.Windows.Forms.ComboBox edtRecordCName;
-        private System.Windows.Forms.ComboBox edtProCustomerManagerS;
-        private System.Windows.Forms.SaveFileDialog dlgFile;
-        private System.Windows.Forms.ComboBox edtPayS;
-        private System.Windows.Forms.ComboBox edtPiaoS;
-        private System.Windows.Forms.ComboBox edtEnablePayS;
-        private System.Windows.Forms.Button btnProPageNext;
-        private System.Windows.Forms.Button btnProPagePrev;
-        private System.Windows.Forms.Label lblProRecordCount;
-        private System.Windows.Forms.Label lblPagesCount;
-        private System.Windows.Forms.Label lblNowPageCount;
-        private System.Windows.Forms.Label lblNowPageIndex;
-
-        private static string SqlText(string value)
-        {
-            // Doubles single quotes so user text can sit inside a quoted SQL literal. A null value
-            // becomes an empty string, so the callers can always append the result.
-            return value == null ? "" : value.Replace("'", "''");
-        }
 
         private void btnContacterAdd_Click(object sender, System.EventArgs e)
         {

@@ -6,6 +6,8 @@ namespace model
 	/// </summary>
 	public class Project
 	{
+		// 订单类型, as the index Share.FilterProjectsByType takes (2: 口译, exIntF=2).
+		public class TransType { public const int transB3k = 2; }
 		private int _id;
 		private string _code;
 		private string _name;

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using LocalService;
 using Model;
 using Excel=Microsoft.Office.Interop.Excel;
-using NSiteEngine;
 using CfgEngine;
-using Twin.Model;
 namespace TransServer
 {
 	/// <summary>

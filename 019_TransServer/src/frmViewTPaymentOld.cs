@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 using CfgEngine;
 using System.Collections.Generic;
-using TWinForm;
-using TWinService;
 
-using PManager;
 using TransServer;
 
 namespace TransServer

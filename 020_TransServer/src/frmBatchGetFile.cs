@@ -177,7 +177,7 @@ namespace TransServer
 					{
 					readSize = 
 						netDocEngine.GetFileData(
-						XTransFileName,startPos,xblockSize,ref fileData);
+						XTransFileName,startPos,xblockSize,out fileData);
 					}catch{throw new Exception("传输的文件不存在的,请停止传输！");}
 
 					// -2 means the server side cancelled, and any other negative value is an
@@ -465,7 +465,7 @@ namespace TransServer
 			transFile.types = this.FileType;
             transFile.exString = this.FilePosition;
 			int xLen = 0;
-			this.XTransFileName = netDocEngine.InitGetFile(transFile,ref xLen);
+			this.XTransFileName = netDocEngine.InitGetFile(transFile,out xLen);
 			this.XTransFileSize = xLen;
 			string szSize	   = Share.GetFileSizeWithString(xLen);
 			this.lblSize.Text = string.Format("文件大小:{0}",szSize);			

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Share;
 
 namespace TransServer
 {
@@ -760,7 +759,7 @@ namespace TransServer
 			string s = this.cbxToUser.Text.Trim();
 			// If nothing comes back for the '=' split, the whole trimmed text is used as the user
 			// name.
-			string u = Share.Share.Get1String(s,'=');
+			string u = Share.Get1String(s,'=');
 			if (u.Length < 1) u = s;
 			//查找项目
 			model.Project project = Global.netProEngine.GetProjectById(this.ProjectId);
@@ -788,7 +787,7 @@ namespace TransServer
 				}
 				// The recipient must appear exactly in the comma-separated member list of the
 				// project.
-				if (!Share.Share.IsStringInArray(u, project.members.Split(','))) {
+				if (!Share.IsStringInArray(u, project.members.Split(','))) {
 					MessageBox.Show("要传给的用户必须在项目成员中，请输入成员用户名！","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
 					return;
 				}
@@ -874,7 +873,7 @@ namespace TransServer
 
 		private void lvList_DoubleClick(object sender, EventArgs e)
 		{
-			Share.Share.Act_OpenBidFile(lvList);
+			Share.Act_OpenBidFile(lvList);
 		}
 
 		private void btnRef_Click(object sender, EventArgs e)
@@ -891,7 +890,7 @@ namespace TransServer
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			Share.Share.Act_OpenBidFile(lvList);
+			Share.Act_OpenBidFile(lvList);
 		}
 
 		private void btnDown_Click(object sender, EventArgs e)
@@ -906,7 +905,7 @@ namespace TransServer
 
 		private void lvList2_DoubleClick(object sender, EventArgs e)
 		{
-			Share.Share.Act_OpenBidFile(lvList2);
+			Share.Act_OpenBidFile(lvList2);
 		}
 
 		private void btnAdd2_Click(object sender, EventArgs e)
@@ -949,7 +948,7 @@ namespace TransServer
 
 		private void btnView2_Click(object sender, EventArgs e)
 		{
-			Share.Share.Act_OpenBidFile(lvList2);
+			Share.Act_OpenBidFile(lvList2);
 		}
 
 		private void btnDown2_Click(object sender, EventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Web;
-using MenuControl;
 using model;
 
 namespace TransServer

@@ -7,14 +7,6 @@ namespace TransServer
 {
     public partial class frmProjectManager : System.Windows.Forms.Form
     {
-        public model.Project NowProject;
-        public string NowCondition = "";
-
-        private model.Database[] NetDictDatabases;
-        private model.Database[] NetTermDatabases;
-        private model.Database[] NetMemDatabases;
-        public string UserCondition = "";
-        public string ProjectCondition = "";
 
         #region 工作流处理
         private void pmiManagerTogether_Click(object sender, System.EventArgs e)

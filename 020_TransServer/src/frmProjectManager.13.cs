@@ -10,11 +10,6 @@ namespace TransServer
 	/// </summary>
 	public partial class frmProjectManager : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// Null until a project is chosen. Handlers either check it or rely on a surrounding catch.
-		/// </summary>
-		public Project NowProject=null;
-		private Database[] NetMemDatabases=null;
 
 
 		#region

@@ -3,13 +3,7 @@ namespace TransServer {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Business;
-    using Business.KernelObjects;
-    using Business.Item;
-    using CommonFuns;
-    using BaseClass;
     using System.Collections.Generic;
-    using DTO;
     using System.Runtime.Serialization.Json;
 
     public partial class frmProjectManager : System.Windows.Forms.Form {

@@ -10,18 +10,8 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 
 using Model;
-using RPC = Model.TransRemoteObject;
 using Mailer;
-using Mailer.VO;
-using Mailer.DAO;
-using HtmlTextBox;
 
-using TransServer.MsExcel;
-using TransServer.Common;
-using TransServer.Controls;
-using TransServer.Controls.MenuCommonDAO;
-using TransServer.DbService;
-using TransServer.Common.VO;
 
 namespace TransServer
 {

@@ -6,12 +6,9 @@ using System.Windows.Forms.Design;
 
 using System.Security.Permissions;
 using System.Drawing.Imaging;
-using CaldeDor.Service;
 using model;
 using CfgEngine;
-using NSiteEngine;
 using LocalService;
-using Crownwood.Magic.Controls;
 
 
 namespace TransServer	

@@ -7,21 +7,6 @@ namespace TransServer
 {
 	public partial class frmProjectManager : System.Windows.Forms.Form
 	{
-        public int UserId;
-        public int NowGroup;
-        public model.Project NowProject;
-
-        public int PageSize;
-        public int PageIndex;
-        public int NowPageIndex;
-        public int PageCount;
-        public int totalRecordCount;
-        public string NowCondition;
-        public string NowOrderBy;
-
-        public string NowTabPage;
-        public string UserCondition;
-        public string ProjectCondition;
         #region Do Event
 
         /// <summary>
@@ -937,7 +922,7 @@ namespace TransServer
             this.lblNowUser.Text = Global.User.trueName;
             // The default sort is column 7, descending. This sorter is also what
             // AddProjectsToListView detaches and restores.
-            Sorter.ListViewColumnSorter lvcs=new TransServer.Sorter.ListViewColumnSorter(0);
+            Sorter.ListViewColumnSorter lvcs=new Sorter.ListViewColumnSorter(0);
             lvcs.SortColumn = 7;
             lvcs.Order = System.Windows.Forms.SortOrder.Descending;
             this.LV.ListViewItemSorter = lvcs;

@@ -7,22 +7,13 @@ using System.Diagnostics;
 
 using System.Data.SqlClient;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
-using Global = LocalService.Global;
 using LocalService;
-using model = Twin.Model;
-using Securities;
 
 namespace TransServer
 {
     public partial class frmProjectManager : System.Windows.Forms.Form
     {
-        public int UserId = 0; 
-
-        public model.Project NowProject = null;
-        public int PageIndex = 1;
-        public int NowPageIndex = 1;
 
         public void LoadNavTree()
         {

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 
-using Debugreport;
-using Menu;
 
 
 

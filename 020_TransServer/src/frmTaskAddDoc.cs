@@ -3,10 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using LibCommon;
 using model;
-using MethodClass;
-using NovaCode;
 using CfgEngine;
 
 namespace TransServer
@@ -535,7 +532,7 @@ namespace TransServer
 					lvList.SelectedItems[0].Remove();
 					try {
 						Global.netEngine.DeleteFile(
-							LibCommon.Share.GetFilebDirFromFilePostion(d.docPosition),
+							Share.GetFilebDirFromFilePostion(d.docPosition),
 							d.docName);
 					} catch {
 					}

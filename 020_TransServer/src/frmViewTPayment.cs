@@ -1148,7 +1148,7 @@ namespace TransServer
 					// tasks keep their old exIntH value.
 					string condition = string.Format("id in({0})", this.GetSafeIds(pay.members));
 					// exIntH=1 is the value the task list shows as paid.
-					int ret2 = Global.netProEngine.UpdateProStateByCondition("exIntH=1", condition);
+					bool ret2 = Global.netProEngine.UpdateProStateByCondition("exIntH=1", condition);
 				}
 				catch
 				{
@@ -1180,7 +1180,7 @@ namespace TransServer
 						string condition = string.Format("id in({0})", this.GetSafeIds(pay.members));
 						// Rejecting sets the tasks back to exIntH=0, which the list shows as
 						// unpaid.
-						int ret2 = Global.netProEngine.UpdateProStateByCondition("exIntH=0", condition);
+						bool ret2 = Global.netProEngine.UpdateProStateByCondition("exIntH=0", condition);
 					}
 					catch
 					{

@@ -323,7 +323,7 @@ namespace TransServer
 
 	
 			string vErr = "用户名或密码错误！";
-			int vret = Global.netEngine.CheckUser( username,password,out vErr );
+			int vret = Global.netEngine.CheckUser( username,password,ref vErr );
 			if( vret< 0 )
 			{
 				Cursor.Current = Cursors.Default;

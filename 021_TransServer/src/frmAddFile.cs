@@ -42,7 +42,7 @@ namespace TransServer
 		public string UserName = "";
 		public string FilePosition = "";
 
-		string[] files = new string[0];
+		public string[] files = new string[0];
 		string NowFileName = "";
 		int NowNum = 0;
 
@@ -98,11 +98,12 @@ namespace TransServer
 
 		private void Act_SelectFile()
 		{
-			files = new string[0];
 			NowFileName = "";
 			NowNum = 0;
 
-			if (this.dlgSelectFile.ShowDialog() == DialogResult.OK)
+			if (files.Length > 0)	//files given by the caller (frmAddProFeedback): no dialog
+				this.Top = OldTop;
+			else if (this.dlgSelectFile.ShowDialog() == DialogResult.OK)
 			{
 				this.files = this.dlgSelectFile.FileNames;
 				this.Top = OldTop;

@@ -1582,7 +1582,7 @@ namespace TransServer
 
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
-			model.User user =new TransServer.model.User();
+			model.User user =new model.User();
 			user.name=this.edtUserName.Text.Trim();
 			user.password=this.edtPassword.Text.Trim();
 			user.trueName=this.edtTrueName.Text.Trim();
@@ -1756,7 +1756,7 @@ namespace TransServer
 		/// </summary>
 		private void SaveUserEx(int userId,string userName)
 		{
-			model.UserEx userEx=new TransServer.model.UserEx();
+			model.UserEx userEx=new model.UserEx();
 			userEx.id=-1;
 			userEx.userId=userId;
 			userEx.userName=userName;
@@ -1834,7 +1834,7 @@ namespace TransServer
 		private bool AddUserRight(int userId,string rightCode,int rightValue)
 		{
 			bool blAdd=false;
-			model.Right right =new TransServer.model.Right();
+			model.Right right =new model.Right();
 			right.userId=userId;
 			right.rightCode=rightCode;
 			right.rightValue=rightValue;

@@ -3,11 +3,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 using model;
 using LocalService;
-using TransDialog;
 
 namespace TransServer
 {

@@ -154,7 +154,7 @@ namespace TransServer
 					Thread.Sleep(1);
 					// The result is treated as the end offset of the data received so far. -2
 					// means cancelled, any other negative means an error, and 0 ends the loop.
-					hadGet = netDocEngine.GetFileData(XTransFileName, readPosition, sizeToGet, ref outData);
+					hadGet = netDocEngine.GetFileData(XTransFileName, readPosition, sizeToGet, out outData);
 
 					if(hadGet == -2)	//检测是否被取消
 					{

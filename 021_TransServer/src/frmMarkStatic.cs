@@ -48,6 +48,9 @@ namespace TransServer
         /// </summary>
         public int AvgMark = 0;
 
+        //是否显示总均评分
+        public bool IsShowAvgMark = true;
+
         //是否进行语言方向过滤
         public bool IsFilterLanguage = false;
 
@@ -625,7 +628,7 @@ namespace TransServer
             }
 
             // With a single project, its own line already holds the averages.
-            if (ProCount > 1)
+            if (ProCount > 1 && IsShowAvgMark)
             {
                 AddWholeAvgStatic();
             }

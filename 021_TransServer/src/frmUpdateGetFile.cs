@@ -124,7 +124,7 @@ namespace TransServer
 				do
 				{
 					System.Threading.Thread.Sleep(1);
-					vRes = Global.netEngine.UpdateGetFileData( XTransFileName,nPos,nGetBlockSize,ref(bytea1) );
+					vRes = Global.netEngine.UpdateGetFileData( XTransFileName,nPos,nGetBlockSize,out bytea1 );
 					if( vRes == -2 )
 					{
 						vErr = "下载被取消。";

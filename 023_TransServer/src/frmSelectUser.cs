@@ -6,7 +6,6 @@ using System.Web.Services;
 
 using Sorter;
 using model;
-using LocalParse;
 
 namespace TransServer {
 	/// <summary>

@@ -189,7 +189,7 @@ namespace DocumentBusiness
 
 					// ret is the position reached after this block: -2 means cancelled, other
 					// negatives mean an error, and 0 ends the loop.
-					ret = TransServer.Global.netDocEngine.GetFileData(XTransFileName, iPosition, len, ref buffer);
+					ret = TransServer.Global.netDocEngine.GetFileData(XTransFileName, iPosition, len, out buffer);
 
 					if (ret == -2)
 					{
@@ -464,7 +464,7 @@ namespace DocumentBusiness
 			int aFileSize = 0;
 			// InitGetFile returns the transfer name and fills in the size. Act_GetFile does
 			// nothing until this has replaced "-1".
-			XTransFileName = TransServer.Global.netDocEngine.InitGetFile(transFile, ref aFileSize);
+			XTransFileName = TransServer.Global.netDocEngine.InitGetFile(transFile, out aFileSize);
 			XTransFileSize = aFileSize;
 			string getSize = TransServer.Share.GetFileSizeWithString(aFileSize);
 			this.lblSize.Text = string.Format("文件大小:{0}", getSize);

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using model;
-using MyWin;
 
 namespace DocumentBusiness
 {
@@ -426,7 +425,7 @@ namespace DocumentBusiness
 		{
 			string posi  =string.Format("files\\filebox\\tank\\附件\\{0}",this.DocId);
 
-            frmFileBoxAddFileAttach frm = new frmFileBoxAddFileAttach();
+            TransServer.frmAddFile frm = new TransServer.frmAddFile();
 		    frm.ProjectId =this.ProjectId;
 			frm.UserName =this.UserName;
 			frm.FilePosition =posi;

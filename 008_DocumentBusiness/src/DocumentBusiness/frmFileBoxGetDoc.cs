@@ -450,7 +450,7 @@ namespace DocumentBusiness
 		{
 			string s="{0}\\{1}\\{2}\\{3}";
 			string strPath=string.Format(s,ProPath,this.ProjectId,this.UserName,SubPath);
-			frmAddFile MyForm=new frmAddFile();
+			TransServer.frmAddFile MyForm=new TransServer.frmAddFile();
 
 			MyForm.ProjectId=this.ProjectId;
 			MyForm.UserName=this.UserName;

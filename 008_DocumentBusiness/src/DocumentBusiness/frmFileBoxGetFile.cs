@@ -142,7 +142,7 @@ namespace DocumentBusiness
 				{
 					System.Threading.Thread.Sleep(1);
 
-					totalSize = Global.netDocEngine.GetFileData(this.XTransFileName, pos, transCount, ref buffer);
+					totalSize = Global.netDocEngine.GetFileData(this.XTransFileName, pos, transCount, out buffer);
 					if(totalSize==-2)
 					{
 						errText = "下载被取消。";
@@ -403,7 +403,7 @@ namespace DocumentBusiness
             transFile.exString = this.FilePosition;
 
 			int fileSize=0;
-			XTransFileName=Global.netDocEngine.InitGetFile(transFile, ref fileSize);
+			XTransFileName=Global.netDocEngine.InitGetFile(transFile, out fileSize);
 			XTransFileSize=fileSize;
 			
 			string strFileSize=Share.GetFileSizeWithString(fileSize);

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Sorter;
 using LocalService;
-using TransClient;
 
 namespace DocumentBusiness
 {
@@ -646,10 +645,10 @@ namespace DocumentBusiness
             edtFileName.Text = "";
 
             chbxDateTime.Checked = false;
-            datetimeFrom.Text = "2000-01-01 00:00:00";
+            datetimeFrom.Value = DateTime.Parse("2000-01-01 00:00:00");
             // The end time is 23:59:59 of today, so files uploaded later today still pass the
             // inclusive upper bound in LoadDoc2.
-            datetimeTo.Text = DateTime.Now.ToString("yyyy-MM-dd 23:59:59");
+            datetimeTo.Value = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
 
             LoadUserToCombox();
             // Id -1 is the blank entry added by LoadUserToCombox; selecting it means no uploader
@@ -893,7 +892,7 @@ namespace DocumentBusiness
         {
             //显示从本机选择文件的界面
             string rootPath = string.Format("{0}\\{1}\\{2}", ProPath, ProjectId, UserName);
-            DocumentBusiness.frmAddFile fro = new frmAddFile();
+            TransServer.frmAddFile fro = new TransServer.frmAddFile();
             fro.ProjectId = ProjectId;
             fro.UserName = UserName;
             fro.FilePosition = rootPath;

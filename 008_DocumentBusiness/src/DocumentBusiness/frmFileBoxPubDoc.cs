@@ -612,10 +612,10 @@ namespace DocumentBusiness {
         private void InitFaceAndCondition() {
             edtFileName.Text = "";
             chbxDateTime.Checked = false;
-            datetimeFrom.Text = "2000-01-01 00:00:00";
+            datetimeFrom.Value = DateTime.Parse("2000-01-01 00:00:00");
             // The end of the range is set to 23:59:59 today, so files uploaded later today still
             // fall inside the inclusive range.
-            datetimeTo.Text = DateTime.Now.ToString("yyyy-MM-dd 23:59:59");
+            datetimeTo.Value = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
             // This fills the combo with a blank placeholder entry (id -1) followed by all users.
             // The next line selects that placeholder, meaning no uploader filter.
             LoadUserToCombox();
@@ -814,7 +814,7 @@ namespace DocumentBusiness {
         {
 
             string FilePath = string.Format("{0}\\{1}", ProPath, SubPath);
-            frmFileBoxAddFileA f = new frmFileBoxAddFileA();
+            frmAddFile f = new frmAddFile();
             f.UserName = UserName;
             f.FilePosition = FilePath;
             f.ShowDialog();

@@ -167,7 +167,7 @@ namespace DocumentBusiness
                     // The result is the byte position reached so far. A negative value signals an
                     // error or a cancel, and 0 retries the same block, because continue jumps to
                     // the loop test with startPos unchanged.
-                    currPos=TransServer.Global.netDocEngine.GetFileData(XTransFileName,startPos,byteCount,ref bytes);
+                    currPos=TransServer.Global.netDocEngine.GetFileData(XTransFileName,startPos,byteCount,out bytes);
 
                     if(currPos==(int)FileTransState.fsCancelled)
                     {
@@ -447,7 +447,7 @@ namespace DocumentBusiness
             int fs=0;
             // This opens the server transfer. fs receives the file size in bytes, which bounds the
             // download loop.
-            this.XTransFileName=TransServer.Global.netDocEngine.InitGetFile(transFile,ref fs);
+            this.XTransFileName=TransServer.Global.netDocEngine.InitGetFile(transFile,out fs);
             this.XTransFileSize=fs;
 
             string fileSize=TransServer.Share.GetFileSizeWithString(fs);

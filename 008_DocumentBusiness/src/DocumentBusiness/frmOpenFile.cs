@@ -188,7 +188,7 @@ namespace DocumentBusiness
 				{
 					//加缓冲，提高系统响应速度
 					System.Threading.Thread.Sleep(1);
-					retSize=TransServer.Global.netDocEngine.GetFileData(XTransFileName,progress,nGet, ref buffer);
+					retSize=TransServer.Global.netDocEngine.GetFileData(XTransFileName,progress,nGet, out buffer);
 					if(retSize==-2)
 					{
 						//用户取消文件
@@ -464,7 +464,7 @@ namespace DocumentBusiness
 			transFile.types=this.FileType;
 			transFile.exString=this.FilePosition;
 			int fileSize=0;
-			this.XTransFileName = TransServer.Global.netDocEngine.InitGetFile(transFile,ref fileSize);
+			this.XTransFileName = TransServer.Global.netDocEngine.InitGetFile(transFile,out fileSize);
 			this.XTransFileSize=fileSize;
 			string fileSizeString = TransServer.Share.GetFileSizeWithString(fileSize);
 			lblSize.Text=string.Format("文件大小:{0}",fileSizeString);

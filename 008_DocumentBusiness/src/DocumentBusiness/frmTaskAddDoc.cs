@@ -450,7 +450,7 @@ namespace DocumentBusiness
 					SubPath);
 
 			
-			frmAddFile frm=new frmAddFile();
+			TransServer.frmAddFile frm=new TransServer.frmAddFile();
 			
 			frm.ProjectId=ProjectId;
 			frm.UserName=UserName;

@@ -470,7 +470,7 @@ namespace DocumentBusiness
         private void pmiAdd_Click(object sender, EventArgs e)
         {
             string path=string.Format("{0}\\{1}\\{2}\\{3}",this.ProPath,this.ProjectId,this.UserName,this.SubPath);
-            frmAddFile f=new frmAddFile();
+            TransServer.frmAddFile f=new TransServer.frmAddFile();
             f.ProjectId=ProjectId;
             f.UserName=UserName;
             f.FilePosition=path;

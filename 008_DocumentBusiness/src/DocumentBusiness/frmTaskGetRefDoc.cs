@@ -462,7 +462,7 @@ namespace DocumentBusiness
 		{   
 			string strPosition = "{0}\\{1}\\{2}\\{3}";
 			strPosition = String.Format(strPosition,this.ProPath,this.ProjectId,UserName,SubPath);
-			frmAddFile frmAdd = new frmAddFile();         
+			TransServer.frmAddFile frmAdd = new TransServer.frmAddFile();         
 			frmAdd.ProjectId = this.ProjectId;
 			frmAdd.UserName = this.UserName; 
 			frmAdd.FilePosition = strPosition;

@@ -418,7 +418,7 @@ namespace DocumentBusiness
         {
             // This is the same folder path that LoadDoc queries.
             string proDocpath = string.Format("{0}\\{1}\\{2}", this.ProPath, this.ProjectId, this.SubPath);
-            frmAddFile frm = new frmAddFile();
+            TransServer.frmAddFile frm = new TransServer.frmAddFile();
             frm.ProjectId = this.ProjectId;
             frm.UserName = this.UserName;
             frm.FilePosition = proDocpath;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Threading;
 using CfgEngine;
-using AppEngine;
-using MsgLogEngine;
 using System.Collections;
 using System.IO;
 using System.Net.Sockets;
@@ -181,8 +179,8 @@ namespace WelraNor
 
 
         //网络版相关的部分 NetEngine.NetEngine
-        public static NetEngine.NetEngine netEngine = GlobalNetEngines.netEngine;
-        public static NetProjectEngine.NetProjectEngine netProEngine = GlobalNetEngines.netProEngine;
+        public static LocalService.engine.NetEngine netEngine = GlobalNetEngines.netEngine;
+        public static LocalService.engine.ProjectEngine netProEngine = GlobalNetEngines.netProEngine;
 
         //查询相关的历史记录
         public static ArrayList SegQueryHistoryList = new ArrayList(); //定义 断句历史
@@ -1655,7 +1653,7 @@ namespace WelraNor
             {
                 if (GlobalNetEngines.netEngine == null)
                 {
-                    GlobalNetEngines.netEngine = new NetEngine.NetEngine();
+                    GlobalNetEngines.netEngine = new LocalService.engine.NetEngine();
                 }
 
                 // Init and the copy of UserId and CheckString happen only on the first call for
@@ -1671,7 +1669,7 @@ namespace WelraNor
 
                 if (GlobalNetEngines.netDocEngine == null)
                 {
-                    GlobalNetEngines.netDocEngine = new NetDocumentEngine.NetDocumentEngine();
+                    GlobalNetEngines.netDocEngine = new LocalService.engine.DocumentEngine();
                 }
 
                 if (!GlobalNetEngines.netDocEngine.IsInited)
@@ -1694,7 +1692,7 @@ namespace WelraNor
             {
                 if (GlobalNetEngines.netUserEngine == null)
                 {
-                    GlobalNetEngines.netUserEngine = new NetUserEngine.NetUserEngine();
+                    GlobalNetEngines.netUserEngine = new LocalService.engine.UserEngine();
                 }
 
                 if (!GlobalNetEngines.netUserEngine.IsInited)

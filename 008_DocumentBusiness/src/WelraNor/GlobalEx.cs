@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using MyBase;
-using Share;
 
 namespace WelraNor
 {
@@ -49,7 +47,7 @@ namespace WelraNor
 		/// </summary>
 		static GlobalEx()
 		{
-            NormalVarString = WelraNor.Encrypt2.EncryptString("admin", 123);
+            NormalVarString = WelraNor.Encrypt.EncryptString("admin", 123);
 			
 		}
 

@@ -5,7 +5,6 @@ using model;
 using NetEngine;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using NetDocumentEngine;
 using NetUserEngine;
 using NetProjectEngine;
 
@@ -13,10 +12,10 @@ namespace WelraNor
 {
 	public class GlobalNetEngines
 	{
-		static public NetEngine.NetEngine netEngine=null;
-		static public NetDocumentEngine.NetDocumentEngine netDocEngine=null;
-		static public NetUserEngine.NetUserEngine netUserEngine=null;
-		static public NetProjectEngine.NetProjectEngine netProEngine=null;
+		static public LocalService.engine.NetEngine netEngine=null;
+		static public LocalService.engine.DocumentEngine netDocEngine=null;
+		static public LocalService.engine.UserEngine netUserEngine=null;
+		static public LocalService.engine.ProjectEngine netProEngine=null;
 		static GlobalNetEngines()
 		{
 			try

@@ -141,17 +141,17 @@ namespace WelraNor
 			app.Quit();       
 
 			// 释放COM组件
-			if (workSheet != null)
+			if (workSheet != null && Marshal.IsComObject(workSheet))
 			{
 				Marshal.ReleaseComObject(workSheet);
 				workSheet = null;
 			}
-			if (workBook != null)   
+			if (workBook != null && Marshal.IsComObject(workBook))   
 			{
 				Marshal.ReleaseComObject(workBook); 
 				workBook = null;  
 			}  
-			if (app != null)  
+			if (app != null && Marshal.IsComObject(app))  
 			{      
 				Marshal.ReleaseComObject(app);  
 				app = null;  

@@ -42,6 +42,13 @@ namespace Sorter
 			// Initialize the CaseInsensitiveComparer object
 			ObjectCompare = new CaseInsensitiveComparer();
 		}
+
+		// Sorts the column's text as the given TransServer.Global.ColType (datetime: as dates).
+		private int ColumnType = 0;
+		public ListViewColumnSorter(int columnType) : this()
+		{
+			ColumnType = columnType;
+		}
 		#endregion
 
 		#region Compare Method
@@ -61,6 +68,8 @@ namespace Sorter
 			try
 			{
 				CompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
+				if (ColumnType == (int)TransServer.Global.ColType.datetime)
+					CompareResult = DateTime.Parse(listviewX.SubItems[ColumnToSort].Text).CompareTo(DateTime.Parse(listviewY.SubItems[ColumnToSort].Text));
 			}
 			catch{}
 

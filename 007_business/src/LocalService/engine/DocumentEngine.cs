@@ -5,6 +5,7 @@ using org.quanora.helper;
 
 namespace LocalService.engine
 {
+	using DocumentBusiness = business.DocumentBusiness;
 	/// <summary>
 	/// [Engine]Summary description for DocumentEngine
 	/// [Engine]文档管理引擎类

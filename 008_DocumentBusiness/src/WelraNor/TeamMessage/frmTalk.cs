@@ -6,10 +6,8 @@ using System.Management;
 using System.Threading;
 
 using model;
-using NProEngine;
-using NUserEngine;
-using NDocEngine;
 using NetEngine;
+using TransServer;
 
 namespace WelraNor.TeamMessage {
 	/// <summary>

@@ -4,6 +4,7 @@ using System.Security.Permissions;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
+using TransServer;
 
 namespace WelraNor.TeamMessage
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 using System.Threading;
-using mdlSys;
+using TransServer;
 
 namespace WelraNor.TeamMessage
 {
@@ -71,7 +71,7 @@ namespace WelraNor.TeamMessage
 		public void SetXUserName(string xUserName)
 		{
 			this.XUserName			= xUserName;
-			this.edtXUserName.Text	= mdlSys.Global.GetUserTrueNameByName(this.XUserName);
+			this.edtXUserName.Text	= Global.GetUserTrueNameByName(this.XUserName);
 		}
 		
 		public void SetXTransFileName(string xTransFileName)
@@ -86,10 +86,10 @@ namespace WelraNor.TeamMessage
 			this.XTransFileName			= xTransFileName;
 			this.edtFileName.Text		= this.XTransFileName;
 			//检查文件大小
-			int i						= Int32.Parse(mdlSys.Share.GetFileSize(this.XTransFileName).ToString());
-			string fileSize				= mdlSys.Share.GetFileSizeWithString(i);
+			int i						= Int32.Parse(Share.GetFileSize(this.XTransFileName).ToString());
+			string fileSize				= Share.GetFileSizeWithString(i);
 			this.gbxTransFile.Text		= string.Format("发送文件({0})",fileSize);
-			this.edtXUserName.Text		= mdlSys.Global.GetUserTrueNameByName(this.XUserName);
+			this.edtXUserName.Text		= Global.GetUserTrueNameByName(this.XUserName);
 		}
 		
 		public void SetFileType(int fileType)
@@ -151,8 +151,8 @@ namespace WelraNor.TeamMessage
 				this.edtFileName.Text	= tmpFileName;
 				this.XTransFileName		= tmpFileName;
 				//检查文件大小
-				int    i				= Int32.Parse(mdlSys.Share.GetFileSize(tmpFileName).ToString());
-				string fileSize				= mdlSys.Share.GetFileSizeWithString(i);
+				int    i				= Int32.Parse(Share.GetFileSize(tmpFileName).ToString());
+				string fileSize				= Share.GetFileSizeWithString(i);
 				this.gbxTransFile.Text		= string.Format("发送文件({0})",fileSize);
 			}
 		}
@@ -173,8 +173,8 @@ namespace WelraNor.TeamMessage
 				return;
 			}
 			//检查文件大小
-			int    length				= Int32.Parse(mdlSys.Share.GetFileSize(tmpFileName).ToString());
-			string fileSize				= mdlSys.Share.GetFileSizeWithString(length);
+			int    length				= Int32.Parse(Share.GetFileSize(tmpFileName).ToString());
+			string fileSize				= Share.GetFileSizeWithString(length);
 			this.gbxTransFile.Text		= string.Format("发送文件({0})",fileSize);
 			
 			
@@ -186,24 +186,24 @@ namespace WelraNor.TeamMessage
 
 			// The limit is configured in MB. For example, 10 becomes 10485760 bytes, and a file of
 			// exactly that size is refused because the test uses >=.
-			if(length >= (mdlSys.Global.MaxTransFileSize*1024*1024))
+			if(length >= (Global.MaxTransFileSize*1024*1024))
 			{
-				MessageBox.Show("传输文件过大！不能进行传输，当前的最大限制为"+mdlSys.Global.MaxTransFileSize+"MB。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				MessageBox.Show("传输文件过大！不能进行传输，当前的最大限制为"+Global.MaxTransFileSize+"MB。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
 			}
 			
 			
-			string tmpPureTransFileName				= mdlSys.Share.GetFileNameFromWholeName(tmpFileName);
+			string tmpPureTransFileName				= Share.GetFileNameFromWholeName(tmpFileName);
 			this.PureTransFileName					= tmpPureTransFileName;
 
 			model.TransFile tmpTransFile			= new model.TransFile();
-			tmpTransFile.fromUser					= mdlSys.Global.UserName;
+			tmpTransFile.fromUser					= Global.UserName;
 			tmpTransFile.toUser						= this.XUserName;
 			tmpTransFile.types						= 1;
 			tmpTransFile.message					= this.boxSendMsg.Text;
 			tmpTransFile.name						= tmpPureTransFileName;
 			tmpTransFile.len						= length;
-			this.XTransFileName						= mdlSys.GlobalNetEngines.netEngine.InitTransFile(tmpTransFile);
+			this.XTransFileName						= GlobalNetEngines.netEngine.InitTransFile(tmpTransFile);
 			if(this.XTransFileName=="-1")
 			{
 				MessageBox.Show("初始化传输文件时发生错误，传输不能进行。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
@@ -230,7 +230,7 @@ namespace WelraNor.TeamMessage
 			this.TransState		= 2;
 			this.RefreshTransState();
 			
-			int	  PackSize		= mdlSys.Global.TransFileBlockSize;
+			int	  PackSize		= Global.TransFileBlockSize;
 			this.lblNote.Text	= "正在传输文件...";
 			this.lblNote.Refresh();
 			FileStream fs		= null;
@@ -272,7 +272,7 @@ namespace WelraNor.TeamMessage
 					// The engine returns the offset it has now received up to. -2 means the
 					// transfer was cancelled and any other value below 1 is an error. For example,
 					// sending 65536 bytes from offset 0 returns 65536.
-					dCurPos			= mdlSys.GlobalNetEngines.netEngine.TransFile(this.XTransFileName,iCurpos,dRead,TempDataBuffer);
+					dCurPos			= GlobalNetEngines.netEngine.TransFile(this.XTransFileName,iCurpos,dRead,TempDataBuffer);
 					if(dCurPos==-2)
 					{
 						errInfor		= "文件传输被取消。";
@@ -321,7 +321,7 @@ namespace WelraNor.TeamMessage
 			#region "============== 显示传输信息 ================"
 			if(errInfor.Length<1)
 			{
-				string tmpTransFileName				= mdlSys.Share.Get2String(this.XTransFileName,'|');
+				string tmpTransFileName				= Share.Get2String(this.XTransFileName,'|');
 				string recvInfor					= string.Format("文件“{0}”传输完毕！",tmpTransFileName);
 				try
 				{
@@ -329,7 +329,7 @@ namespace WelraNor.TeamMessage
 					// The notice is stored as coming from the recipient to the local user, so it
 					// appears in that conversation as an incoming line.
 					message.fromUser			= this.XUserName;
-					message.toUser				= mdlSys.Global.UserName;
+					message.toUser				= Global.UserName;
 					message.content				= recvInfor;
 					message.createDate			= System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 					message.types				= 2;
@@ -340,12 +340,12 @@ namespace WelraNor.TeamMessage
 					if(dlgTalk!=null)
 					{
 						dlgTalk.NewMessage		= message;
-						mdlSys.OsApi.PostMessage(dlgTalk.Handle.ToInt32(),dlgTalk.WM_SETNEWMESSAGE,0,0);
+						OsApi.PostMessage(dlgTalk.Handle.ToInt32(),dlgTalk.WM_SETNEWMESSAGE,0,0);
 					}
 					else
 					{
-						model.MessageLog messageLog		= mdlSys.Share.MessageToMessageLog(message);
-                        mdlSys.Global.msgLogEngine.AddMessageLog(messageLog);
+						model.MessageLog messageLog		= Share.MessageToMessageLog(message);
+                        Global.msgLogEngine.AddMessageLog(messageLog);
 						MessageBox.Show(recvInfor,"提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
 					}
 				}
@@ -355,7 +355,7 @@ namespace WelraNor.TeamMessage
 			{
 				try
 				{
-					mdlSys.GlobalNetEngines.netEngine.CancelTransFile(this.XTransFileName);
+					GlobalNetEngines.netEngine.CancelTransFile(this.XTransFileName);
 				}
 				catch{}
 				MessageBox.Show(errInfor,"提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
@@ -679,7 +679,7 @@ namespace WelraNor.TeamMessage
 					if(MessageBox.Show("正在传输文件，是否取消传输？","提示信息",MessageBoxButtons.OKCancel,MessageBoxIcon.Question)==DialogResult.OK)
 					{
 						//提示服务器取消正在进行的文件传输，并释放资源
-						mdlSys.GlobalNetEngines.netEngine.CancelTransFile(this.XTransFileName);
+						GlobalNetEngines.netEngine.CancelTransFile(this.XTransFileName);
 						this.XTransFileName		= "-1";
 						this.TransState			= 0;
 						// Setting Cancel makes the Closing handler skip its confirmation prompt
@@ -693,7 +693,7 @@ namespace WelraNor.TeamMessage
 				else
 				{
 					//提示服务器取消正在进行的文件传输，并释放资源
-					mdlSys.GlobalNetEngines.netEngine.CancelTransFile(this.XTransFileName);
+					GlobalNetEngines.netEngine.CancelTransFile(this.XTransFileName);
 					this.XTransFileName		= "-1";
 					this.Close();
 				}
@@ -715,7 +715,7 @@ namespace WelraNor.TeamMessage
 
 		private void frmTransFile_Load(object sender, System.EventArgs e)
 		{
-			this.chbxIsTransFileOnMinWindow.Checked	= mdlSys.Global.IsTransFileOnMinWindow;
+			this.chbxIsTransFileOnMinWindow.Checked	= Global.IsTransFileOnMinWindow;
 			//传输文件时,首先确定选择文件或者传输空间(共享文件)没有选择一个文件,
 			//如果没有选择文件,自动打开和文件传输打开类似的界面选择文件。
 			if(this.XTransFileName=="-1")
@@ -739,7 +739,7 @@ namespace WelraNor.TeamMessage
 		{
 			this.lblNote.Text			= "正在等待对方接收传输...";
 			//检查对方是否已经接收到传输引擎，准备开始向对方发送文件了
-			int resultValue				= mdlSys.GlobalNetEngines.netEngine.WaitTransFile(this.XTransFileName);
+			int resultValue				= GlobalNetEngines.netEngine.WaitTransFile(this.XTransFileName);
 			// 1 means the recipient accepted and -2 means the transfer was cancelled. Any other
 			// value keeps polling on the next 2000 ms tick.
 			if(resultValue==1)
@@ -801,7 +801,7 @@ namespace WelraNor.TeamMessage
 
 		private void chbxIsTransFileOnMinWindow_CheckedChanged(object sender, System.EventArgs e)
 		{
-			mdlSys.Global.IsTransFileOnMinWindow	= this.chbxIsTransFileOnMinWindow.Checked;
+			Global.IsTransFileOnMinWindow	= this.chbxIsTransFileOnMinWindow.Checked;
 		}
 
 		private void gbxTransFile_Enter(object sender, System.EventArgs e)

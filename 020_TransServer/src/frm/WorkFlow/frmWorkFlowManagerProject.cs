@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace frm.WorkFlow
+namespace TransServer.frm.WorkFlow
 {
 	/// <summary>
 	/// frmWorkFlowManagerProject 的摘要说明。

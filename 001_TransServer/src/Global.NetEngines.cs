@@ -1,0 +1,7 @@
+namespace TransServer
+{
+	public partial class Global
+	{
+        public static string DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
+	}
+}
