@@ -4,10 +4,8 @@ namespace TransServer
 	{
         public static bool IsEnableCompanyManager = false;
         public static bool IsCanMultiCompany = true;
-        public static string CompanyCondition = "";
         public static bool IsEanbleCustomerManager = true;
         public static int CompanyId = 0;
-        public static model.Company MyCompany = new model.Company();
 
         /// <summary>
         /// Unknown codes show as pending review, the same text as 0.

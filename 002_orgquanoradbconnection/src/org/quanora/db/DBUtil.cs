@@ -123,7 +123,14 @@ namespace org.quanora.db
                 }
                 else if (conType.ToLower().Equals("MySql.Data.MySqlClient.MySqlConnection".ToLower()))
                 {
-                    sql = System.Text.RegularExpressions.Regex.Replace(sql, @"^\s*select\s+top\s+(\d+)\s+(.*)$", "select $2 limit $1", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+                    // "select top N ..." (also in a subquery) becomes "select ... limit N" at the end of that select
+                    for (System.Text.RegularExpressions.Match m; (m = System.Text.RegularExpressions.Regex.Match(sql, @"select\s+top\s+(\d+)\s+", System.Text.RegularExpressions.RegexOptions.IgnoreCase)).Success; )
+                    {
+                        int end = m.Index + m.Length;
+                        for (int depth = 0; end < sql.Length && (depth > 0 || sql[end] != ')'); end++) depth += sql[end] == '(' ? 1 : sql[end] == ')' ? -1 : 0;
+                        sql = sql.Substring(0, end) + " limit " + m.Groups[1].Value + sql.Substring(end);
+                        sql = sql.Substring(0, m.Index) + "select " + sql.Substring(m.Index + m.Length);
+                    }
                     da = new MySql.Data.MySqlClient.MySqlDataAdapter(sql, (MySql.Data.MySqlClient.MySqlConnection)con);
                 }
                 else
