@@ -618,6 +618,7 @@ namespace TransServer
 			if (Global.IsEnableProjectManager)
 			{
 				Share.LoadAllProjects(true);
+				btnProject.Visible = true;
 			}
 			lblDay.Text = DateTime.Now.ToString("yyyy年MM月dd日");
 			lblWeek.Text = Share.GetWeekString(DateTime.Today);

@@ -21,7 +21,7 @@ namespace WelteTia
 			if(GlobalEngines.dictEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.dictEngines.GetEnableEngineNames(sourceLan,targetLan);
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			result=new model.Database[enableEngineNameArr.Length];
 			DictEngine.DictEngine engine=null;
@@ -64,7 +64,7 @@ namespace WelteTia
 			if(GlobalEngines.dictEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.dictEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			result=new model.Database[enableEngineNameArr.Length];
 			DictEngine.DictEngine engine=null;
@@ -192,7 +192,7 @@ namespace WelteTia
 			if(GlobalEngines.termEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.termEngines.GetEnableEngineNames(sourceLan,targetLan);
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			result=new model.Database[enableEngineNameArr.Length];
 			TermEngine.TermEngine engine=null;
@@ -235,7 +235,7 @@ namespace WelteTia
 			if(GlobalEngines.termEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.termEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			result=new model.Database[enableEngineNameArr.Length];
 			TermEngine.TermEngine engine=null;
@@ -277,7 +277,7 @@ namespace WelteTia
 			if(GlobalEngines.dictEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.dictEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			result=enableEngineNameArr.Length;
 			return result;
 		}
@@ -292,7 +292,7 @@ namespace WelteTia
 			if(GlobalEngines.termEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.termEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			result=enableEngineNameArr.Length;
 			return result;
 		}
@@ -307,7 +307,7 @@ namespace WelteTia
 			if(GlobalEngines.memEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.memEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			result=enableEngineNameArr.Length;
 			return result;
 		}
@@ -324,7 +324,7 @@ namespace WelteTia
 			if(GlobalEngines.dictEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.dictEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			if(pageSize<1) return result;
 			if(pageIndex<1) return result;
@@ -366,7 +366,7 @@ namespace WelteTia
 			if(GlobalEngines.termEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.termEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			if(pageSize<1) return result;
 			if(pageIndex<1) return result;
@@ -408,7 +408,7 @@ namespace WelteTia
 			if(GlobalEngines.memEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.memEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			if(pageSize<1) return result;
 			if(pageIndex<1) return result;
@@ -534,7 +534,7 @@ namespace WelteTia
 			if(GlobalEngines.memEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.memEngines.GetEnableEngineNames(sourceLan,targetLan);
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			result=new model.Database[enableEngineNameArr.Length];
 			MemEngine.MemEngine engine=null;
@@ -576,7 +576,7 @@ namespace WelteTia
 			if(GlobalEngines.memEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.memEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			result=new model.Database[enableEngineNameArr.Length];
 			MemEngine.MemEngine engine=null;
@@ -705,7 +705,7 @@ namespace WelteTia
 			if(GlobalEngines.sysDictEngines==null) return result;
 			string enabledEngineNames=GlobalEngines.sysDictEngines.GetEnableEngineNames();
 
-			string[] enableEngineNameArr=enabledEngineNames.Split(';');
+			string[] enableEngineNameArr=enabledEngineNames.Split(new char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 			if(enableEngineNameArr.Length<1) return result;
 			result=new model.Database[enableEngineNameArr.Length];
 			SysDictEngine.SysDictEngine engine=null;
