@@ -48,9 +48,9 @@ namespace business
 				}
 				if(todir.Length>0)
 				{
-					path=path+"\\"+todir;
+					path=path+Path.DirectorySeparatorChar+todir;
 				}
-				if(!IsInAppPath(path+"\\"+transFile.name))
+				if(!IsInAppPath(path+Path.DirectorySeparatorChar+transFile.name))
 				{
 					return key;
 				}
@@ -245,7 +245,7 @@ namespace business
 				string toDir=fs.exString.Trim();
 
 				string savePath=Global.CurrentAppPath;
-				string fullName=(toDir.Length>0)?savePath+"\\"+toDir+"\\"+toName:savePath+"\\"+toName;
+				string fullName=(toDir.Length>0)?savePath+Path.DirectorySeparatorChar+toDir+Path.DirectorySeparatorChar+toName:savePath+Path.DirectorySeparatorChar+toName;
 				if(!IsInAppPath(fullName))
 				{
 					CancelTransFile(userId,fileName,checkString);
@@ -253,7 +253,7 @@ namespace business
 				}
 				if(fs.exString.Length>0)
 				{
-					savePath=savePath+"\\"+toDir;
+					savePath=savePath+Path.DirectorySeparatorChar+toDir;
 					if(!Directory.Exists(savePath))
 					{
 						try
@@ -285,7 +285,7 @@ namespace business
 					}
 				}
 
-				toName=savePath+"\\"+toName;
+				toName=savePath+Path.DirectorySeparatorChar+toName;
 				
 				byte[] datas=(byte[]) DataList[fn];
 
@@ -345,9 +345,9 @@ namespace business
 				string root=Global.CurrentAppPath;
 				if(getDir.Length>0)
 				{
-					root=Global.CurrentAppPath+"\\"+getDir;
+					root=Global.CurrentAppPath+Path.DirectorySeparatorChar+getDir;
 				}
-				getName=root+"\\"+getName;
+				getName=root+Path.DirectorySeparatorChar+getName;
 				if(!IsInAppPath(getName))
 				{
 					return key;
@@ -604,7 +604,7 @@ namespace business
 
 		private static bool IsInAppPath(string path)
 		{
-			string basePath=Path.GetFullPath(Global.CurrentAppPath+"\\");
+			string basePath=Path.GetFullPath(Global.CurrentAppPath+Path.DirectorySeparatorChar);
 			if(!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				basePath=basePath+Path.DirectorySeparatorChar;

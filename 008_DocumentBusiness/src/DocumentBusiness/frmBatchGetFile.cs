@@ -112,26 +112,26 @@ namespace DocumentBusiness
 		{
 			if (XTransFileName == "-1") return;
 			fileName = GetLeafName(fileName);
-			string fs = filePath + @"\" + fileName;
+			string fs = filePath + Path.DirectorySeparatorChar + fileName;
 			if (bCheckFileExists)
 			{
 				// Tries the name with one to four 【新】 prefixes. If all of those exist, five
 				// prefixes are used.
 				if (File.Exists(fs))
 				{
-					fs = filePath + @"\" + @"【新】" + fileName;
+					fs = filePath + Path.DirectorySeparatorChar + @"【新】" + fileName;
 					if (File.Exists(fs))
 					{
-						fs = filePath + @"\" + @"【新】【新】" + fileName;
+						fs = filePath + Path.DirectorySeparatorChar + @"【新】【新】" + fileName;
 						if (File.Exists(fs))
 						{
-							fs = filePath + @"\" + @"【新】【新】【新】" + fileName;
+							fs = filePath + Path.DirectorySeparatorChar + @"【新】【新】【新】" + fileName;
 							if (File.Exists(fs))
 							{
-								fs = filePath + @"\" + @"【新】【新】【新】【新】" + fileName;
+								fs = filePath + Path.DirectorySeparatorChar + @"【新】【新】【新】【新】" + fileName;
 								if (File.Exists(fs))
 								{
-									fs = filePath + @"\" + @"【新】【新】【新】【新】【新】" + fileName;
+									fs = filePath + Path.DirectorySeparatorChar + @"【新】【新】【新】【新】【新】" + fileName;
 								}
 							}
 						}

@@ -92,7 +92,7 @@ namespace DocumentBusiness
 			{
 				return;
 			}
-			string strFile=filePath+"\\"+fileName;
+			string strFile=Path.Combine(filePath,fileName);
 			if(bCheckFileExists)
 			{
 				if(File.Exists(strFile))
@@ -238,8 +238,8 @@ namespace DocumentBusiness
 			}
 			string s1 = this.dlgFile.FileName;
 			
-			string s2 = Share.GetPathFromFileName(s1);
-			string s3 = Share.GetFileNameFromWholeName(s1);
+			string s2 = Path.GetDirectoryName(s1);
+			string s3 = Path.GetFileName(s1);
 
 		
 			this.Act_GetFile(s2, s3, false);

@@ -109,7 +109,7 @@ namespace DocumentBusiness
             }
 
             // For example, "C:\out" and "a.doc" give "C:\out\a.doc".
-            string saveto=filePath+"\\"+fileName;
+            string saveto=Path.Combine(filePath,fileName);
 
             if(bCheckFileExists)
             {
@@ -279,8 +279,8 @@ namespace DocumentBusiness
             string fileName=dlgFile.FileName;
             // The chosen name is split into folder and file name, and Act_GetFile joins them again
             // with a backslash.
-            string path=TransServer.Share.GetPathFromFileName(fileName);
-            string name=TransServer.Share.GetFileNameFromWholeName(fileName);
+            string path=Path.GetDirectoryName(fileName);
+            string name=Path.GetFileName(fileName);
 
             Act_GetFile(path,name,false);
         }

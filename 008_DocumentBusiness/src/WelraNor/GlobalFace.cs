@@ -11,7 +11,7 @@ namespace WelraNor
 	{
 		private static string CfgFile
 		{
-			get { return Global.CurrentAppPath + "\\" + Global.AppMainConfigFile; }
+			get { return System.IO.Path.Combine(Global.CurrentAppPath, Global.AppMainConfigFile); }
 		}
 
 		/// <summary>读入当前用户发送消息的字体与颜色</summary>
