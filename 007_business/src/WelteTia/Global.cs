@@ -430,7 +430,7 @@ namespace WelteTia
                 catch { }
 
                 CurrentAppPath = AppDomain.CurrentDomain.BaseDirectory;
-                CurrentAppPath = CurrentAppPath.Substring(0, CurrentAppPath.Length - 1);
+                CurrentAppPath = CurrentAppPath.TrimEnd('\\', '/');
                 SysDataPath = CurrentAppPath + @"\sdata";
                 DataPath = CurrentAppPath + @"\data";
 
