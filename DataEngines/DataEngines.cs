@@ -187,6 +187,59 @@ namespace DataEngines
             return r;
         }
 
+        /// <summary>原文(Name)为 name(不分大小写)、语种相符(或未设)的词条 (model.Word 库)</summary>
+        public model.Word[] SearchWord(string name, int sourceLanguage, int targetLanguage)
+        {
+            ArrayList list = new ArrayList();
+            foreach (object o in Items)
+            {
+                model.Word w = o as model.Word;
+                if (w == null || name == null || !string.Equals((w.Name ?? "").Trim(), name.Trim(), StringComparison.OrdinalIgnoreCase)) continue;
+                if ((w.SourceLanguage < 1 || w.SourceLanguage == sourceLanguage) && (w.TargetLanguage < 1 || w.TargetLanguage == targetLanguage)) list.Add(CopyItem(w));
+            }
+            return (model.Word[])list.ToArray(typeof(model.Word));
+        }
+
+        /// <summary>加入词条，返回新的 Id，失败返回 -1</summary>
+        public int AddWord(model.Word word)
+        {
+            if (word == null || !_isInited || itemType != typeof(model.Word)) return -1;
+            int id = 0;
+            foreach (model.Word w in Items) id = Math.Max(id, w.Id);
+            model.Word r = (model.Word)CopyItem(word);
+            r.Id = id + 1;
+            Items.Add(r);
+            if (Save()) return r.Id;
+            Items.Remove(r);
+            return -1;
+        }
+
+        /// <summary>按 Id 修改词条</summary>
+        public bool ModifyWord(model.Word word)
+        {
+            int i = IndexOfWord(word);
+            if (i < 0) return false;
+            Items[i] = CopyItem(word);
+            return Save();
+        }
+
+        /// <summary>按 Id 删除词条</summary>
+        public bool DeleteWord(model.Word word)
+        {
+            int i = IndexOfWord(word);
+            if (i < 0) return false;
+            Items.RemoveAt(i);
+            return Save();
+        }
+
+        private int IndexOfWord(model.Word word)
+        {
+            if (word == null || !_isInited) return -1;
+            for (int i = 0; i < Items.Count; i++)
+                if (Items[i] is model.Word && ((model.Word)Items[i]).Id == word.Id) return i;
+            return -1;
+        }
+
         private void Read(bool withItems, bool withInfo)
         {
             Hashtable inf = new Hashtable(StringComparer.OrdinalIgnoreCase);

@@ -23,7 +23,7 @@ namespace TransServer.Tests
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string db in new[] { "dict/NetEngineTest.did", "mem/NetEngineTest.mem" })
+            foreach (string db in new[] { "dict/NetEngineTest.did", "term/NetEngineTest.tmd", "mem/NetEngineTest.mem" })
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(baseDir, "data/" + db)));
                 File.WriteAllText(Path.Combine(baseDir, "data/" + db), "<db><info key=\"SourceLanguage\" value=\"1\"/><info key=\"TargetLanguage\" value=\"2\"/></db>");
@@ -120,6 +120,24 @@ namespace TransServer.Tests
             Assert.Equal("1", e.GetDictDBInfoValue("NetEngineTest.did", "SourceLanguage"));
             Assert.True(e.SetDictDBInfoValue("NetEngineTest.did", "Description", "net test"));
             Assert.Equal("net test", e.GetDictDBInfoValue("NetEngineTest.did", "Description"));
+        }
+
+        [Fact]
+        public void NetDictEngine_AddsSearchesModifiesAndDeletesAWordAndATerm()
+        {
+            NetDictEngine.NetDictEngine e = f.Init(new NetDictEngine.NetDictEngine());
+            model.Word w = new model.Word { Name = "net" + Guid.NewGuid().ToString("N"), Meaning = "one", SourceLanguage = 1, TargetLanguage = 2 };
+            w.Id = e.AddWord(w, "NetEngineTest.did");
+            Assert.True(w.Id > 0);
+            Assert.Equal("one", Assert.Single(e.SearchWord(w.Name.ToUpper(), 1, 2, false, false, "", "")).Meaning);
+            w.Meaning = "two";
+            Assert.True(e.ModifyWord(w, "NetEngineTest.did"));
+            Assert.Equal("two", Assert.Single(e.SearchWord(w.Name, 1, 2, false, false, "NetEngineTest.did", "")).Meaning);
+            Assert.True(e.AddTerm(w, "NetEngineTest.tmd") > 0);
+            Assert.Single(e.SearchTerm(w.Name, 1, 2, ""));
+            Assert.Equal(2, e.SearchWord(w.Name, 1, 2, false, true, "", "").Length);
+            Assert.True(e.DeleteWord(w, "NetEngineTest.did"));
+            Assert.Empty(e.SearchWord(w.Name, 1, 2, false, false, "", ""));
         }
 
         [Fact]

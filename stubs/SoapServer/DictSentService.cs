@@ -26,6 +26,51 @@ namespace SoapServer
         public bool CompressDictDB(string dbName) { return Dict(dbName) != null && Dict(dbName).Save(); }
         public bool CompressTermDB(string dbName) { return Term(dbName) != null && Term(dbName).Save(); }
 
+        public Word[] SearchWord(string name, int sourceLan, int targetLan, bool isIncludeSystem, bool isIncludeTerm, string dictDBNames, string termDBNames)
+        {
+            return SearchWords(new string[] { name }, sourceLan, targetLan, isIncludeSystem, isIncludeTerm, dictDBNames, termDBNames);
+        }
+
+        public Word[] SearchWords(string[] names, int sourceLan, int targetLan, bool isIncludeSystem, bool isIncludeTerm, string dictDBNames, string termDBNames)
+        {
+            return SearchWordsEx(names, sourceLan, targetLan, isIncludeSystem, isIncludeTerm, "", dictDBNames, termDBNames);
+        }
+
+        // NetDictEngine.SearchWord / SearchWords call these
+        public Word[] SearchWordEx(string name, int sourceLan, int targetLan, bool isIncludeSystem, bool isIncludeTerm, string sysDictDBNames, string dictDBNames, string termDBNames)
+        {
+            return SearchWordsEx(new string[] { name }, sourceLan, targetLan, isIncludeSystem, isIncludeTerm, sysDictDBNames, dictDBNames, termDBNames);
+        }
+
+        public Word[] SearchWordsEx(string[] names, int sourceLan, int targetLan, bool isIncludeSystem, bool isIncludeTerm, string sysDictDBNames, string dictDBNames, string termDBNames)
+        {
+            List<Word> r = Search(GlobalEngines.dictEngines, names, sourceLan, targetLan, dictDBNames);
+            if (isIncludeTerm) r.AddRange(Search(GlobalEngines.termEngines, names, sourceLan, targetLan, termDBNames));
+            if (isIncludeSystem) r.AddRange(Search(GlobalEngines.sysDictEngines, names, sourceLan, targetLan, sysDictDBNames));
+            return r.ToArray();
+        }
+
+        public Word[] SearchTerm(string name, int sourceLan, int targetLan, string termDBNames) { return SearchTerms(new string[] { name }, sourceLan, targetLan, termDBNames); }
+        public Word[] SearchTerms(string[] names, int sourceLan, int targetLan, string termDBNames) { return Search(GlobalEngines.termEngines, names, sourceLan, targetLan, termDBNames).ToArray(); }
+
+        // the words named in the databases dbNames (";" separated), or in the enabled ones when none is named
+        static List<Word> Search<T>(DataEngines.DataEngineList<T> engines, string[] names, int sourceLan, int targetLan, string dbNames) where T : DataEngines.DataEngine
+        {
+            List<Word> r = new List<Word>();
+            if (string.IsNullOrEmpty(dbNames)) dbNames = engines.GetEnableEngineNames();
+            foreach (string db in dbNames.Split(';'))
+                if (engines.GetEngineByName(db) != null && names != null)
+                    foreach (string n in names) r.AddRange(engines.GetEngineByName(db).SearchWord(n, sourceLan, targetLan));
+            return r;
+        }
+
+        public int AddWord(Word data, string toDBName) { return Dict(toDBName) == null ? -1 : Dict(toDBName).AddWord(data); }
+        public int AddTerm(Word data, string toDBName) { return Term(toDBName) == null ? -1 : Term(toDBName).AddWord(data); }
+        public bool ModifyWord(Word data, string dbName) { return Dict(dbName) != null && Dict(dbName).ModifyWord(data); }
+        public bool ModifyTerm(Word data, string dbName) { return Term(dbName) != null && Term(dbName).ModifyWord(data); }
+        public bool DeleteWord(Word data, string dbName) { return Dict(dbName) != null && Dict(dbName).DeleteWord(data); }
+        public bool DeleteTerm(Word data, string dbName) { return Term(dbName) != null && Term(dbName).DeleteWord(data); }
+
         internal static bool Index(DataEngines.DataEngine e)
         {
             if (e == null) return false;
