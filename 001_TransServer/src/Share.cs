@@ -791,7 +791,7 @@ namespace TransServer
         {
             string resStr = name;
             if (name == null) return "";
-            int index = name.LastIndexOf("\\");
+            int index = name.LastIndexOfAny(new char[] { '\\', '/' });
             if (index <= 0) return name;
             resStr = name.Substring(index + 1);
             return resStr;
@@ -803,7 +803,7 @@ namespace TransServer
             fileName = fileName.Trim();
             if (fileName.Length < 1) return "";
             string resStr = fileName;
-            int index = fileName.LastIndexOf("\\");
+            int index = fileName.LastIndexOfAny(new char[] { '\\', '/' });
             if (index >= 0)
             {
                 resStr = fileName.Substring(index + 1);
@@ -936,7 +936,7 @@ namespace TransServer
             fileName = fileName.Trim();
             if (fileName.Length < 1) return "";
             string resStr = "";
-            int index = fileName.LastIndexOf("\\");
+            int index = fileName.LastIndexOfAny(new char[] { '\\', '/' });
             if (index > 0)
             {
                 resStr = fileName.Substring(0, index);

@@ -193,7 +193,7 @@ namespace org.quanora.helper
 			{
 				// Item(0) gives null when nothing matches, and the NullReferenceException that
 				// follows is swallowed into "".
-				xnList=xml.GetElementsByTagName(parentNodeName).Item(0).ChildNodes;
+				xnList=xml.SelectNodes("//"+parentNodeName).Item(0).ChildNodes;
 				xn=xnList.Item(itemIndex);
 				re=xn.Name ; 
 			}
@@ -232,7 +232,7 @@ namespace org.quanora.helper
 
 			try
 			{
-				xnList=xml.GetElementsByTagName(nodeName) ; 
+				xnList=xml.SelectNodes("//"+nodeName) ; 
 				xn=xnList.Item(0);
 				re=xn.InnerText;
 			}
@@ -270,7 +270,7 @@ namespace org.quanora.helper
 
 			try
 			{
-				xnList=xml.GetElementsByTagName(nodeName) ; 
+				xnList=xml.SelectNodes("//"+nodeName) ; 
 				xn=xnList.Item(0);
 				// GetNamedItem gives null for a missing attribute. The .Value access then throws,
 				// and the catch turns it into "".
@@ -308,7 +308,7 @@ namespace org.quanora.helper
 
 			try
 			{
-				xnList=xml.GetElementsByTagName(nodeName) ; 
+				xnList=xml.SelectNodes("//"+nodeName) ; 
 				// itemIndex counts across every element with this tag name in document order, not
 				// among one parent's children.
 				xn=xnList.Item(itemIndex);
@@ -348,7 +348,7 @@ namespace org.quanora.helper
 
 			try
 			{
-				xnList=xml.GetElementsByTagName(nodeName) ; 
+				xnList=xml.SelectNodes("//"+nodeName) ; 
 				xn=xnList.Item(itemIndex);                                
 				re=xn.Attributes.GetNamedItem(attributeName).Value;
 			}
@@ -443,7 +443,7 @@ namespace org.quanora.helper
 		/// <returns>结果XmlNodeList</returns>
 		public static XmlNodeList getXmlNodeList(XmlDocument xml, string nodeName)
 		{
-			// A null nodeName makes GetElementsByTagName throw, and null is returned. A valid name
+			// A null nodeName makes SelectNodes throw, and null is returned. A valid name
 			// with no matches gives an empty list, not null.
 			if (xml==null)
 			{
@@ -453,7 +453,7 @@ namespace org.quanora.helper
         
 			try
 			{
-				re=xml.GetElementsByTagName(nodeName);                   
+				re=xml.SelectNodes("//"+nodeName);                   
 			}
 			catch
 			{
@@ -483,7 +483,7 @@ namespace org.quanora.helper
 
 			try
 			{
-				xnList=xml.GetElementsByTagName(nodeName) ; 
+				xnList=xml.SelectNodes("//"+nodeName) ; 
 				re=xnList.Count;                
 			}
 			catch

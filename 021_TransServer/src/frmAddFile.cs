@@ -377,7 +377,7 @@ namespace TransServer
 				return;
 			}
 
-			string TransFileName = Share.GetFileNameFromWholeName(DocName);
+			string TransFileName = Path.GetFileName(DocName);
 			PureTransFileName = TransFileName;
 
 			model.TransFile transFile = new model.TransFile();
@@ -530,7 +530,7 @@ namespace TransServer
 						if (ret > 0)
 						{
 							Document doc = new Document();
-							doc.docName = Share.GetFileNameFromWholeName(fileName);
+							doc.docName = Path.GetFileName(fileName);
 							doc.docSize = fileSize;                            //附件长度
 							doc.projectId = this.ProjectId;                    //所属项目
 							doc.userName = this.UserName;                    //附件用户名

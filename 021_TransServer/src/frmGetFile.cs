@@ -254,8 +254,8 @@ namespace TransServer
 				return;
 			}
 			string sFileName = dlgFile.FileName;
-			string sFilePath = Share.GetPathFromFileName(sFileName);
-			string sFileName1 = Share.GetFileNameFromWholeName(sFileName);
+			string sFilePath = Path.GetDirectoryName(sFileName);
+			string sFileName1 = Path.GetFileName(sFileName);
 			Act_GetFile(sFilePath, sFileName1, false);
 		}
 

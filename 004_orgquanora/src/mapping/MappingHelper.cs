@@ -267,7 +267,7 @@ namespace org.quanora.mapping
             XmlNode node = null;
             try
             {
-                nodeList = xml.GetElementsByTagName("property");
+                nodeList = xml.SelectNodes("//property");
                 node = nodeList.Item(0);
 
                 int len = node.ChildNodes.Count;
@@ -340,7 +340,7 @@ namespace org.quanora.mapping
             XmlNode node = null;
             try
             {
-                nodeList = xml.GetElementsByTagName("property");
+                nodeList = xml.SelectNodes("//property");
                 node = nodeList.Item(0);
                 int len = node.ChildNodes.Count;
 
@@ -410,7 +410,7 @@ namespace org.quanora.mapping
             XmlNode node = null;
             try
             {
-              nodeList = xml.GetElementsByTagName("property");
+              nodeList = xml.SelectNodes("//property");
               node = nodeList.Item(0);
               int len = node.ChildNodes.Count;
 
@@ -483,7 +483,7 @@ namespace org.quanora.mapping
             XmlNode node = null;
             try
             {
-                nodeList = xml.GetElementsByTagName("property");
+                nodeList = xml.SelectNodes("//property");
                 node = nodeList.Item(0);
                 int len = node.ChildNodes.Count;
 
@@ -556,12 +556,12 @@ namespace org.quanora.mapping
 
            try
            {
-               idNodeList = xml.GetElementsByTagName("id");
+               idNodeList = xml.SelectNodes("//id");
                idNode = idNodeList.Item(0);
                String idColumnName = idNode.Attributes.GetNamedItem("column").Value;
                columnStr = idColumnName;
 
-               propertyNodeList = xml.GetElementsByTagName("property");
+               propertyNodeList = xml.SelectNodes("//property");
                propertyNode = propertyNodeList.Item(0);
                int len = propertyNode.ChildNodes.Count;
                if (len > 0)
@@ -632,7 +632,7 @@ namespace org.quanora.mapping
             XmlNode propertyNode = null;
             try
             {
-               idNodeList = xml.GetElementsByTagName("id");
+               idNodeList = xml.SelectNodes("//id");
                idNode = idNodeList.Item(0);
                String idColumnName = idNode.Attributes.GetNamedItem("column").Value;
                columnStr = idColumnName;
@@ -641,7 +641,7 @@ namespace org.quanora.mapping
                    columnStr = "[" + (idColumnName) + "]";
                }
 
-               propertyNodeList = xml.GetElementsByTagName("property");
+               propertyNodeList = xml.SelectNodes("//property");
                propertyNode = propertyNodeList.Item(0);
                int len = propertyNode.ChildNodes.Count;
                if (len > 0)
@@ -721,13 +721,13 @@ namespace org.quanora.mapping
                 return "";
             }
 
-            XmlNodeList idNodeList = xml.GetElementsByTagName("id");
+            XmlNodeList idNodeList = xml.SelectNodes("//id");
             XmlNode idNode = idNodeList.Item(0);
             String idColumnType = idNode.Attributes.GetNamedItem("type").Value.Trim();
 
             String columnStr = idColumnType;
 
-            XmlNodeList propertyNodeList = xml.GetElementsByTagName("property");
+            XmlNodeList propertyNodeList = xml.SelectNodes("//property");
             XmlNode propertyNode = propertyNodeList.Item(0);
             int len = propertyNode.ChildNodes.Count;
             if (len > 0)
@@ -780,13 +780,13 @@ namespace org.quanora.mapping
                return "";
             }
 
-            XmlNodeList idNodeList = xml.GetElementsByTagName("id");
+            XmlNodeList idNodeList = xml.SelectNodes("//id");
             XmlNode idNode = idNodeList.Item(0); 
             string idPropertyName = idNode.Attributes.GetNamedItem("name").Value;
 
             String propertyStr = idPropertyName;
 
-            XmlNodeList propertyNodeList = xml.GetElementsByTagName("property");
+            XmlNodeList propertyNodeList = xml.SelectNodes("//property");
             XmlNode propertyNode = propertyNodeList.Item(0);
             int len = propertyNode.ChildNodes.Count;
             if (len > 0)
@@ -821,7 +821,7 @@ namespace org.quanora.mapping
                 return false;
             }
 
-            XmlNodeList idNodeList = xml.GetElementsByTagName("id");
+            XmlNodeList idNodeList = xml.SelectNodes("//id");
             XmlNode idNode = idNodeList.Item(0);
             String idPropertyName = idNode.Attributes.GetNamedItem("name").Value;
             if (idPropertyName.ToLower().Equals(propertyName.ToLower()))
@@ -829,7 +829,7 @@ namespace org.quanora.mapping
                 return true;
             }
 
-            XmlNodeList propertyNodeList = xml.GetElementsByTagName("property");
+            XmlNodeList propertyNodeList = xml.SelectNodes("//property");
             XmlNode propertyNode = propertyNodeList.Item(0);
             bool isInsert = false;
             int len = propertyNode.ChildNodes.Count;
@@ -876,7 +876,7 @@ namespace org.quanora.mapping
             {
                 return false;
             }
-            XmlNodeList idNodeList = xml.GetElementsByTagName("id");
+            XmlNodeList idNodeList = xml.SelectNodes("//id");
             XmlNode idNode = idNodeList.Item(0);
             String idPropertyName = idNode.Attributes.GetNamedItem("name").Value;
             if (idPropertyName.ToLower().Equals(propertyName.ToLower()))
@@ -884,7 +884,7 @@ namespace org.quanora.mapping
                 return true;
             }
 
-            XmlNodeList propertyNodeList = xml.GetElementsByTagName("property");
+            XmlNodeList propertyNodeList = xml.SelectNodes("//property");
             XmlNode propertyNode = propertyNodeList.Item(0);
             bool isUpdate = false;
             int len = propertyNode.ChildNodes.Count;
@@ -942,7 +942,7 @@ namespace org.quanora.mapping
             XmlNode node = null;
             try
             {
-             nodeList = xml.GetElementsByTagName("class");
+             nodeList = xml.SelectNodes("//class");
              node = nodeList.Item(0);
             
              node.Attributes.GetNamedItem("table").Value = tableName;
