@@ -14,19 +14,10 @@ namespace TransServer.Tests
 {
     // The data layer (org.quanora pools, mappings, persister; 007 business through LocalService.engine)
     // against the MariaDB that db/setup.sh makes, with the cfgdb.dll and mapfile/ copied beside the tests.
-    public class DataLayerFixture
-    {
-        public DataLayerFixture() { WelteTia.Global.InitApp(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cfgdb.dll")); }
-    }
-
-    [CollectionDefinition("DataLayer")]
-    public class DataLayerCollection : ICollectionFixture<DataLayerFixture> { }
-
     // Used by the SQL generation test: mapped in-test with its last property insert/update="false".
     public class GenProbe { public int id; public string name; public string note; }
 
-    [Collection("DataLayer")]
-    public class DataLayerTests
+    public class DataLayerTests : AppTest
     {
         static string Unique(string s) { return s + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
@@ -223,6 +214,7 @@ namespace TransServer.Tests
             var probe = new GenProbe { id = 1, name = "n", note = "x" };
             Assert.Equal("insert into GenProbe(id,name)values(1,'n')", PersisterUtil.getAddSQL(probe, "MYSQL", null));
             Assert.Equal("update GenProbe set id=1,name='n' where id=1", PersisterUtil.getModifySQL(probe, "MYSQL"));
+            MappingConfig.getInstance().deleteMappingInfoByName("GenProbe.map.xml");   // Mapping_ counts the mapfiles
 
             var con = DBUtil.getConnection("System");                            // select top on MariaDB
             Assert.Equal(2, DBUtil.getDataSetRecordCount(DBUtil.getDataSet(con, "select top 2 * from Language where 1=1 and 1=1 order by id")));

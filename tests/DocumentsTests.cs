@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static TransServer.Tests.TestEnv;
 
 namespace TransServer.Tests
 {
@@ -13,18 +13,12 @@ namespace TransServer.Tests
     /// forms' own code and the LocalService engines against the MariaDB of db/setup.sh, then the
     /// rules they rest on (message history filters, file box permissions).
     /// </summary>
-    /// <summary>Starts the data layer once for the class and makes the second user; removes that user at the end.</summary>
+    /// <summary>Makes the second user and a work folder for the class; removes them at the end.</summary>
     public class DocumentsFixture : IDisposable
     {
         public DocumentsFixture()
         {
-            string dir = Path.GetDirectoryName(Path.GetDirectoryName(DocumentsTests.SourceFile()));
-            Environment.CurrentDirectory = dir;   // "mapfile" is found from here
-            WelteTia.Global.InitApp(Path.Combine(dir, "db/cfgdb.dll"));
-            DocumentsTests.As(new model.User { id = 1, name = "admin" });
-            Global.InitEngine1();
-            Global.InitUserEngine();
-            Global.InitEngine2();
+            TestEnv.Start();
             DocumentsTests.Admin = Global.netUserEngine.GetUserById(1);
             var b = new model.User { name = "docb" + DocumentsTests.Tag, trueName = "乙" + DocumentsTests.Tag, password = "b123", sex = "", types = 2, remark = "", state = 0 };
             int id = Global.netUserEngine.AddUser(b);
@@ -42,57 +36,13 @@ namespace TransServer.Tests
         }
     }
 
-    [Collection("Documents")]
-    public class DocumentsTests : IClassFixture<DocumentsFixture>
+    public class DocumentsTests : AppTest, IClassFixture<DocumentsFixture>
     {
         internal static readonly string Tag = DateTime.Now.ToString("HHmmssfff");
         internal static model.User Admin, UserB;
         internal static string Work;
 
         public DocumentsTests(DocumentsFixture fixture) { }
-
-        internal static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = "") { return path; }
-
-        internal static void As(model.User u) { Global.UserId = u.id; Global.UserName = u.name; Global.User = u; }
-
-        // ---- driving forms ----
-
-        static readonly List<string> Shown = new List<string>();
-        static DialogResult Answer = DialogResult.OK;
-        const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        /// <summary>Runs act with message boxes answered (and recorded) as they pop up; onForm sees the other open forms.</summary>
-        static List<string> WithMessages(Action act, Action<Form> onForm = null)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 10 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        Shown.Add((string)f.GetType().GetField("msgbox_text", All).GetValue(f));
-                        f.DialogResult = Answer;
-                    }
-                    else if (onForm != null) onForm(f);
-                }
-            };
-            t.Start();
-            try { act(); } finally { t.Stop(); t.Dispose(); }
-            return new List<string>(Shown);
-        }
-
-        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, All).GetValue(o); }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            var m = o.GetType().GetMethods(All).First(x => x.Name == method && x.GetParameters().Length == args.Length);
-            try { return m.Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
-        static void Click(object f, string handler) { Call(f, handler, null, EventArgs.Empty); }
 
         static string NewFile(string name, string content)
         {
@@ -108,7 +58,7 @@ namespace TransServer.Tests
         static List<string> AddThrough(Form owner, string handler, string file)
         {
             TransServer.frmAddFile added = null;
-            var msgs = WithMessages(() => Click(owner, handler), f =>
+            var msgs = Catch(() => Click(owner, handler), f =>
             {
                 var a = f as TransServer.frmAddFile;
                 if (a == null || added != null || !a.Visible) return;
@@ -135,7 +85,7 @@ namespace TransServer.Tests
             get.FilePosition = doc.docPosition;
             get.SetGetFile(new model.TransFile { name = doc.docName });
             Assert.NotEqual("-1", get.XTransFileName);
-            return WithMessages(() => Call(get, "DoGetTransFile", saveTo, get.XTransFileSize));
+            return Catch(() => Call(get, "DoGetTransFile", saveTo, get.XTransFileSize));
         }
 
         static T Loaded<T>(T form) where T : Form
@@ -191,14 +141,14 @@ namespace TransServer.Tests
             Assert.Empty(AddThrough(box, "btnAdd_Click", NewFile(name, "x")));
             box.Dispose();
 
-            Answer = DialogResult.Yes;
+            TestEnv.Answer = DialogResult.Yes;
             try
             {
                 As(UserB);   // neither uploader nor administrator (types 2)
                 box = Loaded(new DocumentBusiness.frmFileBoxPubDoc { UserName = UserB.name });
                 var lv = F<ListView>(box, "lvList");
                 Row(lv, name).Selected = true;
-                Assert.Equal(new[] { "只有管理员才可以删除，自己只能删除自己增加文件！" }, WithMessages(() => Click(box, "btnDelete_Click")));
+                Assert.Equal(new[] { "只有管理员才可以删除，自己只能删除自己增加文件！" }, Catch(() => Click(box, "btnDelete_Click")));
                 Assert.NotNull(Row(lv, name));
                 box.Dispose();
 
@@ -206,12 +156,12 @@ namespace TransServer.Tests
                 box = Loaded(new DocumentBusiness.frmFileBoxPubDoc { UserName = Admin.name });
                 lv = F<ListView>(box, "lvList");
                 Row(lv, name).Selected = true;
-                Assert.Equal(new[] { "确实要删除吗？" }, WithMessages(() => Click(box, "btnDelete_Click")));
+                Assert.Equal(new[] { "确实要删除吗？" }, Catch(() => Click(box, "btnDelete_Click")));
                 Assert.Null(Row(lv, name));
                 Assert.Empty(Global.netDocEngine.GetDocumentByCondition(string.Format("docname='{0}'", name)));
                 box.Dispose();
             }
-            finally { Answer = DialogResult.OK; As(Admin); }
+            finally { TestEnv.Answer = DialogResult.OK; As(Admin); }
         }
 
         // ---- task documents ----
@@ -277,7 +227,7 @@ namespace TransServer.Tests
                 F<TextBox>(f, "edtOldPassword").Text = oldPw;
                 F<TextBox>(f, "edtNewPassword").Text = newPw;
                 F<TextBox>(f, "edtConfirmPassword").Text = again;
-                var msgs = WithMessages(() => Click(f, "btnOk_Click"));
+                var msgs = Catch(() => Click(f, "btnOk_Click"));
                 f.Dispose();
                 return msgs;
             };
@@ -314,7 +264,7 @@ namespace TransServer.Tests
 
             var talk = imA.OpenTalkForm(UserB.name);
             F<RichTextBox>(talk, "boxSend").Text = text;
-            Assert.Empty(WithMessages(() => Click(talk, "btnSend_Click")));
+            Assert.Empty(Catch(() => Click(talk, "btnSend_Click")));
             Assert.Contains(text, F<RichTextBox>(talk, "boxMsgs").Text);
             talk.Close();
             imA.Close();

@@ -18,6 +18,7 @@ namespace TransServer.Tests
 
         public SoapServerFixture()
         {
+            TestEnv.Start();
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;

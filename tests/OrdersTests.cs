@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static TransServer.Tests.TestEnv;
 
 namespace TransServer.Tests
 {
@@ -11,125 +11,22 @@ namespace TransServer.Tests
     /// Customers and orders (frmUserManager's jobs): each job through its form's own code and the
     /// LocalService engines against the MariaDB of db/setup.sh, then the rules they rest on.
     /// </summary>
-    [Collection("Orders")]
-    public class OrdersTests
+    public class OrdersTests : AppTest
     {
-        static readonly object InitLock = new object();
         static bool inited;
         static readonly string Tag = DateTime.Now.ToString("HHmmssfff");
 
         public OrdersTests()
         {
-            lock (InitLock)
-            {
-                if (inited) return;
-                string dir = Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
-                Environment.CurrentDirectory = dir;   // "mapfile" is found from here
-                WelteTia.Global.InitApp(Environment.GetEnvironmentVariable("TS_CFGDB") ?? Path.Combine(dir, "db/cfgdb.dll"));
-                Global.UserId = 1;
-                Global.UserName = "admin";
-                Global.InitEngine1();
-                Global.InitUserEngine();
-                Global.InitEngine2();
-                Global.User = Global.netUserEngine.GetUserById(1);
-                Global.Customers = Global.netCustomerEngine.GetAllCustomer();
-                Global.GetAllLanguage();
-                inited = true;
-            }
+            if (inited) return;
+            Global.Customers = Global.netCustomerEngine.GetAllCustomer();
+            inited = true;
         }
 
-        static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = "") { return path; }
-
-        // ---- driving forms ----
-
-        /// <summary>Texts of the message boxes shown so far; each one is answered with Answer.</summary>
-        static readonly List<string> Shown = new List<string>();
-        static DialogResult Answer = DialogResult.OK;
-        /// <summary>What to do when a dialog of the given type name opens (the user's part in it).</summary>
-        static readonly Dictionary<string, Action<Form>> OnDialog = new Dictionary<string, Action<Form>>();
-
-        /// <summary>Runs act with message boxes answered (and recorded) and dialogs handled as they pop up.</summary>
-        static void WithMessages(Action act)
-        {
-            var handled = new HashSet<Form>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                {
-                    if (handled.Contains(f) || !f.Visible) continue;
-                    Action<Form> h;
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        handled.Add(f);
-                        Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.DialogResult = Answer;
-                        return;
-                    }
-                    if (f.GetType().Name == "DialogForm" && SaveAs != null)
-                    {
-                        handled.Add(f);
-                        AnswerFileDialog(f, SaveAs);
-                        return;
-                    }
-                    if (f.Modal && OnDialog.TryGetValue(f.GetType().Name, out h))
-                    {
-                        handled.Add(f);
-                        h(f);
-                        return;
-                    }
-                }
-            };
-            t.Start();
-            try { act(); } finally { t.Stop(); t.Dispose(); OnDialog.Clear(); Answer = DialogResult.OK; SaveAs = null; }
-        }
-
-        /// <summary>The name typed into the next save/open file dialog.</summary>
-        static string SaveAs;
-
-        /// <summary>Types name into the open file dialog (Mono's) shown as dialogForm and presses its Save/Open button.</summary>
-        static void AnswerFileDialog(Form dialogForm, string name)
-        {
-            var bf = BindingFlags.NonPublic | BindingFlags.Instance;
-            foreach (Form owner in new System.Collections.ArrayList(Application.OpenForms))
-                foreach (var fi in owner.GetType().GetFields(bf | BindingFlags.Public))
-                {
-                    var d = fi.GetValue(owner) as FileDialog;
-                    if (d == null || typeof(CommonDialog).GetField("form", bf).GetValue(d) != dialogForm) continue;
-                    ((Control)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(d)).Text = name;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(d)).PerformClick();
-                    return;
-                }
-        }
-
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Text(Form f, string control, string value) { F<Control>(f, control).Text = value; }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            var m = o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { return m.Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
-        static void Click(Form f, string handler) { Call(f, handler, f, EventArgs.Empty); }
-
-        /// <summary>Shows the form (its Load runs), lets fill set it up, presses the handler; returns the messages shown.</summary>
+        /// <summary>Shows the form (its Load runs), lets fill set it up, presses the handler and closes it; returns the messages shown.</summary>
         static List<string> Run(Form f, Action<Form> fill, string handler = "btnOk_Click")
         {
-            Shown.Clear();
-            WithMessages(() =>
-            {
-                f.Show();
-                Application.DoEvents();
-                if (fill != null) fill(f);
-                if (handler != null) Click(f, handler);
-            });
-            var seen = new List<string>(Shown);
+            var seen = TestEnv.Run(f, fill, handler);
             if (!f.IsDisposed) f.Dispose();
             return seen;
         }
@@ -171,7 +68,7 @@ namespace TransServer.Tests
                 Click(f, "btnPriceDetail_Click");
                 Text(f, "edtProEndTime_", DateTime.Now.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss"));
             });
-            return added;
+            return Made(added);
         }
 
         // ---- customers ----
@@ -345,7 +242,7 @@ namespace TransServer.Tests
                 Click(f, "btnCopyCalcPrice_Click");
                 Text(f, "edtProEndTime_", DateTime.Now.AddDays(5).ToString("yyyy-MM-dd HH:mm:ss"));
             });
-            return added;
+            return Made(added);
         }
 
         [Fact]
@@ -451,8 +348,9 @@ namespace TransServer.Tests
 
             // a total typed by hand that differs from the sum asks first; Cancel keeps the dialog open
             var f2 = new frmAddProPrice { IsAdd = true, ProjectId = -1 };
-            Answer = DialogResult.Cancel;
+            TestEnv.Answer = DialogResult.Cancel;
             var msgs = Run(f2, f => { Text(f, "edtTotalPriceA", "300"); Text(f, "edtTotalPriceB", "50"); Text(f, "edtTotalPrice", "400"); });
+            TestEnv.Answer = DialogResult.OK;
             Assert.Contains("填写实际金额和计算总价不一致，是否继续？", msgs);
             Assert.NotEqual(DialogResult.OK, f2.DialogResult);
 

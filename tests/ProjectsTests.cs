@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static TransServer.Tests.TestEnv;
 
 namespace TransServer.Tests
 {
@@ -12,97 +12,9 @@ namespace TransServer.Tests
     /// The project manager window (frmProjectManager) and the forms it opens: each job through the
     /// window's own handlers against the MariaDB of db/setup.sh, then the rules they rest on.
     /// </summary>
-    [Collection("Projects")]
-    public class ProjectsTests
+    public class ProjectsTests : AppTest
     {
-        static readonly object InitLock = new object();
-        static bool inited;
         static readonly string Tag = DateTime.Now.ToString("HHmmssfff");
-
-        public ProjectsTests()
-        {
-            lock (InitLock)
-            {
-                if (inited) return;
-                string dir = Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
-                Environment.CurrentDirectory = dir;
-                WelteTia.Global.InitApp(Environment.GetEnvironmentVariable("TS_CFGDB") ?? Path.Combine(dir, "db/cfgdb.dll"));
-                Global.UserId = 1;
-                Global.UserName = "admin";
-                Global.InitEngine1();
-                Global.InitUserEngine();
-                Global.InitEngine2();
-                Global.User = Global.netUserEngine.GetUserById(1);
-                Global.Users = Global.netUserEngine.GetAllUser();
-                Global.GetAllLanguage();
-                inited = true;
-            }
-        }
-
-        static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = "") { return path; }
-
-        // ---- driving the window ----
-
-        static readonly List<string> Shown = new List<string>();
-        static readonly Dictionary<string, Action<Form>> OnDialog = new Dictionary<string, Action<Form>>();
-
-        /// <summary>Runs act with message boxes answered OK (and recorded) and dialogs handled by OnDialog.</summary>
-        static List<string> WithDialogs(Action act)
-        {
-            Shown.Clear();
-            var handled = new HashSet<Form>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                {
-                    if (handled.Contains(f) || !f.Visible) continue;
-                    Action<Form> h;
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        handled.Add(f);
-                        Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                    if (f.Modal && OnDialog.TryGetValue(f.GetType().Name, out h))
-                    {
-                        handled.Add(f);
-                        h(f);
-                        return;
-                    }
-                }
-            };
-            t.Start();
-            try { act(); } finally { t.Stop(); t.Dispose(); OnDialog.Clear(); }
-            return new List<string>(Shown);
-        }
-
-        static T F<T>(object o, string name)
-        {
-            for (var ty = o.GetType(); ty != null; ty = ty.BaseType)
-            {
-                var fi = ty.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static void Text(Form f, string control, string value) { F<Control>(f, control).Text = value; }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            for (var ty = o.GetType(); ty != null; ty = ty.BaseType)
-            {
-                var m = ty.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m == null) continue;
-                try { return m.Invoke(o, args); }
-                catch (TargetInvocationException e) { throw e.InnerException; }
-            }
-            throw new MissingMethodException(method);
-        }
-
-        static void Click(object f, string handler) { Call(f, handler, f, EventArgs.Empty); }
 
         static List<string> Items(ListView lv) { return lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToList(); }
 
@@ -120,7 +32,7 @@ namespace TransServer.Tests
                 if (fi.PropertyType == typeof(string) && fi.CanWrite && fi.GetValue(p) == null) fi.SetValue(p, fi.Name.StartsWith("exDate") ? now : "");
             p.id = Global.netProEngine.AddProject(p);
             Assert.True(p.id > 0, "engine AddProject");
-            return Global.netProEngine.GetProjectById(p.id);
+            return Made(Global.netProEngine.GetProjectById(p.id));
         }
 
         /// <summary>Opens the window with project p in its list (put there by its own AddProjectsToListView) and selects it.</summary>
@@ -219,7 +131,7 @@ namespace TransServer.Tests
                     foreach (ListViewItem i in F<ListView>(f, "lvUser").Items) i.Checked = i.Text == "admin";
                     Click(f, "btnOK_Click");
                 };
-                WithDialogs(() => Click(w, "btnTaskSetMembers_Click"));
+                Catch(() => Click(w, "btnTaskSetMembers_Click"));
                 Assert.Equal("admin", Global.netProEngine.GetProjectById(p.id).members.Trim(','));
                 ShowTab(w, "tabPageTask");
                 var lvTask = F<ListView>(w, "lvTask");
@@ -228,7 +140,7 @@ namespace TransServer.Tests
                 // a task for the member (frmAddTask through 创建任务)
                 SelectRow(lvTask, "admin");
                 OnDialog["frmAddTask"] = f => { Text(f, "edtWorkType", "翻译"); Text(f, "edtWorkCount", "2500"); Text(f, "edtPrice", "80"); Click(f, "btnOk_Click"); };
-                var msgs = WithDialogs(() => Click(w, "btnTaskAdd_Click"));
+                var msgs = Catch(() => Click(w, "btnTaskAdd_Click"));
                 var tasks = Global.netProEngine.GetProStateByCondition("ProjectId=" + p.id);
                 Assert.True(tasks.Length == 1, string.Join("|", msgs));
                 Assert.Equal("翻译", tasks[0].workType);
@@ -239,7 +151,7 @@ namespace TransServer.Tests
                 // edit it (double click on the task row)
                 SelectRow(lvTask, "admin");
                 OnDialog["frmAddTask"] = f => { Assert.Equal("2500", F<TextBox>(f, "edtWorkCount").Text); Text(f, "edtWorkCount", "3000"); Click(f, "btnOk_Click"); };
-                WithDialogs(() => Click(w, "lvTask_DoubleClick"));
+                Catch(() => Click(w, "lvTask_DoubleClick"));
                 Assert.Equal(3000, Global.netProEngine.GetProStateById(tasks[0].id).workCount);
 
                 // its progress (frmTaskSetup) from the state tab
@@ -248,7 +160,7 @@ namespace TransServer.Tests
                 Call(w, "Act_ShowProState", p.id);
                 SelectRow(lvState, "admin");
                 OnDialog["frmTaskSetup"] = f => { F<ComboBox>(f, "cbxState").SelectedIndex = 1; F<NumericUpDown>(f, "edtFinishRate").Value = 40; Click(f, "btnOk_Click"); };
-                WithDialogs(() => Call(w, "Act_TaskSetup"));
+                Catch(() => Call(w, "Act_TaskSetup"));
                 var st = Global.netProEngine.GetProStateById(tasks[0].id);
                 Assert.Equal(1, st.state);
                 Assert.Equal(40, st.finishRate);
@@ -257,7 +169,7 @@ namespace TransServer.Tests
                 // paid / not paid
                 ShowTab(w, "tabPageTask");
                 SelectRow(lvTask, "admin");
-                WithDialogs(() => Call(w, "Act_ModifyProPayStateToPaid"));
+                Catch(() => Call(w, "Act_ModifyProPayStateToPaid"));
                 st = Global.netProEngine.GetProStateById(tasks[0].id);
                 Assert.Equal(1, st.exIntH);
                 Assert.Equal("已全部支付", st.payState);
@@ -281,20 +193,20 @@ namespace TransServer.Tests
                     Text(f, "edtSourceMark", "80"); Text(f, "edtLanguageMark", "90"); Text(f, "edtTermMark", "70"); Text(f, "edtDptMark", "60");
                     Text(f, "edtWholeMark", "75"); Text(f, "edtRemark", "好"); Click(f, "btnOk_Click");
                 };
-                var msgs = WithDialogs(() => Call(w, "Act_ProMark"));
+                var msgs = Catch(() => Call(w, "Act_ProMark"));
                 var mark = Share.GetProMark(p.id, "admin");
                 Assert.True(mark.id != -10000, string.Join("|", msgs));
                 Assert.Equal(80, mark.sourceMark);
                 Assert.Equal("80", lvMark.Items[0].SubItems[3].Text);
 
                 OnDialog["frmAddProEvent"] = f => { Text(f, "edtName", "开工会" + Tag); Text(f, "edtDesc", "说明"); Click(f, "btnOk_Click"); };
-                WithDialogs(() => Click(w, "btnProEventAdd_Click"));
+                Catch(() => Click(w, "btnProEventAdd_Click"));
                 var events = Global.netProEngine.GetProEventByCondition("ProjectId=" + p.id);
                 Assert.Contains(events, e => e.name == "开工会" + Tag);
                 Assert.Contains("开工会" + Tag, Items(F<ListView>(w, "lvProEventList")).Concat(F<ListView>(w, "lvProEventList").Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
 
                 OnDialog["frmAddProSummary"] = f => { Text(f, "edtName", "总结" + Tag); Text(f, "edtDesc", "顺利"); Click(f, "btnOk_Click"); };
-                WithDialogs(() => Click(w, "btnProSummaryAdd_Click"));
+                Catch(() => Click(w, "btnProSummaryAdd_Click"));
                 Assert.Contains(Global.netProEngine.GetProSummaryByCondition("ProjectId=" + p.id), s => s.name == "总结" + Tag);
             }
             finally { w.Dispose(); }
@@ -343,7 +255,7 @@ namespace TransServer.Tests
                     inDialog = F<ListView>(f, "lvList").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
                     f.Close();
                 }));
-                var msgs = WithDialogs(() => Click(w, "pmiTaskAddDoc_Click"));
+                var msgs = Catch(() => Click(w, "pmiTaskAddDoc_Click"));
                 Assert.Contains(src, inDialog);
                 string userPos = string.Format("files\\project\\{0}\\admin\\{1}\\原文", p.id, task.id);
                 Assert.True(Global.netDocEngine.GetDocumentByCondition(string.Format("docposition='{0}'", userPos)).Length == 1, string.Join("|", msgs));
@@ -369,7 +281,7 @@ namespace TransServer.Tests
                     got = lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
                     f.Close();
                 }));
-                WithDialogs(() => Click(w, "btnGetDocGet_Click"));
+                Catch(() => Click(w, "btnGetDocGet_Click"));
                 Assert.Contains(tdoc.docName, got);
             }
             finally { w.Dispose(); }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static TransServer.Tests.TestEnv;
 
 namespace TransServer.Tests
 {
@@ -15,8 +16,13 @@ namespace TransServer.Tests
     /// (date basis, filters, totals).
     /// The orders are this run's own: one customer, dated in a week of the past no other run uses.
     /// </summary>
-    [Collection("Reports")]
-    public class ReportsTests
+    /// <summary>Takes this run's orders away after the class (the trial limit counts every order in the database).</summary>
+    public class ReportsCleanup : IDisposable
+    {
+        public void Dispose() { ReportsTests.DeleteOrders(); }
+    }
+
+    public class ReportsTests : AppTest, IClassFixture<ReportsCleanup>
     {
         static readonly object InitLock = new object();
         static bool inited;
@@ -33,17 +39,6 @@ namespace TransServer.Tests
             lock (InitLock)
             {
                 if (inited) return;
-                string dir = Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
-                Environment.CurrentDirectory = dir;   // "mapfile" is found from here
-                WelteTia.Global.InitApp(Environment.GetEnvironmentVariable("TS_CFGDB") ?? Path.Combine(dir, "db/cfgdb.dll"));
-                Global.UserId = 1;
-                Global.UserName = "admin";
-                Global.InitEngine1();
-                Global.InitUserEngine();
-                Global.InitEngine2();
-                Global.User = Global.netUserEngine.GetUserById(1);
-                Global.Users = Global.netUserEngine.GetAllUser();
-                Global.GetAllLanguage();
                 Directory.CreateDirectory(Dir);
 
                 Cust = new model.Customer { name = "报表客户" + Tag, shortName = "报表" + Tag, address = "", zip = "", web = "", contacter = "张三", contacterTitle = "", phone = "010-1", mobile = "", email = "", fax = "", remark = "", exInfo = "", addUser = "admin", managerUser = "admin", password = "" };
@@ -69,7 +64,11 @@ namespace TransServer.Tests
             }
         }
 
-        static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = "") { return path; }
+        internal static void DeleteOrders()
+        {
+            TestEnv.DeleteOrders(new List<model.Project> { P1, P2, P3 });
+            if (Cust != null) Global.netCustomerEngine.DeleteCustomer(Cust);
+        }
 
         static string D(int days, string time = "09:00:00") { return Day0.AddDays(days).ToString("yyyy-MM-dd ") + time; }
 
@@ -107,104 +106,16 @@ namespace TransServer.Tests
 
         // ---- driving forms ----
 
-        static readonly List<string> Shown = new List<string>();
-        static readonly Dictionary<string, Action<Form>> OnDialog = new Dictionary<string, Action<Form>>();
-
-        /// <summary>Runs act with message boxes answered OK (and recorded) and dialogs handled as they pop up.</summary>
-        static void WithMessages(Action act)
-        {
-            var handled = new HashSet<Form>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                {
-                    if (handled.Contains(f) || !f.Visible) continue;
-                    Action<Form> h;
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        handled.Add(f);
-                        Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                    if (f.GetType().Name == "DialogForm" && SaveAs != null)
-                    {
-                        handled.Add(f);
-                        AnswerFileDialog(f, SaveAs);
-                        return;
-                    }
-                    if (f.Modal && OnDialog.TryGetValue(f.GetType().Name, out h))
-                    {
-                        handled.Add(f);
-                        h(f);
-                        return;
-                    }
-                }
-            };
-            t.Start();
-            try { act(); } finally { t.Stop(); t.Dispose(); OnDialog.Clear(); SaveAs = null; }
-        }
-
-        /// <summary>The name typed into the next save file dialog.</summary>
-        static string SaveAs;
-
-        /// <summary>Types name into Mono's file dialog shown as dialogForm and presses its Save button.</summary>
-        static void AnswerFileDialog(Form dialogForm, string name)
-        {
-            var bf = BindingFlags.NonPublic | BindingFlags.Instance;
-            foreach (Form owner in new System.Collections.ArrayList(Application.OpenForms))
-                foreach (var fi in owner.GetType().GetFields(bf | BindingFlags.Public))
-                {
-                    var d = fi.GetValue(owner) as FileDialog;
-                    if (d == null || typeof(CommonDialog).GetField("form", bf).GetValue(d) != dialogForm) continue;
-                    ((Control)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(d)).Text = name;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(d)).PerformClick();
-                    return;
-                }
-        }
-
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var m = t.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length
-                        && x.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(b => b));
-                if (m == null) continue;
-                try { return m.Invoke(o, args); }
-                catch (TargetInvocationException e) { throw e.InnerException; }
-            }
-            throw new MissingMethodException(o.GetType().Name, method);
-        }
-
-        static void Click(Form f, string handler) { Call(f, handler, f, EventArgs.Empty); }
-
         /// <summary>Shows the form, runs its loading (a timer's Act_Load where it has one), lets fill set it up,
         /// presses the handler; returns the messages shown. The form stays open for the caller to read.</summary>
         static List<string> Run(Form f, Action<Form> fill, string handler = "btnFilter_Click")
         {
-            Shown.Clear();
-            WithMessages(() =>
+            bool first = !f.Visible;
+            return TestEnv.Run(f, x =>
             {
-                bool first = !f.Visible;
-                f.Show();
-                Application.DoEvents();
-                if (first && f.GetType().GetMethod("Act_Load", BindingFlags.NonPublic | BindingFlags.Instance) != null) Call(f, "Act_Load");
-                if (fill != null) fill(f);
-                if (handler != null) Click(f, handler);
-            });
-            return new List<string>(Shown);
+                if (first && x.GetType().GetMethod("Act_Load", BindingFlags.NonPublic | BindingFlags.Instance) != null) Call(x, "Act_Load");
+                if (fill != null) fill(x);
+            }, handler);
         }
 
         /// <summary>The date boxes of a report form set to this run's week (Day0-1 .. Day0+5).</summary>
@@ -219,13 +130,13 @@ namespace TransServer.Tests
 
         static model.Project[] Projects(Form f) { return F<model.Project[]>(f, "Projects"); }
 
-        /// <summary>Reads a saved workbook back: every non-empty cell text of the first sheet, by "row,col".</summary>
-        static Dictionary<string, string> Cells(string file)
+        /// <summary>Reads a saved workbook back: every non-empty cell text of the first sheet's first rows, by "row,col".</summary>
+        static Dictionary<string, string> Cells(string file, int rows = 60)
         {
             Assert.True(File.Exists(file), "no file " + file);
             var h = new WelraNor.ExcelHelper(file, false);
             var cells = new Dictionary<string, string>();
-            for (int r = 1; r <= 60; r++)
+            for (int r = 1; r <= rows; r++)
                 for (int c = 1; c <= 25; c++)
                 {
                     string v = h.GetCellValue(r, c);
@@ -361,7 +272,8 @@ namespace TransServer.Tests
 
             string file = Xls("custdev");
             Assert.True((bool)Call(f, "ExportStaticsToExcel", custs, file, false, true));
-            Assert.Contains(Cells(file).Values, v => v.Contains(Cust.name));
+            // One row a customer from row 4: every customer added today (by any test, any run) is in the report.
+            Assert.Contains(Cells(file, 4 + custs.Length + 10).Values, v => v.Contains(Cust.name));
             f.Dispose();
         }
 
@@ -391,7 +303,7 @@ namespace TransServer.Tests
             try
             {
                 OnDialog["frmStaticSetup"] = d => { F<RadioButton>(d, "rbtnBegin").Checked = true; Click((Form)d, "btnOk_Click"); };
-                WithMessages(() => Click(f, "btnSetUp_Click"));
+                Catch(() => Click(f, "btnSetUp_Click"));
                 Assert.Equal("begindate", F<string>(f, "StaticDateBasis"));
                 Assert.Equal("begindate", Global.StaticDateBasis);
                 Run(f, null, "btnSearch1_Click");
@@ -490,27 +402,38 @@ namespace TransServer.Tests
             p.id = Global.netProEngine.AddProject(p);
             p = Global.netProEngine.GetProjectById(p.id);
             NewTask(p, "口译", 0, 0f, 3900f);
-            foreach (var m in new[] { new { n = "开幕式", price = 1500f, days = 1f, d = 1 }, new { n = "分论坛", price = 1200f, days = 2f, d = 2 } })
-                Assert.True(Global.netProEngine.AddMeeting(new model.Meeting
-                {
-                    projectId = p.id, projectCode = mark, meetingName = m.n, meetingCode = "", meetingPlace = "上海", meetingLan = "英中", transCount = 1, price = m.price,
-                    priceUnit = "元", days = m.days, calcTotalPrice = m.price * m.days, totalPrice = m.price * m.days, desc = "", remark = "", exString = "", exInfo = "",
-                    varString = "", createUser = "admin", createDate = D(m.d), beginDate = D(m.d), endDate = D(m.d, "18:00:00"), payState = "", payStyle = ""
-                }), "engine AddMeeting");
-
-            var f = new frmProStaticB3K();
-            Run(f, x =>
+            try
             {
-                F<ComboBox>(x, "cbxCustomer").Text = c.id + "=" + c.name;
-                F<CheckBox>(x, "chbxDate").Checked = false;
-                F<CheckBox>(x, "chbxNowProject").Checked = true;
-                F<CheckBox>(x, "chbxOpenAsExcelAfterStatic").Checked = false;
-            });
-            Assert.Equal(new[] { p.id }, Projects(f).Select(o => o.id));
-            string text = Box(f);
-            Assert.True(text.Contains("开幕式") && text.Contains("1500.00"), text);
-            Assert.True(text.Contains("分论坛") && text.Contains("2400.00"), text);
-            f.Dispose();
+                foreach (var m in new[] { new { n = "开幕式", price = 1500f, days = 1f, d = 1 }, new { n = "分论坛", price = 1200f, days = 2f, d = 2 } })
+                    Assert.True(Global.netProEngine.AddMeeting(new model.Meeting
+                    {
+                        projectId = p.id, projectCode = mark, meetingName = m.n, meetingCode = "", meetingPlace = "上海", meetingLan = "英中", transCount = 1, price = m.price,
+                        priceUnit = "元", days = m.days, calcTotalPrice = m.price * m.days, totalPrice = m.price * m.days, desc = "", remark = "", exString = "", exInfo = "",
+                        varString = "", createUser = "admin", createDate = D(m.d), beginDate = D(m.d), endDate = D(m.d, "18:00:00"), payState = "", payStyle = ""
+                    }), "engine AddMeeting");
+
+                var f = new frmProStaticB3K();
+                Run(f, x =>
+                {
+                    F<ComboBox>(x, "cbxCustomer").Text = c.id + "=" + c.name;
+                    F<CheckBox>(x, "chbxDate").Checked = false;
+                    F<CheckBox>(x, "chbxNowProject").Checked = true;
+                    F<CheckBox>(x, "chbxOpenAsExcelAfterStatic").Checked = false;
+                });
+                Assert.Equal(new[] { p.id }, Projects(f).Select(o => o.id));
+                string text = Box(f);
+                Assert.True(text.Contains("开幕式") && text.Contains("1500.00"), text);
+                Assert.True(text.Contains("分论坛") && text.Contains("2400.00"), text);
+                f.Dispose();
+            }
+            finally
+            {
+                // The translator's own reports count his tasks in the week: this order's task goes with it.
+                Global.netProEngine.DeleteMeetingByCondition("projectId=" + p.id);
+                Global.netProEngine.DeleteProStateByCondition("ProjectId=" + p.id);
+                Global.netProEngine.DeleteProject(p);
+                Global.netCustomerEngine.DeleteCustomer(c);
+            }
         }
 
         // ---- the translators' reports ----
@@ -588,7 +511,7 @@ namespace TransServer.Tests
                     lbx.SelectedItem = lbx.Items.Cast<object>().First(o => o.ToString().StartsWith(Tr.name + "="));
                     Click(d, "btnOK_Click");
                 };
-                WithMessages(() => Click(x, "btnSelCustomer_Click"));
+                Catch(() => Click(x, "btnSelCustomer_Click"));
                 Week(x);
             }, "btnSearch1_Click");
             Assert.Equal(Tr.name + "=" + Tr.trueName, F<ComboBox>(f, "cbxUser").Text);

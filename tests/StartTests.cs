@@ -1,47 +1,28 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static TransServer.Tests.TestEnv;
 
 namespace TransServer.Tests
 {
     // The start path as frmMain runs it (local edition): InitApp with the shipped cfgdb.dll,
     // the login form's own OK handler, then frmUserManager's load against MariaDB.
-    public class StartTests
+    public class StartTests : AppTest
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, All).GetValue(o); }
-
-        static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, All).Invoke(o, args); }
-
         static void StartApp()
         {
             Global.Init();                                   // frmMain's constructor
             WelteTia.Global.InitApp(Global.dbconfigFile);    // frmMain_Load, Global.isAppLocalVer
         }
 
-        // Presses OK on the login form frmMain opens; returns the texts of the message boxes it showed (closed at once).
+        // Presses OK on the login form frmMain opens; returns the texts of the message boxes it showed (answered at once).
         static List<string> Login(FrmLoginMW frm, string user, string password)
         {
-            var shown = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    shown.Add((string)f.GetType().GetField("msgbox_text", All).GetValue(f));
-                    f.Close();
-                }
-            };
-            Get<TextBox>(frm, "edtUserName").Text = user;
-            Get<TextBox>(frm, "edtPassword").Text = password;
-            timer.Start();
-            try { Call(frm, "btnOk_Click", null, EventArgs.Empty); }
-            finally { timer.Stop(); }
-            return shown;
+            Text(frm, "edtUserName", user);
+            Text(frm, "edtPassword", password);
+            return Catch(() => Call(frm, "btnOk_Click", null, EventArgs.Empty));
         }
 
         [Fact]
@@ -63,12 +44,12 @@ namespace TransServer.Tests
 
                 var main = new frmUserManager();
                 Call(main, "frmUserManager_Load", main, EventArgs.Empty);
-                Assert.Contains(Get<ListView>(main, "LV").Items.Cast<ListViewItem>(), i => i.Text == mark || i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == mark));
+                Assert.Contains(F<ListView>(main, "LV").Items.Cast<ListViewItem>(), i => i.Text == mark || i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == mark));
 
-                var tvNav = Get<TreeView>(main, "tvNav");
+                var tvNav = F<TreeView>(main, "tvNav");
                 tvNav.SelectedNode = tvNav.Nodes[1];            // 订单管理
                 Call(main, "tvNav_AfterSelect", tvNav, new TreeViewEventArgs(tvNav.Nodes[1]));
-                Assert.Contains(Get<ListView>(main, "lvProjectList").Items.Cast<ListViewItem>(), i => ((model.Project)i.Tag).id == order.id);
+                Assert.Contains(F<ListView>(main, "lvProjectList").Items.Cast<ListViewItem>(), i => ((model.Project)i.Tag).id == order.id);
                 main.Dispose();
             }
             finally

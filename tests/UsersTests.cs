@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static TransServer.Tests.TestEnv;
 
 namespace TransServer.Tests
 {
@@ -12,108 +11,17 @@ namespace TransServer.Tests
     /// Users, rights, companies and user groups: each job through its form's own code and the
     /// LocalService UserEngine/NetEngine against the MariaDB of db/setup.sh, then the rules.
     /// </summary>
-    [Collection("Users")]
-    public class UsersTests
+    public class UsersTests : AppTest
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        static readonly object InitLock = new object();
-        static bool inited;
         static readonly string Tag = DateTime.Now.ToString("HHmmssfff");
 
-        public UsersTests()
-        {
-            lock (InitLock)
-            {
-                if (!inited)
-                {
-                    string dir = Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
-                    Environment.CurrentDirectory = dir;   // "mapfile" is found from here
-                    WelteTia.Global.InitApp(Environment.GetEnvironmentVariable("TS_CFGDB") ?? Path.Combine(dir, "db/cfgdb.dll"));
-                    Global.InitEngine1();
-                    Global.InitEngine2();
-                    inited = true;
-                }
-                LogInAs("admin");
-            }
-        }
-
-        static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = "") { return path; }
-
-        static void LogInAs(string name)
-        {
-            model.User u = Global.netUserEngine.GetUserByCondition(string.Format("name='{0}'", name))[0];
-            Global.UserId = u.id;
-            Global.User = u;
-            Global.UserName = u.name;
-            Global.CompanyId = u.companyId;
-        }
-
-        // ---- driving forms ----
-
-        static readonly List<string> Shown = new List<string>();
-        static readonly Dictionary<string, Action<Form>> OnDialog = new Dictionary<string, Action<Form>>();
-
-        /// <summary>Shows f (its Load runs), lets fill set it up, presses handler; message boxes are
+        /// <summary>Shows f (its Load runs), lets fill set it up, presses handler and closes it; message boxes are
         /// answered OK and their texts returned; dialogs named in OnDialog are handled as they open.</summary>
         static List<string> Run(Form f, Action<Form> fill, string handler = "btnOk_Click")
         {
-            Shown.Clear();
-            var handled = new HashSet<Form>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form d in new System.Collections.ArrayList(Application.OpenForms))
-                {
-                    if (handled.Contains(d) || !d.Visible) continue;
-                    Action<Form> h;
-                    if (d.GetType().Name == "MessageBoxForm")
-                    {
-                        handled.Add(d);
-                        Shown.Add((string)d.GetType().GetField("msgbox_text", All).GetValue(d));
-                        d.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                    if (d.Modal && OnDialog.TryGetValue(d.GetType().Name, out h))
-                    {
-                        handled.Add(d);
-                        h(d);
-                        return;
-                    }
-                }
-            };
-            t.Start();
-            try
-            {
-                f.Show();
-                Application.DoEvents();
-                if (fill != null) fill(f);
-                if (handler != null) Click(f, handler);
-            }
-            finally { t.Stop(); t.Dispose(); OnDialog.Clear(); }
+            var msgs = TestEnv.Run(f, fill, handler);
             if (!f.IsDisposed) f.Dispose();
-            return new List<string>(Shown);
-        }
-
-        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, All).GetValue(o); }
-
-        static void Text(Form f, string control, string value) { F<Control>(f, control).Text = value; }
-
-        static void Click(Form f, string handler)
-        {
-            try { f.GetType().GetMethod(handler, All).Invoke(f, new object[] { f, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
-        static void Call(Form f, string method)
-        {
-            try { f.GetType().GetMethod(method, All, null, Type.EmptyTypes, null).Invoke(f, null); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
-        static model.User UserNamed(string name)
-        {
-            var found = Global.netUserEngine.GetUserByCondition(string.Format("name='{0}'", name));
-            return found.Length > 0 ? found[0] : null;
+            return msgs;
         }
 
         /// <summary>frmAddUser as a user fills it: name, password twice, true name, OK; then the user
@@ -241,7 +149,7 @@ namespace TransServer.Tests
             Run(new frmCompanyManager(), f =>
             {
                 var lv = F<ListView>(f, "LV");
-                f.GetType().GetMethod("AddCompanysToListView", All).Invoke(f, new object[] { lv });
+                Call(f, "AddCompanysToListView", lv);
                 Assert.Contains(lv.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == shortName);
             }, null);
 

@@ -99,7 +99,7 @@ namespace TransServer
 			if(XTransFileName == "-1") return;
 
 			//检查文件是否存在
-			string wholeName = filePath +"\\"+ fileName;
+			string wholeName = System.IO.Path.Combine(filePath, fileName);
 			if(bCheckFileExists)
 			{
 				if(System.IO.File.Exists(wholeName))
