@@ -557,6 +557,8 @@ namespace TransServer
 					}
 				}
 
+				Global.CompanyId = Global.User.companyId;//单位定义为当前登录用户的单位
+
 				// UserCondition must be set before LoadAllCustomers, because the customer load is
 				// scoped by role.
 				if (Global.User.types == 4)//CustomerManager
