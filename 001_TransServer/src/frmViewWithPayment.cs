@@ -1121,7 +1121,7 @@ namespace TransServer {
 				this.DialogResult = DialogResult.OK;
 				this.Close();
 			}
-			if(rbtnNo.Checked){
+			else if(rbtnNo.Checked){
 				payment.state=-1;
 				payment.code="";
 				bool ok = Global.netCustomerEngine.ModifyPayment(payment);

@@ -1,8 +1,14 @@
-// Stand-in for the company's SMTP mail server (WelteTia.Global.SMSMailSmtp/SMSMailPort), for runs and
-// tests here: accepts ONE SMTP session on 127.0.0.1, takes any login, and stores the message it is
-// given (headers and body as sent, dot-unstuffed) in a file a test can read.
-// As a program:  mcs stubs/SmtpSink/SmtpSink.cs -out:/tmp/SmtpSink.exe && mono /tmp/SmtpSink.exe [port=25] [file=smtp-sink.eml]
-// In a test:     var sink = SmtpSink.Start(0, path); ... sink.Port ... string msg = sink.WaitMessage(10000);
+// Stand-in for the company's SMTP mail server, for runs and tests here: accepts ONE SMTP session on
+// 127.0.0.1, takes any login, and stores the message it is given (headers and body as sent,
+// dot-unstuffed) in a file a test can read.
+// The program sends mail (business.SMSBusiness.SendMail, Mailer.frmSend*Mail) through
+// WelteTia.Global.SMSMailSmtp/SMSMailPort/SMSMailAddress/SMSMailUser/SMSMailPwd. InitApp -> LoagConfig ->
+// LoadConfig2 reads SMSMailSmtp, SMSMailAddress, SMSMailUser, SMSMailPwd from the <appSettings> of
+// TransServer.exe.config (not from the Setting table or AppMain.cfg); the port has no setting (25).
+// So, for a run:  <appSettings><add key="SMSMailSmtp" value="127.0.0.1"/></appSettings> in TransServer.exe.config, and
+//   mcs stubs/SmtpSink/SmtpSink.cs -out:/tmp/SmtpSink.exe && mono /tmp/SmtpSink.exe 25 /tmp/mail.eml
+// In a test: SmtpSink.Start(0, path) listens on a free port (set WelteTia.Global.SMSMailPort to .Port),
+//   WaitMessage(ms) returns the stored message.
 using System;
 using System.IO;
 using System.Net;
