@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
+using static TransServer.Tests.TestEnv;
 
 namespace TransServer.Tests
 {
@@ -13,113 +13,60 @@ namespace TransServer.Tests
     /// Invoices, payments and their mail (frmUserManager's "发票处理"): each job through its form's own
     /// code against the MariaDB of db/setup.sh, mail through stubs/SmtpSink, then the rules they rest on.
     /// </summary>
-    [Collection("Payments")]
-    public class PaymentsTests
+    public class PaymentsTests : AppTest, IDisposable
     {
-        static readonly object InitLock = new object();
         static bool inited;
         static readonly string Tag = DateTime.Now.ToString("HHmmssfff");
         static int seq;
 
         public PaymentsTests()
         {
-            lock (InitLock)
-            {
-                if (inited) return;
-                string dir = Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
-                Environment.CurrentDirectory = dir;
-                WelteTia.Global.InitApp(Environment.GetEnvironmentVariable("TS_CFGDB") ?? Path.Combine(dir, "db/cfgdb.dll"));
-                Global.UserId = 1;
-                Global.UserName = "admin";
-                Global.InitEngine1();
-                Global.InitUserEngine();
-                Global.InitEngine2();
-                Global.User = Global.netUserEngine.GetUserById(1);
-                Global.Users = Global.netUserEngine.GetAllUser();
-                Global.Customers = Global.netCustomerEngine.GetAllCustomer();
-                Global.GetAllLanguage();
-                WelteTia.Global.SMSMailSmtp = "127.0.0.1";   // the SMTP server setting, pointed at SmtpSink
-                inited = true;
-            }
+            if (inited) return;
+            Global.Customers = Global.netCustomerEngine.GetAllCustomer();
+            inited = true;
         }
 
-        static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = "") { return path; }
+        /// <summary>After each test: the invoice requests on the orders it made go with them (a later order gets the
+        /// same id, and would find them), then the orders (AppTest).</summary>
+        void IDisposable.Dispose()
+        {
+            try
+            {
+                foreach (var o in MadeOrders.ToArray())
+                    if (o != null && o.id > 0)
+                        foreach (var pay in PaymentsOf(o)) Global.netCustomerEngine.DeletePayment(pay);
+            }
+            finally { Dispose(); }
+        }
 
         // ---- driving forms ----
 
-        static readonly List<string> Shown = new List<string>();
-        static readonly Dictionary<string, Action<Form>> OnDialog = new Dictionary<string, Action<Form>>();
+        /// <summary>The first exception a dialog handler threw (it is rethrown by Run, the dialog being closed).</summary>
+        static Exception failed;
 
-        /// <summary>Runs act with message boxes answered OK (and recorded) and dialogs handled as they pop up.</summary>
-        static List<string> WithMessages(Action act)
+        /// <summary>Hands the modal dialog named type to h during the next Run; an assertion failing in h fails the test.</summary>
+        static void Dialog(string type, Action<Form> h)
         {
-            Shown.Clear();
-            var handled = new HashSet<Form>();
-            Exception failed = null;
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            OnDialog[type] = f =>
             {
-                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                {
-                    if (handled.Contains(f) || !f.Visible) continue;
-                    Action<Form> h;
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        handled.Add(f);
-                        Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.DialogResult = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f).ToString() == "YesNo" ? DialogResult.Yes : DialogResult.OK;
-                        return;
-                    }
-                    if (f.Modal && OnDialog.TryGetValue(f.GetType().Name, out h))
-                    {
-                        handled.Add(f);
-                        try { h(f); }
-                        catch (Exception ex) { failed = failed ?? ex; f.Close(); }
-                        return;
-                    }
-                }
+                try { h(f); }
+                catch (Exception ex) { failed = failed ?? ex; f.Close(); }
             };
-            t.Start();
-            try { act(); } finally { t.Stop(); t.Dispose(); OnDialog.Clear(); }
-            if (failed != null) throw failed;
-            return new List<string>(Shown);
-        }
-
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        static void Text(Form f, string control, string value) { F<Control>(f, control).Text = value; }
-
-        static void Click(Form f, string handler)
-        {
-            MethodInfo m = null;
-            for (Type t = f.GetType(); m == null && t != null; t = t.BaseType)
-                m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            try { m.Invoke(f, new object[] { f, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
         /// <summary>Presses handler once the dialog handler has returned (the timer does not tick inside its own tick, so a message box the button shows would wait for ever).</summary>
         static void Later(Form f, string handler) { f.BeginInvoke((Action)(() => Click(f, handler))); }
 
-        /// <summary>Shows the form (its Load runs), lets fill set it up, presses the handler; returns the messages shown.</summary>
+        /// <summary>Shows the form (its Load runs), lets fill set it up, presses the handler and closes it; returns the messages shown.</summary>
         static List<string> Run(Form f, Action<Form> fill, string handler = "btnOk_Click")
         {
-            var seen = WithMessages(() =>
-            {
-                f.Show();
-                Application.DoEvents();
-                if (fill != null) fill(f);
-                if (handler != null) Click(f, handler);
-            });
-            if (!f.IsDisposed) f.Dispose();
+            failed = null;
+            List<string> seen;
+            try { seen = TestEnv.Run(f, fill, handler); }
+            finally { if (!f.IsDisposed) f.Dispose(); }
+            var e = failed;
+            failed = null;
+            if (e != null) throw e;
             return seen;
         }
 
@@ -152,6 +99,7 @@ namespace TransServer.Tests
             var p = new model.Project { name = "开票订单" + Tag + "_" + (++seq), code = "P" + Tag + seq, customer = c.id.ToString(), customerManager = "admin", state = 100, totalPrice = total, price = total, createDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), members = "", payState = "", payRemark = "" };
             p.id = Global.netProEngine.AddProject(p);
             Assert.True(p.id > 0, "engine AddProject");
+            Made(p);
             return Global.netProEngine.GetProjectById(p.id);
         }
 
@@ -215,11 +163,12 @@ namespace TransServer.Tests
         {
             if (sinkType == null)
             {
-                string src = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(SourceFile())), "stubs", "SmtpSink", "SmtpSink.cs");
+                string src = Path.Combine(Dir, "stubs", "SmtpSink", "SmtpSink.cs");
                 var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromFile(new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll" }) { GenerateInMemory = true }, src);
                 Assert.False(built.Errors.HasErrors, built.Errors.Count > 0 ? built.Errors[0].ToString() : "");
                 sinkType = built.CompiledAssembly.GetType("SmtpSink");
             }
+            WelteTia.Global.SMSMailSmtp = "127.0.0.1";   // the SMTP server setting, pointed at SmtpSink
             string file = Path.Combine(Path.GetTempPath(), "payments-mail-" + Tag + "-" + (++seq) + ".eml");
             object sink = sinkType.GetMethod("Start").Invoke(null, new object[] { 0, file });
             WelteTia.Global.SMSMailPort = (int)sinkType.GetProperty("Port").GetValue(sink, null);
@@ -286,7 +235,7 @@ namespace TransServer.Tests
                 Assert.Equal(c.shortName, row.SubItems[3].Text);
                 Assert.Equal(c.name, row.SubItems[4].Text);
                 row.Selected = true;
-                OnDialog["frmViewWithPayment"] = d => { opened = d.Text; Assert.Equal("88.00", F<Control>(d, "edtTotalPrice").Text); Assert.NotNull(Row(F<ListView>(d, "lvProejct"), order.id.ToString())); d.Close(); };
+                Dialog("frmViewWithPayment", d => { opened = d.Text; Assert.Equal("88.00", F<Control>(d, "edtTotalPrice").Text); Assert.NotNull(Row(F<ListView>(d, "lvProejct"), order.id.ToString())); d.Close(); });
                 Click(f, "lv0_DoubleClick");
             }, null);
             Assert.Contains("申请号：" + p.id, opened);
@@ -333,14 +282,15 @@ namespace TransServer.Tests
             var order = NewOrder(c, 720f);
             var p = RequestInvoice(c, order);
 
-            string mail = Mail(() => Run(new frmViewWithPayment { PaymentId = p.id }, f =>
+            List<string> shown = null;
+            string mail = Mail(() => shown = Run(new frmViewWithPayment { PaymentId = p.id }, f =>
             {
-                OnDialog["frmSendInvoiceMail"] = d =>
+                Dialog("frmSendInvoiceMail", d =>
                 {
                     Assert.Equal(c.email, F<Control>(d, "edtTo").Text);
                     Text(d, "edtCc", "sales@company.example");
                     Later(d, "btnSend_Click");
-                };
+                });
                 Click(f, "btnSendChineseInvoiceMail_Click");
             }, null));
             Assert.Contains("To: " + c.email, mail);
@@ -349,14 +299,14 @@ namespace TransServer.Tests
             Assert.Contains("申请号：" + p.id, mail);
             Assert.Contains("发票金额：720.00", mail);
             Assert.Contains(order.id + "  金额：720.00", mail);
-            Assert.Contains("邮件发送成功。", Shown);
+            Assert.Contains("邮件发送成功。", shown);
 
             // the English one from the request form, before anything is filed
             var order2 = NewOrder(c, 99.9f);
             mail = Mail(() => Run(new frmAddPayment(), f =>
             {
                 FillRequest(f, c, order2, null);
-                OnDialog["frmSendInvoiceMail"] = d => Later(d, "btnSend_Click");
+                Dialog("frmSendInvoiceMail", d => Later(d, "btnSend_Click"));
             }, "btnSendEnglishInvoiceMail_Click"));
             Assert.Contains("Subject: Invoice - " + c.shortName, mail);
             Assert.Contains("Amount: 99.90", mail);
