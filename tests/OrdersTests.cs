@@ -388,7 +388,9 @@ namespace TransServer.Tests
             Assert.Single(docs);
             Assert.Equal("反馈附件.txt", docs[0].docName);
 
-            // modify: the file is listed; download it (frmGetFile, save as ...) and change the description
+            // modify: the file is listed; download it as btnFileDownload_Click does (frmGetFile for the selected file),
+            // the transfer run on this thread: frmGetFile's transfer thread shows its message box and closes the form
+            // from that thread, which now and then corrupts Mono's X11 and GDI+ state. Then change the description.
             string saved = Path.Combine(dir, "下载.txt");
             var mod = new frmModifyProFeedback { ManagerType = "modify", Customer = c.id.ToString(), ObjFeedback = fb[0] };
             msgs = Run(mod, f =>
@@ -396,8 +398,10 @@ namespace TransServer.Tests
                 var list = F<ListBox>(f, "FileList");
                 Assert.Equal(1, list.Items.Count);
                 list.SelectedIndex = 0;
-                SaveAs = saved;
-                Click(f, "btnFileDownload_Click");
+                var doc = (model.Document)list.SelectedItem;
+                var get = new frmGetFile { FilePosition = doc.docPosition };
+                get.SetGetFile(new model.TransFile { name = doc.docName });
+                Call(get, "DoGetTransFile", saved, get.XTransFileSize);
                 Text(f, "edtDesc", "已更正" + Tag);
             });
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(saved));

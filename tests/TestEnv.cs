@@ -10,10 +10,17 @@ namespace TransServer.Tests
     /// <summary>A test class that needs the program started and an admin session: each test begins logged in as admin.</summary>
     public abstract class AppTest : IDisposable
     {
-        protected AppTest() { TestEnv.Start(); TestEnv.LogInAs("admin"); TestEnv.Answer = DialogResult.OK; }
+        protected AppTest()
+        {
+            // The forms of earlier tests are finalized here, not on the finalizer thread while this test draws:
+            // Mono's GDI+ layer is not safe against both at once.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            TestEnv.Start(); TestEnv.Begin(GetType().Name); TestEnv.LogInAs("admin"); TestEnv.Answer = DialogResult.OK;
+        }
 
         /// <summary>After each test: the orders it made (TestEnv.Made) are deleted.</summary>
-        public void Dispose() { TestEnv.DeleteOrders(TestEnv.MadeOrders); }
+        public void Dispose() { TestEnv.DeleteOrders(TestEnv.MadeOrders); TestEnv.ThrowEscaped(); }
     }
 
     /// <summary>
@@ -51,8 +58,41 @@ namespace TransServer.Tests
                 // added to the empty cache would leave it holding that user alone, so that lists read from it lack admin.
                 Global.Users = Global.netUserEngine.GetAllUserFromCatch();
                 Global.GetAllLanguage();
+                // A fault in an event handler would open Mono's exception dialog, which nothing answers: Catch throws it instead.
+                Application.ThreadException += (s, e) => { lock (Escaped) Escaped.Add(e.Exception); };
+                new System.Threading.Thread(Watch) { IsBackground = true }.Start();
                 started = true;
             }
+        }
+
+        static readonly List<Exception> Escaped = new List<Exception>();
+
+        /// <summary>Throws the first fault that escaped an event handler or the dialog left unanswered, if any.</summary>
+        public static void ThrowEscaped()
+        {
+            Exception e;
+            lock (Escaped)
+            {
+                if (Escaped.Count == 0) return;
+                e = Escaped[0];
+                Escaped.Clear();
+            }
+            throw new InvalidOperationException("While the test ran: " + e.Message, e);
+        }
+
+        static string running;
+        static DateTime runningSince = DateTime.Now;
+
+        /// <summary>A test of class name begins: the watchdog times it.</summary>
+        public static void Begin(string name) { running = name; runningSince = DateTime.Now; }
+
+        /// <summary>Ends the run, naming the test class and the open forms, when one test has run for 5 minutes: a hang fails fast.</summary>
+        static void Watch()
+        {
+            while (DateTime.Now - runningSince < TimeSpan.FromMinutes(5)) System.Threading.Thread.Sleep(5000);
+            Console.Error.WriteLine("A test of {0} has run for 5 minutes; open forms: {1}", running,
+                string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+            Environment.Exit(3);
         }
 
         public static model.User UserNamed(string name)
@@ -164,10 +204,10 @@ namespace TransServer.Tests
                     {
                         Handled.Add(f);
                         Shown.Add(F<string>(f, "msgbox_text"));
-                        f.DialogResult = Answer;
+                        Dismiss(f, Answer);
                         return;
                     }
-                    if (f.Visible && type == "DialogForm" && SaveAs != null && Settled(f))
+                    if (f.Visible && type == "DialogForm" && SaveAs != null && Settled(f, 50))
                     {
                         Handled.Add(f);
                         AnswerFileDialog(f, SaveAs);
@@ -180,6 +220,14 @@ namespace TransServer.Tests
                         return;
                     }
                     if (onForm != null) onForm(f);
+                    if (f.Visible && f.Modal && Settled(f, 15000))
+                    {
+                        // a dialog nothing answers: closed, and the test fails
+                        Handled.Add(f);
+                        lock (Escaped) Escaped.Add(new InvalidOperationException("No answer for the dialog " + type + " \"" + f.Text + "\""));
+                        Dismiss(f, DialogResult.Cancel);
+                        return;
+                    }
                 }
             };
             depth++;
@@ -195,17 +243,26 @@ namespace TransServer.Tests
             }
             var msgs = Shown.Skip(from).ToList();
             if (depth == 0) Shown.Clear();
+            ThrowEscaped();
             return msgs;
+        }
+
+        /// <summary>Answers f on the thread that shows it: a transfer thread (frmGetFile, frmAddFile) shows its own
+        /// message boxes, and Mono's X11 driver breaks when another thread closes them.</summary>
+        static void Dismiss(Form f, DialogResult r)
+        {
+            if (f.InvokeRequired) f.BeginInvoke((MethodInvoker)(() => f.DialogResult = r));
+            else f.DialogResult = r;
         }
 
         static readonly Dictionary<Form, DateTime> FirstSeen = new Dictionary<Form, DateTime>();
 
-        /// <summary>Whether f has been up for 50 ms: Mono's file dialog fills its own boxes after it shows.</summary>
-        static bool Settled(Form f)
+        /// <summary>Whether f has been up for ms (50 ms: Mono's file dialog fills its own boxes after it shows).</summary>
+        static bool Settled(Form f, int ms)
         {
             DateTime t;
             if (!FirstSeen.TryGetValue(f, out t)) FirstSeen[f] = t = DateTime.Now;
-            return (DateTime.Now - t).TotalMilliseconds >= 50;
+            return (DateTime.Now - t).TotalMilliseconds >= ms;
         }
 
         /// <summary>Types name into Mono's file dialog shown as dialogForm and presses its Save button.</summary>
