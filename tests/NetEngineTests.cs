@@ -29,12 +29,8 @@ namespace TransServer.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(baseDir, "data/" + db)));
                 File.WriteAllText(Path.Combine(baseDir, "data/" + db), "<db><info key=\"SourceLanguage\" value=\"1\"/><info key=\"TargetLanguage\" value=\"2\"/></db>");
             }
+            // InitApp (as the server's start) loads the data folder's dictionaries, term bases and memories
             SoapServer.Server.InitData("cfgdb.dll", Path.Combine(Path.GetTempPath(), "soapserver-test-" + Port));
-            // InitApp takes the data folder from BaseDirectory less its last character (a separator in the
-            // program, not under the test host). 010 MemEngines does not load a folder given with '\\' here: add the test memory itself.
-            WelteTia.Global.DataPath = Path.Combine(baseDir, "data");
-            WelteTia.GlobalEngines.LoadDataEngines(WelteTia.Global.DataPath);
-            WelteTia.GlobalEngines.memEngines.AddEngine(new MemEngine.MemEngine(WelteTia.Global.LanguageInfoList, Path.Combine(baseDir, "data/mem/NetEngineTest.mem"), true));
             SoapServer.TwinUserService.Save(new[] { TwinUser(3, "carol", "Carol"), TwinUser(1, "alice", "Alice"), TwinUser(2, "bob", "Bob") });
             Server = new SoapServer.Server(Port);
             Server.Start();
@@ -142,12 +138,22 @@ namespace TransServer.Tests
         }
 
         [Fact]
-        public void NetSentEngine_ReadsAndWritesMemoryInfo()
+        public void NetSentEngine_AddsFindsModifiesAndDeletesASentInTheLoadedMemory()
         {
             NetSentEngine.NetSentEngine e = f.Init(new NetSentEngine.NetSentEngine());
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data/mem/NetEngineTest.mem");
             Assert.True(e.IsMemDBExists("NetEngineTest.mem"));
             Assert.True(e.SetMemDBInfoValue("NetEngineTest.mem", "Description", "net test"));
-            Assert.Equal("net test", e.GetMemDBInfoValue("NetEngineTest.mem", "Description"));
+            Assert.Equal("net test", f.Init(new NetDBEngine.NetDBEngine()).GetMemDBInfoValue("NetEngineTest.mem", "Description"));
+            model.Sent s = new model.Sent { Source = "the cat sat on the mat " + Guid.NewGuid().ToString("N"), Meaning = "one", SourceLanguage = 1, TargetLanguage = 2 };
+            s.Id = e.AddSent(s, "NetEngineTest.mem");
+            Assert.True(s.Id > 0);
+            Assert.Contains(e.GetMatchSents(s.Source + "x", 1, 2, 50, 5, false, "NetEngineTest.mem"), m => m.Id == s.Id && m.Similarity < 100);
+            s.Meaning = "two";
+            Assert.True(e.ModifySent(s, "NetEngineTest.mem"));
+            Assert.Contains("Meaning=\"two\"", File.ReadAllText(file));
+            Assert.True(e.DeleteSent(s, "NetEngineTest.mem"));
+            Assert.DoesNotContain(s.Source, File.ReadAllText(file));
         }
 
         [Fact]

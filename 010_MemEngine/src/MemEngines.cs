@@ -993,8 +993,8 @@ namespace MemEngine
 
             if (name == null) return "";
 
-            int curIndex = name.LastIndexOf('\\');
-            // When there is no backslash, or it is only at position 0, the name is returned
+            int curIndex = name.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            // When there is no separator, or it is only at position 0, the name is returned
             // unchanged.
             if (curIndex <= 0) return name;
 

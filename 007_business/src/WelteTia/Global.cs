@@ -431,8 +431,8 @@ namespace WelteTia
 
                 CurrentAppPath = AppDomain.CurrentDomain.BaseDirectory;
                 CurrentAppPath = CurrentAppPath.TrimEnd('\\', '/');
-                SysDataPath = CurrentAppPath + @"\sdata";
-                DataPath = CurrentAppPath + @"\data";
+                SysDataPath = System.IO.Path.Combine(CurrentAppPath, "sdata");
+                DataPath = System.IO.Path.Combine(CurrentAppPath, "data");
 
                 try
                 {

@@ -35,14 +35,14 @@ namespace WelteTia
 			}
 			try
 			{
-				memEngines.Init(Global.LanguageInfoList,p+"\\"+"mem",false,false);
+				memEngines.Init(Global.LanguageInfoList,System.IO.Path.Combine(p,"mem"),false,false);
 			}
 			catch
 			{
 			}
 			try
 			{
-				colEngines.Init(Global.LanguageInfoList,p+"\\"+"collect",true,true);
+				colEngines.Init(Global.LanguageInfoList,System.IO.Path.Combine(p,"collect"),true,true);
 			}
 			catch
 			{
@@ -84,7 +84,7 @@ namespace WelteTia
 			try
 			{
 				sysSentEngines.Destroy();
-				sysSentEngines.Init(Global.LanguageInfoList,Global.SysDataPath+"\\"+"sent");
+				sysSentEngines.Init(Global.LanguageInfoList,System.IO.Path.Combine(Global.SysDataPath,"sent"));
 			}
 			catch
 			{
