@@ -144,7 +144,9 @@ namespace TransServer.Tests
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data/mem/NetEngineTest.mem");
             Assert.True(e.IsMemDBExists("NetEngineTest.mem"));
             Assert.True(e.SetMemDBInfoValue("NetEngineTest.mem", "Description", "net test"));
-            Assert.Equal("net test", f.Init(new NetDBEngine.NetDBEngine()).GetMemDBInfoValue("NetEngineTest.mem", "Description"));
+            NetDBEngine.NetDBEngine db = f.Init(new NetDBEngine.NetDBEngine());
+            Assert.Equal("net test", db.GetMemDBInfoValue("NetEngineTest.mem", "Description"));
+            Assert.Contains("NetEngineTest.mem", db.GetAllPreLoadedPossibleMemDatabaseNames());
             model.Sent s = new model.Sent { Source = "the cat sat on the mat " + Guid.NewGuid().ToString("N"), Meaning = "one", SourceLanguage = 1, TargetLanguage = 2 };
             s.Id = e.AddSent(s, "NetEngineTest.mem");
             Assert.True(s.Id > 0);

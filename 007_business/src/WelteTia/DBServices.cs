@@ -616,7 +616,7 @@ namespace WelteTia
 		{
 			string result="";
 			if(!Global.IsAppInited) return result;
-			string engineDataPath=Global.DataPath+"\\mem";
+			string engineDataPath=System.IO.Path.Combine(Global.DataPath,"mem");
 			string[] preSavedEngineNames=GetDirectoryFiles(engineDataPath,"mem");
 			result=StringArrToString(preSavedEngineNames,";");
 			return result;
@@ -655,11 +655,11 @@ namespace WelteTia
 						string pDataPath=Global.DataPath;
 						if(Global.IsTermDataSaveToOutDB==false)
 						{
-							GlobalEngines.memEngines.Init(Global.LanguageInfoList,pDataPath+"\\mem",true);
+							GlobalEngines.memEngines.Init(Global.LanguageInfoList,System.IO.Path.Combine(pDataPath,"mem"),true);
 						}
 						else
 						{
-							GlobalEngines.memEngines.Init(Global.LanguageInfoList,pDataPath+"\\mem",false);
+							GlobalEngines.memEngines.Init(Global.LanguageInfoList,System.IO.Path.Combine(pDataPath,"mem"),false);
 							//对于带外数据的，重新设定
 							int engineCount=0;
 							string OutDataDBPoolName="MemDBSource";
@@ -772,7 +772,7 @@ namespace WelteTia
 		{
 			string result=name;
 			if(name==null) return "";
-			int index=name.LastIndexOf("\\");
+			int index=name.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			if(index<=0) return name;
 			result=name.Substring(index+1);
 			return result;
