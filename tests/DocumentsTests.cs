@@ -164,6 +164,47 @@ namespace TransServer.Tests
             finally { TestEnv.Answer = DialogResult.OK; As(Admin); }
         }
 
+        // ---- order files ----
+
+        [Fact]
+        public void OrderFile_StoredInItsFolderThenOpenedFromTempfileThroughXdgOpen()
+        {
+            As(Admin);
+            var order = new model.Project { name = "原稿订单" + Tag, code = "O" + Tag, customer = "0", createDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), members = "" };
+            order.id = Global.netProEngine.AddProject(order);
+            Made(order);
+            string name = "ordersrc" + Tag + ".txt", uploaded = NewFile(name, "订单原稿 " + Tag);
+
+            // the order window's 订单原稿 upload keeps the file under files/project/<id>/原文
+            var w = new frmUserManager { NowProject = order };
+            w.Show();
+            Assert.Empty(AddThrough(w, "btnSourceFileAdd_Click", uploaded));
+            Assert.True(File.Exists(Path.Combine(WelteTia.Global.CurrentAppPath, "files", "project", order.id.ToString(), "原文", name)));
+            var doc = (model.Document)Row(F<ListView>(w, "lvProSourceFileList"), name).Tag;
+            w.Dispose();
+
+            // a double-click opens it as Share.Act_OpenFile does; its Load's job runs on the form not shown, since
+            // the transfer thread closes it. An xdg-open put first on PATH notes the file it is given.
+            string bin = Path.Combine(Work, "bin"), seen = Path.Combine(Work, "xdg-open.arg");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\nprintf %s \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" '" + seen + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            var open = new DocumentBusiness.frmOpenFile { FilePosition = doc.docPosition };
+            open.SetGetFile(new model.TransFile { name = doc.docName });
+            Assert.Empty(Catch(() =>
+            {
+                Call(open, "Act_SaveAs");
+                var t = F<System.Threading.Thread>(open, "TransThread");
+                for (int i = 0; i < 1000 && (t.IsAlive || !File.Exists(seen)); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            }));
+            Environment.SetEnvironmentVariable("PATH", path);
+            string copy = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tempfile", name);
+            Assert.Equal(File.ReadAllBytes(uploaded), File.ReadAllBytes(copy));
+            Assert.Equal(copy, File.ReadAllText(seen));
+        }
+
         // ---- task documents ----
 
         [Fact]

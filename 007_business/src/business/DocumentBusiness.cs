@@ -89,8 +89,8 @@ namespace business
                 {
 					try
 					{
-                        string sPath = WelteTia.Global.CurrentAppPath + "\\" + obj.docPosition;
-                        string sFile = sPath + "\\" + obj.docName;
+                        string sPath = WelteTia.Global.CurrentAppPath + System.IO.Path.DirectorySeparatorChar + obj.docPosition.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                        string sFile = sPath + System.IO.Path.DirectorySeparatorChar + obj.docName;
                         WelteTia.Share.DeleteFile(sFile);
 					}
 					catch{ }

@@ -44,7 +44,7 @@ namespace business
 				string path=Global.CurrentAppPath;
 				if(transFile.exString!=null)
 				{
-					todir=transFile.exString.Trim();
+					todir=transFile.exString.Trim().Replace('\\',Path.DirectorySeparatorChar);
 				}
 				if(todir.Length>0)
 				{
@@ -242,7 +242,7 @@ namespace business
 				{
 					fs.exString=fs.exString.Trim();
 				}
-				string toDir=fs.exString.Trim();
+				string toDir=fs.exString.Trim().Replace('\\',Path.DirectorySeparatorChar);
 
 				string savePath=Global.CurrentAppPath;
 				string fullName=(toDir.Length>0)?savePath+Path.DirectorySeparatorChar+toDir+Path.DirectorySeparatorChar+toName:savePath+Path.DirectorySeparatorChar+toName;
@@ -340,7 +340,7 @@ namespace business
 				string getName=transFile.name;
 				if(transFile.exString!=null)
 				{
-					getDir=transFile.exString.Trim();
+					getDir=transFile.exString.Trim().Replace('\\',Path.DirectorySeparatorChar);
 				}
 				string root=Global.CurrentAppPath;
 				if(getDir.Length>0)

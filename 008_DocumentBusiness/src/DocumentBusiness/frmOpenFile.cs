@@ -116,7 +116,7 @@ namespace DocumentBusiness
 			}
 			else
 			{
-				string saveFileName= filePath+@"\"+fileName;
+				string saveFileName= Path.Combine(filePath,fileName);
 				if(!IsPathInFolder(filePath,saveFileName))
 				{
 					MessageBox.Show("文件名无效，无法打开文件。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
@@ -148,7 +148,7 @@ namespace DocumentBusiness
 		{
 			try
 			{
-				string baseDir = Path.GetFullPath(folder+@"\").TrimEnd('\\','/')+@"\";
+				string baseDir = Path.GetFullPath(folder+Path.DirectorySeparatorChar).TrimEnd('\\','/')+Path.DirectorySeparatorChar;
 				string fullPath = Path.GetFullPath(path);
 				return fullPath.Length>baseDir.Length && fullPath.StartsWith(baseDir,StringComparison.OrdinalIgnoreCase);
 			}
@@ -267,7 +267,7 @@ namespace DocumentBusiness
 					Process p=null;
 					try
 					{
-						p=Process.Start(fileName);
+						p=(Environment.OSVersion.Platform==PlatformID.Unix)?Process.Start("xdg-open","\""+fileName+"\""):Process.Start(fileName);
 						p.WaitForInputIdle();
 					}
 					catch
@@ -295,7 +295,7 @@ namespace DocumentBusiness
 			Application.DoEvents();
 			string saveFile = this.DefSaveFileName;
 			//得到系统运行目录
-			string filePath = AppDomain.CurrentDomain.BaseDirectory+@"tempfile\";
+			string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,"tempfile");
 			try
 			{
 				if(Directory.Exists(filePath)==false)Directory.CreateDirectory(filePath);
