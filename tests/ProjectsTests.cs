@@ -225,8 +225,9 @@ namespace TransServer.Tests
             // a project source file (files\project\<id>\原文), as the window's upload leaves it
             string src = "source" + Tag + ".txt";
             string pos = string.Format("files\\project\\{0}\\原文", p.id);
-            Directory.CreateDirectory(WelteTia.Global.CurrentAppPath + "\\" + pos);
-            File.WriteAllText(WelteTia.Global.CurrentAppPath + "\\" + pos + "\\" + src, "hello");
+            string dir = Path.Combine(WelteTia.Global.CurrentAppPath, "files", "project", p.id.ToString(), "原文");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, src), "hello");
             var doc = new model.Document { docName = src, projectId = p.id, userName = "-1", docPosition = pos, docSize = 5, docAddUser = "admin", docAddDate = p.createDate, remark = "" };
             foreach (var fi in typeof(model.Document).GetProperties())
                 if (fi.PropertyType == typeof(string) && fi.CanWrite && fi.GetValue(doc) == null) fi.SetValue(doc, "");
@@ -259,6 +260,7 @@ namespace TransServer.Tests
                 Assert.Contains(src, inDialog);
                 string userPos = string.Format("files\\project\\{0}\\admin\\{1}\\原文", p.id, task.id);
                 Assert.True(Global.netDocEngine.GetDocumentByCondition(string.Format("docposition='{0}'", userPos)).Length == 1, string.Join("|", msgs));
+                Assert.Equal("hello", File.ReadAllText(Path.Combine(WelteTia.Global.CurrentAppPath, "files", "project", p.id.ToString(), "admin", task.id.ToString(), "原文", src)));
 
                 // collect: the member's translation (译文) shows in 回稿详情 and in frmTaskGetDoc
                 string back = string.Format("files\\project\\{0}\\admin\\{1}\\译文", p.id, task.id);

@@ -282,7 +282,7 @@ namespace business
         // 判断路径是否位于指定目录之下
         private static bool IsPathUnderFolder(string folder, string path)
         {
-            string root = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + "\\";
+            string root = System.IO.Path.GetFullPath(folder.Replace('\\', System.IO.Path.DirectorySeparatorChar)).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
             string full = System.IO.Path.GetFullPath(path);
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
@@ -310,8 +310,8 @@ namespace business
                 {
                     return blReturn;
                 }
-                string fileFullName = WelteTia.Global.CurrentAppPath + "\\files\\project"
-                    + "\\" + proId.ToString() + "\\" + fromUser + "\\" + fromUserFolder + "\\" + docName;
+                string fileFullName = (WelteTia.Global.CurrentAppPath + "\\files\\project"
+                    + "\\" + proId.ToString() + "\\" + fromUser + "\\" + fromUserFolder + "\\" + docName).Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 if (!IsPathUnderFolder(WelteTia.Global.CurrentAppPath + "\\files\\project\\" + proId.ToString(), fileFullName))
                 {
                     return blReturn;
@@ -320,9 +320,9 @@ namespace business
                 {
                     return blReturn;
                 }
-                string toFolderFullName = WelteTia.Global.CurrentAppPath + "\\files\\project"
-                    + "\\" + toProId.ToString() + "\\" + toUser + "\\" + toUserFolder;
-                string newFileFullName = toFolderFullName + "\\" + docName;
+                string toFolderFullName = (WelteTia.Global.CurrentAppPath + "\\files\\project"
+                    + "\\" + toProId.ToString() + "\\" + toUser + "\\" + toUserFolder).Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                string newFileFullName = System.IO.Path.Combine(toFolderFullName, docName);
                 string toProFolder = WelteTia.Global.CurrentAppPath + "\\files\\project\\" + toProId.ToString();
                 if (!IsPathUnderFolder(toProFolder, toFolderFullName) || !IsPathUnderFolder(toProFolder, newFileFullName))
                 {
@@ -406,8 +406,8 @@ namespace business
                 {
                     return blReturn;
                 }
-                string fileFullName = WelteTia.Global.CurrentAppPath + "\\files\\project"
-                    + "\\" + proId.ToString() + "\\" + fromFolder + "\\" + docName;
+                string fileFullName = (WelteTia.Global.CurrentAppPath + "\\files\\project"
+                    + "\\" + proId.ToString() + "\\" + fromFolder + "\\" + docName).Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 if (!IsPathUnderFolder(WelteTia.Global.CurrentAppPath + "\\files\\project\\" + proId.ToString(), fileFullName))
                 {
                     return blReturn;
@@ -416,9 +416,9 @@ namespace business
                 {
                     return blReturn;
                 }
-                string toFolderFullName = WelteTia.Global.CurrentAppPath + "\\files\\project"
-                    + "\\" + toProId.ToString() + "\\" + toUser + "\\" + toUserFolder;
-                string newFileFullName = toFolderFullName + "\\" + docName;
+                string toFolderFullName = (WelteTia.Global.CurrentAppPath + "\\files\\project"
+                    + "\\" + toProId.ToString() + "\\" + toUser + "\\" + toUserFolder).Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                string newFileFullName = System.IO.Path.Combine(toFolderFullName, docName);
                 string toProFolder = WelteTia.Global.CurrentAppPath + "\\files\\project\\" + toProId.ToString();
                 if (!IsPathUnderFolder(toProFolder, toFolderFullName) || !IsPathUnderFolder(toProFolder, newFileFullName))
                 {
@@ -502,8 +502,8 @@ namespace business
                 {
                     return blReturn;
                 }
-                string fileFullName = WelteTia.Global.CurrentAppPath + "\\files\\project"
-                    + "\\" + proId.ToString() + "\\" + fromUser + "\\" + fromUserFolder + "\\" + docName;
+                string fileFullName = (WelteTia.Global.CurrentAppPath + "\\files\\project"
+                    + "\\" + proId.ToString() + "\\" + fromUser + "\\" + fromUserFolder + "\\" + docName).Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 if (!IsPathUnderFolder(WelteTia.Global.CurrentAppPath + "\\files\\project\\" + proId.ToString(), fileFullName))
                 {
                     return blReturn;
@@ -512,9 +512,9 @@ namespace business
                 {
                     return blReturn;
                 }
-                string toFolderFullName = WelteTia.Global.CurrentAppPath + "\\files\\project"
-                    +  "\\" + toProId.ToString() + "\\" + "\\" + toFolder;
-                string newFileFullName = toFolderFullName + "\\" + docName;
+                string toFolderFullName = (WelteTia.Global.CurrentAppPath + "\\files\\project"
+                    +  "\\" + toProId.ToString() + "\\" + "\\" + toFolder).Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                string newFileFullName = System.IO.Path.Combine(toFolderFullName, docName);
                 string toProFolder = WelteTia.Global.CurrentAppPath + "\\files\\project\\" + toProId.ToString();
                 if (!IsPathUnderFolder(toProFolder, toFolderFullName) || !IsPathUnderFolder(toProFolder, newFileFullName))
                 {
