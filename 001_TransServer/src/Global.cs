@@ -263,7 +263,7 @@ namespace TransServer
 
 
 		/// <summary>
-		/// Any name outside the three cases maps to 0, the same value as the first label.
+		/// Any name outside the six cases maps to 0, the same value as the first label.
 		/// </summary>
 		public static int GetUserType(string typeName)
 		{
@@ -280,6 +280,15 @@ namespace TransServer
 				case "审校员":
 					result = 2;
 					break;
+				case "客户经理":
+					result = 3;
+					break;
+				case "客户主管":
+					result = 4;
+					break;
+				case "客户专员":
+					result = 5;
+					break;
 			}
 
 			return result;
@@ -288,7 +297,7 @@ namespace TransServer
 
 		public static string GetUserTypeName(int types)
 		{
-			// Values outside 0–2 get the label for 0, so an unknown type reads like the default
+			// Values outside 0–5 get the label for 0, so an unknown type reads like the default
 			// type.
 			string result = "一般用户";
 
@@ -302,6 +311,15 @@ namespace TransServer
 					break;
 				case 2:
 					result = "审校员";
+					break;
+				case 3:
+					result = "客户经理";
+					break;
+				case 4:
+					result = "客户主管";
+					break;
+				case 5:
+					result = "客户专员";
 					break;
 			}
 

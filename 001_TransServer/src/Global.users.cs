@@ -6,6 +6,8 @@ namespace TransServer
         public static bool IsCanMultiCompany = true;
         public static bool IsEanbleCustomerManager = true;
         public static int CompanyId = 0;
+        public static model.Company MyCompany = new model.Company();
+        public static string CompanyCondition = "";
 
         /// <summary>
         /// Unknown codes show as pending review, the same text as 0.

@@ -1858,7 +1858,7 @@ namespace TransServer
 			try
 			{
 				string strType="译员,审校员";
-				string strTypeEx="译员,审校员";
+				string strTypeEx="译员,管理员,审校员,客户经理,客户主管,客户专员";
 				if(Global.IsEanbleCustomerManager)
 				{
 					strType=strTypeEx;

@@ -196,7 +196,7 @@ namespace TransServer
                     }
                     else
                     {
-                        FrmLoginST frmLoginST = new FrmLoginST();
+                        FrmLoginMW frmLoginST = new FrmLoginMW();
 
                         if (frmLoginST.ShowDialog() != DialogResult.OK)
                         {
@@ -207,7 +207,7 @@ namespace TransServer
                 }
                 else
                 {
-                    FrmLoginSTLocal frmLoginST = new FrmLoginSTLocal();
+                    FrmLoginMW frmLoginST = new FrmLoginMW();
 
                     if (frmLoginST.ShowDialog() != DialogResult.OK)
                     {
@@ -225,8 +225,8 @@ namespace TransServer
                         vercode = Global.netEngine.GetClientAppVerCode("UserManagerVer", "");
                         if (Global.ClientAppVerCode.Trim().ToLower() != vercode.Trim().ToLower() && vercode != "")
                         {
-                            frmUpdateBegin frmmain = new frmUpdateBegin();
-                            if (frmmain.ShowDialog() == DialogResult.OK)
+                            frmUpdateBegin frmupdate = new frmUpdateBegin();
+                            if (frmupdate.ShowDialog() == DialogResult.OK)
                             {
                                 try
                                 {

@@ -792,7 +792,7 @@ namespace TransServer
 
                 string strTypes = "译员,审校员";
                 
-                string strTypes1 = "译员,审校员";
+                string strTypes1 = "译员,管理员,审校员,客户经理,客户主管,客户专员";
                 if (Global.IsEanbleCustomerManager)
                 {
                     strTypes = strTypes1;

@@ -703,7 +703,7 @@ namespace TransServer
 			try
 				{
 				string titles = "译员,审校员";
-				string titles1 = "译员,审校员";
+				string titles1 = "译员,管理员,审校员,客户经理,客户主管,客户专员";
 				if(Global.IsEanbleCustomerManager)
 				{
 					titles = titles1;
