@@ -190,6 +190,19 @@ namespace TransServer.Tests
             w.Dispose();
         }
 
+        [Fact]
+        public void ResumeUploadedIntoTheUsersFolder()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cv" + Tag + ".txt");
+            System.IO.File.WriteAllText(file, "cv " + Tag);
+            var w = Open();
+            Select(w, "admin");
+            SaveAs = file;
+            Assert.Empty(Menu(w, "miAddFile_Click"));
+            w.Dispose();
+            Assert.Equal("cv " + Tag, System.IO.File.ReadAllText(System.IO.Path.Combine(WelteTia.Global.CurrentAppPath, "files", "user", UserNamed("admin").id.ToString(), "简历", "cv" + Tag + ".txt")));
+        }
+
         // ---- rules ----
 
         /// <summary>Users for the rules: admin adds two administrators and a translator; the first administrator adds one of its own.</summary>

@@ -439,7 +439,7 @@ namespace TransServer
                     // is being closed.
                     this.IsTransFinished = true;
 
-                    this.Hide();//对话框隐藏
+                    this.Invoke(new MethodInvoker(this.Hide));//对话框隐藏（在窗体的线程上）
                     if (TransFinished != null)
                     {
                         TransFinished(this, new TransEventArgs(this.edtFileName.Text));
