@@ -214,6 +214,8 @@ namespace TransServer.Tests
             var saved = Global.netProEngine.GetProjectById(p.id);
             Assert.Equal(c.id.ToString(), saved.customer);
             Assert.Equal(500f, saved.totalPrice);              // 150 元/千字 x 3200 = 480, + 20
+            // the order's folder among the stored files: filesb/Cust_<customer>/Pro_<order>
+            Assert.True(Directory.Exists(Path.Combine(WelteTia.Global.CurrentAppPath, "filesb", "Cust_" + c.id, "Pro_" + p.id)));
             var price = Global.netProEngine.GetProPriceByCondition("projectId=" + p.id);
             Assert.Single(price);
             Assert.Equal(480f, price[0].totalPriceA);

@@ -44,11 +44,11 @@ namespace TransServer
 		{
 			CurrentAppPath = System.AppDomain.CurrentDomain.BaseDirectory;
 			// BaseDirectory normally ends with a path separator, so the last character is dropped
-			// here and added back as "\\" below. For example "C:\App\" becomes "C:\App", and the
+			// here and added back as the platform separator below. For example "C:\App\" becomes "C:\App", and the
 			// config path becomes "C:\App\AppMain.cfg". If the directory had no trailing
 			// separator, a real character would be cut.
 			CurrentAppPath = CurrentAppPath.Substring(0, (CurrentAppPath.Length - 1));
-			WholeAppConfigFile = CurrentAppPath + "\\" + AppConfigFile;
+			WholeAppConfigFile = CurrentAppPath + System.IO.Path.DirectorySeparatorChar + AppConfigFile;
 
 			//载入程序的标题和公司名称
 			AppTitle = cfgEngine.GetStrValue(WholeAppConfigFile, "AppTitle", AppTitle);

@@ -62,8 +62,8 @@ namespace LocalService.engine
         public bool CopyFile(string fileName, string fromDir, string toDir)
         {
             bool flag = false;
-            string path = Global.CurrentAppPath + @"\" + fromDir + @"\" + fileName;
-            string str2 = Global.CurrentAppPath + @"\" + toDir + @"\" + fileName;
+            string path = Global.CurrentAppPath + Path.DirectorySeparatorChar + fromDir.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + fileName;
+            string str2 = Global.CurrentAppPath + Path.DirectorySeparatorChar + toDir.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + fileName;
             try
             {
                 this.CreateDir(toDir);
@@ -91,7 +91,7 @@ namespace LocalService.engine
         public bool CreateDir(string dir)
         {
             bool flag = false;
-            string path = Global.CurrentAppPath + @"\" + dir;
+            string path = Global.CurrentAppPath + Path.DirectorySeparatorChar + dir.Replace('\\', Path.DirectorySeparatorChar);
             try
             {
                 if (!Directory.Exists(path))
@@ -119,7 +119,7 @@ namespace LocalService.engine
         public bool DeleteFile(string dir, string fileName)
         {
             bool flag = false;
-            string path = Global.CurrentAppPath + @"\" + dir + @"\" + fileName;
+            string path = Global.CurrentAppPath + Path.DirectorySeparatorChar + dir.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + fileName;
             try
             {
                 File.Delete(path);
@@ -423,7 +423,7 @@ namespace LocalService.engine
             bool flag = false;
             try
             {
-                string path = Global.CurrentAppPath + @"\" + dir;
+                string path = Global.CurrentAppPath + Path.DirectorySeparatorChar + dir.Replace('\\', Path.DirectorySeparatorChar);
                 flag = Directory.Exists(path);
             }
             catch
@@ -435,7 +435,7 @@ namespace LocalService.engine
         public bool IsFileExists(string dir, string fileName)
         {
             bool flag = false;
-            string path = Global.CurrentAppPath + @"\" + dir + @"\" + fileName;
+            string path = Global.CurrentAppPath + Path.DirectorySeparatorChar + dir.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + fileName;
             try
             {
                 flag = File.Exists(path);
