@@ -107,7 +107,10 @@ namespace TransServer.Tests
         [Fact]
         public void NetDBEngine_ListsTheDatabasesTheServerHasLoaded()
         {
-            Assert.Equal(WelteTia.DBServices.GetAllLoadedDictDatabaseNames(), f.Init(new NetDBEngine.NetDBEngine()).GetAllLoadedDictDatabaseNames());
+            NetDBEngine.NetDBEngine db = f.Init(new NetDBEngine.NetDBEngine());
+            Assert.Equal(WelteTia.DBServices.GetAllLoadedDictDatabaseNames(), db.GetAllLoadedDictDatabaseNames());
+            Assert.Contains("NetEngineTest.did", db.GetAllPreLoadedPossibleDictDatabaseNames());
+            Assert.Contains("NetEngineTest.tmd", db.GetAllPreLoadedPossibleTermDatabaseNames());
         }
 
         [Fact]

@@ -104,7 +104,7 @@ namespace WelteTia
 		{
 			string result="";
 			if(!Global.IsAppInited) return result;
-			string engineDataPath=Global.DataPath+"\\dict";
+			string engineDataPath=System.IO.Path.Combine(Global.DataPath,"dict");
 			string[] preSavedEngineNames=GetDirectoryFiles(engineDataPath,"did");
 			result=StringArrToString(preSavedEngineNames,";");
 			return result;
@@ -446,7 +446,7 @@ namespace WelteTia
 		{
 			string result="";
 			if(!Global.IsAppInited) return result;
-			string engineDataPath=Global.DataPath+"\\term";
+			string engineDataPath=System.IO.Path.Combine(Global.DataPath,"term");
 			string[] preSavedEngineNames=GetDirectoryFiles(engineDataPath,"tmd");
 			result=StringArrToString(preSavedEngineNames,";");;
 			return result;
