@@ -126,6 +126,17 @@ namespace DocumentBusiness
         {
             DoGetTransFile(SaveToFileName, XTransFileSize);
         }
+
+        private void RunOnUi(MethodInvoker action)
+        {
+            try
+            {
+                if (this.InvokeRequired) this.Invoke(action);
+                else action();
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+        }
         private void DoGetTransFile(string fileName, int fileSize)
         {
             TransState = 2;
@@ -133,9 +144,12 @@ namespace DocumentBusiness
 
             int r_blockSize = TransServer.Global.TransFileBlockSize;
 
-            lblNote.Text = "正在准备打开文件......请稍候...";
-            lblNote.Refresh();
-            this.Refresh();
+            RunOnUi(delegate
+            {
+                lblNote.Text = "正在准备打开文件......请稍候...";
+                lblNote.Refresh();
+                this.Refresh();
+            });
 
             System.IO.FileStream a_fs = null;
             string r_strErrorString = "";
@@ -150,8 +164,11 @@ namespace DocumentBusiness
                 int iFileOffset = 0;
                 int iCurrReceivedSize = 0;
 
-                pbarTransFile.Minimum = 0;
-                pbarTransFile.Maximum = fileSize;
+                RunOnUi(delegate
+                {
+                    pbarTransFile.Minimum = 0;
+                    pbarTransFile.Maximum = fileSize;
+                });
 
                 do
                 {
@@ -180,8 +197,12 @@ namespace DocumentBusiness
 
                         if (iCurrReceivedSize > 0)
                         {
-                            pbarTransFile.Value = iCurrReceivedSize;
-                            pbarTransFile.Refresh();
+                            int iProgress = iCurrReceivedSize;
+                            RunOnUi(delegate
+                            {
+                                pbarTransFile.Value = iProgress;
+                                pbarTransFile.Refresh();
+                            });
                         }
 
                         if (iCurrReceivedSize == fileSize)
@@ -217,7 +238,7 @@ namespace DocumentBusiness
                         r_strErrorString = "准备打开文件时发生错误，文件可能已经打开。";
                     }
                 }
-                TopMost = false;
+                RunOnUi(delegate { TopMost = false; });
 
                 try
                 {
@@ -240,7 +261,7 @@ namespace DocumentBusiness
 
                 XTransFileName = "-1";
 
-                Close();
+                RunOnUi(delegate { Close(); });
 
                 if (r_strErrorString.Length < 1)
                 {
