@@ -392,7 +392,7 @@ namespace TransServer
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "ACME TPMS 客户关系管理登录";
 			this.Load += new System.EventHandler(this.FrmLogin_Load);
-			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FrmLogin_KeyUp);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmLogin_KeyUp);
 			this.pnlMain.ResumeLayout(false);
 			this.gbxServer.ResumeLayout(false);
 			this.ResumeLayout(false);
@@ -562,7 +562,7 @@ namespace TransServer
 
 			Global.Password = thePassword;
 			
-			Global.cfgEngine.SetStrValue(myConfigFile,"Password",Encrypt.EncryptString(thePassword,PasswordKey));
+			Global.cfgEngine.SetStrValue(myConfigFile,"Password",this.chbxRemberPwd.Checked ? Encrypt.EncryptString(thePassword,PasswordKey) : "");
 			Global.IsRememberPassword = this.chbxRemberPwd.Checked;
 			Global.IsAutoLogin = this.chbxAutoLogin.Checked;
 			Global.cfgEngine.SetBoolValue(myConfigFile,"RememberPassword",Global.IsRememberPassword);
