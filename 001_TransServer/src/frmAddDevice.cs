@@ -1758,11 +1758,11 @@ namespace TransServer
 				dentity = obj;
 			}
 			// The begin date is taken from the text box, which may have been typed over. The end
-			// date is taken from the picker's formatted text.
+			// date is taken from its text box as well.
 			dentity.beginDate = edtBeginDate.Text;
 			dentity.meetingPlace = edtPlace.Text.Trim();
 			dentity.meetingName = edtMeetingName.Text.Trim();
-			dentity.endDate = edtProEndTime.Text;
+			dentity.endDate = edtProEndTime_.Text;
 			// A box that fails to parse leaves that field unchanged: the stored value when
 			// editing, the model default when adding. No error is shown.
 			try
@@ -1797,11 +1797,10 @@ namespace TransServer
 				{ dentity.machineCount = int.Parse(edtMachineCount.Text.Trim()); }
 			}
 			catch { }
-			// These unit prices are stored only when the text is a whole number. A decimal such as
-			// "12.5" is skipped here even though the subtotal accepted it.
+			// These unit prices may have decimals, as in the subtotal.
 			try
 			{
-				{ dentity.machinePrice = (float)(int.Parse(edtMachinePrice.Text.Trim())); }
+				{ dentity.machinePrice = float.Parse(edtMachinePrice.Text.Trim()); }
 			}
 			catch { }
 			try
@@ -1811,7 +1810,7 @@ namespace TransServer
 			catch { }
 			try
 			{
-				{ dentity.receiverPrice = (float)(int.Parse(edtReceiverPrice.Text.Trim())); }
+				{ dentity.receiverPrice = float.Parse(edtReceiverPrice.Text.Trim()); }
 			}
 			catch { }
 			try
@@ -1821,7 +1820,7 @@ namespace TransServer
 			catch { }
 			try
 			{
-				{ dentity.panelPrice = (float)(int.Parse(edtPanelPrice.Text.Trim())); }
+				{ dentity.panelPrice = float.Parse(edtPanelPrice.Text.Trim()); }
 			}
 			catch { }
 			try
@@ -1831,7 +1830,7 @@ namespace TransServer
 			catch { }
 			try
 			{
-				{ dentity.roomPrice = (float)(int.Parse(edtRoomPrice.Text.Trim())); }
+				{ dentity.roomPrice = float.Parse(edtRoomPrice.Text.Trim()); }
 			}
 			catch { }
 			try
@@ -1841,7 +1840,7 @@ namespace TransServer
 			catch { }
 			try
 			{
-				{ dentity.benchPrice = (float)(int.Parse(edtBenchPrice.Text.Trim())); }
+				{ dentity.benchPrice = float.Parse(edtBenchPrice.Text.Trim()); }
 			}
 			catch { }
 
@@ -1908,10 +1907,10 @@ namespace TransServer
 			{
 				if(obj == null)
 					return;
-				// Stored values replace the defaults set above. The end date text is not reloaded,
-				// so it keeps the default.
+				// Stored values replace the defaults set above.
 				edtMeetingName.Text = obj.meetingName;
 				edtBeginDate.Text = obj.beginDate;
+				edtProEndTime_.Text = obj.endDate;
 				edtPlace.Text = obj.meetingPlace;
 				edtCount.Text = obj.devCount.ToString();
 				// Money is shown with two decimals; the equipment unit prices use the default
