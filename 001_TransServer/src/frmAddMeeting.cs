@@ -176,7 +176,7 @@ namespace TransServer
             meeting.meetingPlace = this.edtPlace.Text.Trim();
             meeting.meetingName = this.edtMeetingName.Text.Trim();
             meeting.meetingLan = this.edtMeetingLan.Text;
-            meeting.endDate = this.edtProEndTime.Text;
+            meeting.endDate = this.edtProEndTime_.Text;
             // A number that fails to parse is skipped silently. The field keeps its earlier value:
             // the stored value when editing, the default for a new order.
             try
@@ -442,6 +442,7 @@ namespace TransServer
                 this.edtTotalPriceNew.Text = this.obj.totalPrice.ToString("f2");
                 this.edtRequirement.Text = this.obj.desc;
                 this.edtRemark.Text = this.obj.remark;
+                this.edtInfo.Text = this.obj.exInfo;
             }
             // In view mode the OK button is hidden, so neither event can be raised and the dialog
             // only closes through Cancel.
