@@ -992,6 +992,7 @@ namespace TransServer
                         return;
                     }
                 }
+                string failed = "";
                 bool isOK = Global.netCustomerEngine.AddPayment(obj);
                 if (isOK)
                 {
@@ -1005,14 +1006,20 @@ namespace TransServer
                             if (lvProject.Items[i].Checked)
                             {
                                 project.exIntI = -1;
-                                Global.netProEngine.ModifyProject(project);
+                                if (!Global.netProEngine.ModifyProject(project))
+                                    failed = failed + lvProject.Items[i].SubItems[1].Text + ";";
                             }
                         }
                         catch
                         {
+                            if (lvProject.Items[i].Checked)
+                                failed = failed + lvProject.Items[i].SubItems[1].Text + ";";
                         }
                     }
-                    MessageBox.Show("申请提交成功。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (failed.Length > 0)
+                        MessageBox.Show("申请已提交，但以下订单状态更新失败，请手动处理：" + failed.TrimEnd(';'), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    else
+                        MessageBox.Show("申请提交成功。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // Close does not end this method. The finance mail below is still built and
                     // sent after the dialog result is set.
                     this.DialogResult = DialogResult.OK;
