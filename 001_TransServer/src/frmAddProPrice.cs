@@ -1390,27 +1390,33 @@ namespace TransServer
                         isOk = Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
                         sql = string.Format("totalPriceA={0},totalPriceB={1},totalPriceC={2},totalPriceD={3},totalPriceE={4},totalPriceF={5},totalPriceG={6},totalPriceH={7},totalPriceI={8},totalPriceJ={9}",
     proPrice.totalPriceA, proPrice.totalPriceB, proPrice.totalPriceC, proPrice.totalPriceD, proPrice.totalPriceE, proPrice.totalPriceF, proPrice.totalPriceG, proPrice.totalPriceH, proPrice.totalPriceI, proPrice.totalPriceJ);
-                        isOk = Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
+                        isOk &= Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
                         sql = string.Format("PriceA={0},PriceB={1},PriceC={2},PriceD={3},PriceE={4},PriceF={5},PriceG={6},PriceH={7},PriceI={8},PriceJ={9}",
     proPrice.priceA, proPrice.priceB, proPrice.priceC, proPrice.priceD, proPrice.priceE, proPrice.priceF, proPrice.priceG, proPrice.priceH, proPrice.priceI, proPrice.priceJ);
-                        isOk = Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
+                        isOk &= Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
                         sql = string.Format("workCountA={0},workCountB={1},workCountC={2},workCountD={3},workCountE={4},workCountF={5},workCountG={6},workCountH={7},workCountI={8},workCountJ={9}",
     proPrice.workCountA, proPrice.workCountB, proPrice.workCountC, proPrice.workCountD, proPrice.workCountE, proPrice.workCountF, proPrice.workCountG, proPrice.workCountH, proPrice.workCountI, proPrice.workCountJ);
-                        isOk = Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
+                        isOk &= Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
                         sql = string.Format("exIntA={0},exIntB={1},exIntC={2},exIntD={3},exIntE={4},exIntF={5},exIntG={6},exIntH={7},exIntI={8},exIntJ={9}",
     proPrice.exIntA, proPrice.exIntB, proPrice.exIntC, proPrice.exIntD, proPrice.exIntE, proPrice.exIntF, proPrice.exIntG, proPrice.exIntH, proPrice.exIntI, proPrice.exIntJ);
-                        isOk = Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
+                        isOk &= Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
                         sql = string.Format("priceUnitA='{0}',priceUnitB='{1}',priceUnitC='{2}',priceUnitD='{3}',priceUnitE='{4}'",
     proPrice.priceUnitA.Replace("'", "''"), proPrice.priceUnitB.Replace("'", "''"), proPrice.priceUnitC.Replace("'", "''"), proPrice.priceUnitD.Replace("'", "''"), proPrice.priceUnitE.Replace("'", "''"));
-                        isOk = Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
+                        isOk &= Global.netProEngine.UpdateProPriceByCondition(sql, string.Format("id={0}", proPrice.id));
                     }
                 }
             }
             catch
             {
+                isOk = false;
+            }
+            if (IsModify && !isOk)
+            {
+                MessageBox.Show("保存失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
 
-            // Once the input checks and the lock checks have passed, the dialog closes with OK.
+            // Once the input checks, the lock checks and any save have passed, the dialog closes with OK.
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
