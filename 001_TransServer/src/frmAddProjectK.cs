@@ -2788,7 +2788,8 @@ namespace TransServer
             }
 
             // Only rows whose object still has id -1 are inserted. They are tied to the new order
-            // first. A row that fails is skipped without a message.
+            // first. A row that fails is counted and reported after both lists are written.
+            int failedRows = 0;
             for (int i = 0; i < lvMeeting.Items.Count; i++)
             {
                 try
@@ -2798,11 +2799,12 @@ namespace TransServer
                     {
                         mt.projectId = project.id;
                         mt.projectCode = project.code;
-                        Global.netProEngine.AddMeeting(mt);
+                        if (!Global.netProEngine.AddMeeting(mt)) failedRows++;
                     }
                 }
                 catch
                 {
+                    failedRows++;
                 }
             }
             for (int i = 0; i < lvDevice.Items.Count; i++)
@@ -2814,15 +2816,23 @@ namespace TransServer
                     {
                         dv.projectId = project.id;
                         dv.projectCode = project.code;
-                        Global.netProEngine.AddDevice((Device)lvDevice.Items[i].Tag);
+                        if (!Global.netProEngine.AddDevice((Device)lvDevice.Items[i].Tag)) failedRows++;
                     }
                 }
                 catch
                 {
+                    failedRows++;
                 }
             }
 
-            MessageBox.Show("订单创建成功。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (failedRows > 0)
+            {
+                MessageBox.Show(string.Format("订单已创建，但有{0}条会议或设备信息保存失败，请检查！", failedRows), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else
+            {
+                MessageBox.Show("订单创建成功。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -3106,8 +3116,8 @@ namespace TransServer
         }
 
         /// <summary>
-        /// Price times count, both as whole numbers. A decimal or empty price or count clears the
-        /// target box. Units containing 字, or no unit at all, are priced per thousand, so 120 ×
+        /// Price times count; the count must be a whole number. An empty or invalid price or count
+        /// clears the target box. Units containing 字, or no unit at all, are priced per thousand, so 120 ×
         /// 2500 / 1000 = 300. The estimated count feeds the fee box rounded to whole units, and the
         /// actual count feeds the actual total with two decimals.
         /// </summary>
@@ -3115,7 +3125,7 @@ namespace TransServer
         {
             try
             {
-                int i1 = int.Parse(edtPrice.Text.Trim());
+                float i1 = float.Parse(edtPrice.Text.Trim());
                 int i2 = int.Parse(edtWorkCount0.Text.Trim());
                 float f1 = i1 * i2;
                 if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
@@ -3132,7 +3142,7 @@ namespace TransServer
             }
             try
             {
-                int i1 = int.Parse(edtPrice.Text.Trim());
+                float i1 = float.Parse(edtPrice.Text.Trim());
                 int i2 = int.Parse(edtWorkCount.Text.Trim());
                 float f1 = i1 * i2;
                 if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
