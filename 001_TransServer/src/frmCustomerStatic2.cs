@@ -602,7 +602,7 @@ namespace TransServer {
                 isLast = (i == Projects_Name.Length - 1);
                 AddStatic(Projects_Name[i], isLast);
             }
-            AddStaticFooter(objs);
+            AddStaticFooter(Projects_Name);
 
             // After each customer block, the caret returns to the start so that the view shows the
             // top of the report.
@@ -1274,10 +1274,15 @@ namespace TransServer {
                         {
                             AddCustomerStaticsToExcel(excel, statics, name, ref startRowIndex);
                         }
-                        catch { }
+                        catch
+                        {
+                            // Skip past the rows reserved for this customer so the next block does not overwrite them.
+                            startRowIndex += GetCustomerProjectsFromProjects(name, statics).Length;
+                        }
                     }  //for end
 
                     excel.SetWorkSheetAutoFit(1);
+                    bool isSaved = true;
                     try
                     {
                         // "-1" means show the workbook without saving it.
@@ -1286,7 +1291,7 @@ namespace TransServer {
                             excel.SaveToFile(toFileName);
                         }
                     }
-                    catch { }
+                    catch { isSaved = false; }
 
                     // When isCloseExcel is false, the Excel instance is left open for the user.
                     if (isCloseExcel)
@@ -1299,7 +1304,7 @@ namespace TransServer {
                         catch { }
                     }
 
-                    IsOk = true;
+                    IsOk = isSaved;
                     #endregion
                 }
                 catch { }
