@@ -582,6 +582,7 @@ namespace TransServer
             SelectCustomerItemByName(this.cbxCustomer, this.XName);
             
             this.cbxProType.SelectedIndex = 0;
+            this.cbxPayState.SelectedIndex = 0;
 			//=================
 			//载入语言方向...
 			//=================
@@ -1430,6 +1431,7 @@ namespace TransServer
 					h.SetWorkSheetAutoFit( 1 );
 					
 					//保存文件...
+					bool bSaved = true;
 					try
 					{
 						if ( toFileName != "-1" )
@@ -1438,7 +1440,9 @@ namespace TransServer
 						}
 					}
 					catch
-					{}
+					{
+						bSaved = false;
+					}
 
 					//是否退出Excel...
 					if ( isCloseExcel )
@@ -1450,7 +1454,7 @@ namespace TransServer
 						}
 						catch{}
 					}
-					rval = true;
+					rval = bSaved;
 
 				}
 				catch{}
