@@ -2023,7 +2023,6 @@ namespace TransServer
             // The combo items are "id=name". Only the part before '=' is stored.
             obj.customer = Share.Get1String(obj.customer, '=');
             obj.customerContacter = edtCustomerContacter.Text.Trim();
-            obj.exIntG = 0;
             obj.customerManager = "";
             try
             {
@@ -2205,6 +2204,10 @@ namespace TransServer
             model.Project obj = Global.netProEngine.GetProjectById(ProjectId);
             if (obj == null) return;
             this.cbxCustomerSource.Text = obj.exStringC;
+            if (obj.exStringB == "询价订单" && cbxProType.Items.IndexOf(obj.exStringB) < 0)
+            {
+                cbxProType.Items.Add(obj.exStringB);
+            }
             this.cbxProType.Text = obj.exStringB;
             // Only 询价订单 and 结算订单 are kept. Any other stored value is shown as 普通项目.
             if (obj.exStringB == "询价订单" | obj.exStringB == "结算订单")
@@ -2750,8 +2753,8 @@ namespace TransServer
             //预估工作量
             try
             {
-                // The price must be a whole number here. Otherwise the estimate box is cleared.
-                int price = int.Parse(this.edtPrice.Text.Trim());
+                // The workload must be a whole number here. Otherwise the estimate box is cleared.
+                float price = float.Parse(this.edtPrice.Text.Trim());
                 int workCount = int.Parse(this.edtWorkCount0.Text.Trim());
                 float totalPrice = price * workCount;
                 // Units containing 千 or 1000, or no unit at all, are priced per thousand. For
@@ -2769,7 +2772,7 @@ namespace TransServer
             //实际工作量
             try
             {
-                int price = int.Parse(this.edtPrice.Text.Trim());
+                float price = float.Parse(this.edtPrice.Text.Trim());
                 int workCount = int.Parse(this.edtWorkCount.Text.Trim());
                 float totalPrice = price * workCount;
                 if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text.IndexOf("1000") >= 0 | cbxPriceUnit.Text == "")
