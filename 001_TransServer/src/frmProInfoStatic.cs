@@ -1064,6 +1064,7 @@ namespace TransServer
 					this.AddProStaticsToExcel(excel,statics,ref currentRow);
 
 					excel.SetWorkSheetAutoFit(1);
+					bool saved = true;
 					try
 					{
 						// "-1" means the workbook is only shown, not written to disk.
@@ -1074,6 +1075,7 @@ namespace TransServer
 					}
 					catch
 					{
+						saved = false;
 					}
 					if( isCloseExcel )
 					{
@@ -1082,9 +1084,9 @@ namespace TransServer
 						catch
 						{}
 					}
-					// This is reached once the sheet has been filled. The result is false only for
-					// an empty list or an exception thrown before this point.
-					r = true;
+					// This is reached once the sheet has been filled. The result is false for an
+					// empty list, a failed save, or an exception thrown before this point.
+					r = saved;
 				}
 				catch
 				{}
