@@ -581,6 +581,8 @@ namespace TransServer
 		private void frmAddUser_Load(object sender, System.EventArgs e)
 		{
 			// Loading is deferred to the timer so the form can appear before the server calls run.
+			// OK stays disabled until the load has finished.
+			btnOk.Enabled = false;
 			timerLoad.Enabled = true;
 		}
 
@@ -682,6 +684,7 @@ namespace TransServer
             #endregion
 
             Application.DoEvents();
+            btnOk.Enabled = true;
 		}
 
         #region 判断权限的存在
