@@ -700,12 +700,12 @@ namespace TransServer
 
 				// The Project is changed in place. Code is replaced by the id text and varString
 				// by the type label, so later readers of this.Projects see these values.
-				obj.code=obj.id.ToString();
 				string projectType = "笔译";
 				if (obj.code.StartsWith("K") | obj.code.StartsWith("E"))
 				{
 					projectType = "口译";
 				}
+				obj.code=obj.id.ToString();
 				obj.varString = projectType;
 
 				this.box.AppendText(string.Format(" 订单类型: {0} \r\n", obj.varString));
@@ -819,7 +819,7 @@ namespace TransServer
 				AddStatic(salerProjects[s], bIsLast);
 			}
 
-			AddStaticFooter(objs);
+			AddStaticFooter(salerProjects);
 			
 			// Moves the caret to the start so the view shows the top of the report after
 			// appending.
@@ -1602,6 +1602,7 @@ namespace TransServer
 
 					ExcelObj.SetWorkSheetAutoFit(1);
 
+					bool bSaved = true;
 					try
 					{
 						if (toFileName != "-1")
@@ -1611,6 +1612,7 @@ namespace TransServer
 					}
 					catch
 					{
+						bSaved = false;
 					}
 
 					if (isCloseExcel)
@@ -1625,7 +1627,7 @@ namespace TransServer
 						}
 					}
 
-					bOk = true;
+					bOk = bSaved;
 				}
 				catch
 				{
