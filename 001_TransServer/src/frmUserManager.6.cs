@@ -293,7 +293,7 @@ namespace TransServer
             bool isGroup = false;
             if (node != null)
             {
-                id = (int)node.Tag;
+                if (node.Tag is int) id = (int)node.Tag;
                 isGroup = id >= 0;
             }
             miModifyUserGroup.Visible = isGroup;
