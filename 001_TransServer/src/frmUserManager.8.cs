@@ -951,16 +951,19 @@ namespace TransServer
 
 		private void btnCustomerFileFresh_Click(object sender, System.EventArgs e)
 		{
+			if(NowCustomer == null) return;
 			Act_ShowCustomerFile(NowCustomer.id);	
 		}
 
 		private void btnCustomerContractFileRefresh_Click(object sender, System.EventArgs e)
 		{
+			if(NowCustomer == null) return;
 			Act_ShowCustomerFile(NowCustomer.id);		
 		}
 
 		private void btnCustomerOtherFileRefresh_Click(object sender, System.EventArgs e)
 		{
+			if(NowCustomer == null) return;
 			Act_ShowCustomerFile(NowCustomer.id);			
 		}
 
