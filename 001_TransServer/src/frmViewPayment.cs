@@ -949,6 +949,7 @@ namespace TransServer
                                        
 			obj.remark=edtRemark2.Text.Trim();
             obj.checkUser = Global.UserName;
+            string failedRows = "";
 
 
             if (rbtnOk.Checked)
@@ -1004,17 +1005,29 @@ namespace TransServer
                         }
                         p.payRemark = obj.code;
 
-                        Global.netProEngine.ModifyProject(p);
+                        if (!Global.netProEngine.ModifyProject(p))
+                            failedRows += (i + 1).ToString() + ";";
                     }
                     catch
                     {
+                        failedRows += (i + 1).ToString() + ";";
                     }
                 }
 
-                MessageBox.Show("申请处理完成。", "提示信息",
-                       MessageBoxButtons.OK,
-                       MessageBoxIcon.Information
-                       );
+                if (failedRows.Length > 0)
+                {
+                    MessageBox.Show("发票已开具，但以下行的订单未能更新，请检查：" + failedRows.TrimEnd(';'), "提示信息",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning
+                        );
+                }
+                else
+                {
+                    MessageBox.Show("申请处理完成。", "提示信息",
+                           MessageBoxButtons.OK,
+                           MessageBoxIcon.Information
+                           );
+                }
 
                 DialogResult = DialogResult.OK;
                 Close();
@@ -1049,17 +1062,29 @@ namespace TransServer
                             model.Project p = (model.Project)lvProejct.Items[i].Tag;
                             p.exIntI = 0;
                             
-                            Global.netProEngine.ModifyProject(p);
+                            if (!Global.netProEngine.ModifyProject(p))
+                                failedRows += (i + 1).ToString() + ";";
                         }
                         catch
                         {
+                            failedRows += (i + 1).ToString() + ";";
                         }
                     }
 
-                    MessageBox.Show("申请已被驳回（作废）。", "提示信息",
-                           MessageBoxButtons.OK,
-                           MessageBoxIcon.Information
-                           );
+                    if (failedRows.Length > 0)
+                    {
+                        MessageBox.Show("申请已被驳回，但以下行的订单未能更新，请检查：" + failedRows.TrimEnd(';'), "提示信息",
+                            MessageBoxButtons.OK,
+                            MessageBoxIcon.Warning
+                            );
+                    }
+                    else
+                    {
+                        MessageBox.Show("申请已被驳回（作废）。", "提示信息",
+                               MessageBoxButtons.OK,
+                               MessageBoxIcon.Information
+                               );
+                    }
 
                     DialogResult = DialogResult.OK;
                     Close();
