@@ -1168,6 +1168,7 @@ namespace TransServer
 
 					ExcelObj.SetWorkSheetAutoFit(1);
 
+					bool isSaved = true;
 					try 
 					{
 						// "-1" means show the workbook without saving it. This is how the
@@ -1177,7 +1178,7 @@ namespace TransServer
 							ExcelObj.SaveToFile(toFileName);
 						}
 					} 
-					catch {}
+					catch { isSaved = false; }
 
 					// Excel is released only when asked. The open-in-Excel paths pass false so the
 					// workbook stays open for the user.
@@ -1191,7 +1192,7 @@ namespace TransServer
 						catch {}
 					}
 
-					Result = true;
+					Result = isSaved;
 				}
 				catch {}
 			}
