@@ -12,6 +12,7 @@ namespace org.quanora.db.connection
     public class DBConfig
     {
         private static DBConfig instance = null;
+        private static readonly object instanceLock = new object();
 
         //存储DBConfig的list，格式为：xml字串
         private System.Collections.SortedList configList = new System.Collections.SortedList();
@@ -21,15 +22,18 @@ namespace org.quanora.db.connection
         }
 
         /// <summary>
-        /// The lazy check is not locked, so two threads arriving at once could each build and load
-        /// an instance.
+        /// The lazy check is locked, and the instance is published only after it is loaded.
         /// </summary>
         public static DBConfig getInstance()
         {
-            if (instance == null)
+            lock (instanceLock)
             {
-                instance = new DBConfig();
-                instance.loadConfig();
+                if (instance == null)
+                {
+                    DBConfig config = new DBConfig();
+                    config.loadConfig();
+                    instance = config;
+                }
             }
             return instance;
         }
@@ -80,8 +84,8 @@ namespace org.quanora.db.connection
                 // read its fields by tag name.
                 string configResult_st1 = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><config><dbsource>";
                 // getNodeBody keeps only element children, rebuilt as <tag>text</tag>; attributes
-                // and nesting below one level are dropped, and text is not re-escaped, so values
-                // holding < or & make the result unparsable.
+                // and nesting below one level are dropped, and text is re-escaped for the rebuilt
+                // document.
                 string configResult_st2 = getNodeBody(xml, "dbsource", i);
                 string configResult_st3 = "</dbsource></config>";
                 string configResult = configResult_st1 + configResult_st2 + configResult_st3;
@@ -329,12 +333,12 @@ namespace org.quanora.db.connection
                 {
                     XmlNode childNode = childList.Item(i);
 
-                    // Skipping only Text nodes still lets comments and whitespace nodes through; a
-                    // comment would be emitted as <#comment>…</#comment>.
-                    if (childNode.NodeType != XmlNodeType.Text)
+                    // Only element children are kept; text, comments and whitespace nodes are
+                    // skipped.
+                    if (childNode.NodeType == XmlNodeType.Element)
                     {
                         string cNodeName = childNode.Name;
-                        string cNodeValue = childNode.InnerText;
+                        string cNodeValue = childNode.InnerText.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
 
                         string str = "<" + cNodeName + ">" + cNodeValue + "</" + cNodeName + ">";
 
