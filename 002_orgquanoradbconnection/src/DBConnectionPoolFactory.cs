@@ -49,6 +49,7 @@ namespace org.quanora.db.connection
             }
             catch
             {
+                pool = null;
             }
 
             return pool;
