@@ -219,14 +219,32 @@ namespace org.quanora.db
             IDbTransaction trans = null;
             try
             {
-                // beginTrans may return null; commit then reports success with no transaction.
+                // beginTrans may return null; the batch then fails without running.
                 trans = beginTrans(con);
+                if (trans == null)
+                {
+                    return false;
+                }
 
                 for (int i = 0; i < sqls.Length; i++)
                 {
-                    // Each statement's result is ignored, so a failed statement does not stop the
-                    // loop or prevent the commit.
-                    executeSQL(con, sqls[i]);
+                    // Each statement runs in the transaction; a failed statement rolls back the batch.
+                    IDbCommand cmd = con.CreateCommand();
+                    cmd.Transaction = trans;
+                    cmd.CommandText = sqls[i];
+                    try
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    catch
+                    {
+                        rollback(trans);
+                        return false;
+                    }
+                    finally
+                    {
+                        cmd.Dispose();
+                    }
                 }
 
                 bool isCommit = commit(trans);
@@ -242,6 +260,7 @@ namespace org.quanora.db
             }
             catch
             {
+                rollback(trans);
                 return false;
             }
         }
@@ -345,8 +364,11 @@ namespace org.quanora.db
             IDbTransaction trans = null;
             try
             {
-                // Some providers require the connection to be open before BeginTransaction;
-                // failure gives null.
+                // The connection is opened first if needed; failure gives null.
+                if (con.State != ConnectionState.Open)
+                {
+                    con.Open();
+                }
                 trans = con.BeginTransaction();
             }
             catch
