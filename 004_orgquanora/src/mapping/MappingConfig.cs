@@ -19,12 +19,16 @@ namespace org.quanora.mapping
 		/// </summary>
 		public static MappingConfig getInstance()
 		{
-			if(instance == null)
+			lock(instanceLock)
 			{
-				instance = new MappingConfig();
+				if(instance == null)
+				{
+					MappingConfig config = new MappingConfig();
 
-				//初始化
-				instance.loadMapping();
+					//初始化
+					config.loadMapping();
+					instance = config;
+				}
 			}
 
 			return instance;
@@ -346,5 +350,6 @@ namespace org.quanora.mapping
 		private string mappingFilePath = "";
 
 		private static MappingConfig instance = null;
+		private static readonly object instanceLock = new object();
 	}
 }
