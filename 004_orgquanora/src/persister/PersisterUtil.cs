@@ -825,11 +825,12 @@ namespace org.quanora.persister
             Session session = SessionFactory.getSession(dbSourceName) as Session;
             // False unless both execution and commit report success.
             bool flag = false;
+            Translation trans = null;
             try
             {
                 // The transaction is begun on this session before the executer is created, so the
                 // statements in eqls run inside it, in array order.
-                Translation trans = session.beginTranslation();
+                trans = session.beginTranslation();
                 // Any statement reporting failure makes the whole batch false.
                 flag = session.createExecuter().executeEQLs(eqls);
                 // Commit runs only after every statement succeeded, and its own result replaces
@@ -843,6 +844,17 @@ namespace org.quanora.persister
             }
             catch (Exception exception)
             {
+                flag = false;
+                if (trans != null)
+                {
+                    try
+                    {
+                        trans.rollback();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
             finally
             {
