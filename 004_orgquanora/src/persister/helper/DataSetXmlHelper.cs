@@ -67,7 +67,7 @@ namespace org.quanora.persister.helper
 
                         if (fieldValue.Length > 0)
                         {
-                            sb.Append("<" + fieldName + ">" + fieldValue + "</" + fieldName + ">");
+                            sb.Append("<" + fieldName + ">" + System.Security.SecurityElement.Escape(fieldValue) + "</" + fieldName + ">");
                         }
                         else
                         {
