@@ -104,7 +104,7 @@ namespace org.quanora.persister.impl
             }
             catch
             {
-
+                throw;
             }
             finally
             {
@@ -208,6 +208,7 @@ namespace org.quanora.persister.impl
             }
             catch
             {
+                throw;
             }
             finally
             {
