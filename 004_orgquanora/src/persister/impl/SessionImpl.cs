@@ -35,7 +35,7 @@ namespace org.quanora.persister.impl
             }
             catch (Exception ex)
             {
-            	
+                throw;
             }
 
             //db type
@@ -88,7 +88,7 @@ namespace org.quanora.persister.impl
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return trans;
