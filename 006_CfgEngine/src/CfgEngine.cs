@@ -24,7 +24,13 @@ namespace CfgEngine
                         
             Hashtable hashtable=new Hashtable();
 
-            LoadSettingsToHashTable(fileName, ref hashtable);
+            try
+            {
+                LoadSettingsToHashTable(fileName, ref hashtable);
+            }
+            catch
+            {
+            }
             string sss = GetSettingStrValueFromHashTable(hashtable, key);
             // An empty stored value and a missing key both fall back to defValue, so a key cannot
             // hold an empty string as a distinct value.
@@ -93,7 +99,14 @@ namespace CfgEngine
 
             // Every set reloads the whole file and rewrites it, so concurrent writers can
             // overwrite each other's changes.
-            LoadSettingsToHashTable(fileName, ref hashtable);            
+            try
+            {
+                LoadSettingsToHashTable(fileName, ref hashtable);
+            }
+            catch
+            {
+                return;
+            }
             SetSettingStrValueToHashTable(hashtable, key, value);                    
             SaveSettingHashTableToFile(hashtable,fileName );                  
         }
@@ -193,6 +206,7 @@ namespace CfgEngine
                 }
                 catch
                 {
+                    throw;
                 }
                 finally
                 {
@@ -203,6 +217,7 @@ namespace CfgEngine
             }
             catch
             {
+                throw;
             }
         }
 
