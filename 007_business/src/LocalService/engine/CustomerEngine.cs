@@ -285,6 +285,11 @@ namespace LocalService.engine
 		}
 		public bool SetGroupCustomers( int groupId , string projectsId)
 		{
+			bool success = false ;
+			if( !business.UserBusiness.CheckUser2( userId, checkString) )
+			{
+				return success ;
+			}
 			return business.CustomerGroupBusiness.setGroupCustomers( groupId , projectsId ) ;
 		}
 		#endregion
