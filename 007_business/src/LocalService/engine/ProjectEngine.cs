@@ -357,6 +357,10 @@ namespace LocalService.engine
 
         public bool SetGroupProjects(int groupId, string projectsId)
         {
+            if (false == business.UserBusiness.CheckUser2(userId, checkString))
+            {
+                return false;
+            }
             return business.ProjectGroupBusiness.setGroupProjects(groupId, projectsId);
         }
 
