@@ -485,6 +485,10 @@ namespace LocalService.engine
          // 设置某户组用户ID
         public bool SetGroupUsers(int groupId, string usersId)
         {
+            bool ret = false;
+            if (!UserBusiness.CheckUser2(this.userId, this.checkString))
+                return ret;
+
             return UserGroupBusiness.setGroupUsers(groupId, usersId);
         }
 
@@ -631,6 +635,10 @@ namespace LocalService.engine
         //以条件获多个用户
         public User[] GetKUserByCondition(string condition, string exCondition)
         {
+            User[] ret = new User[0];
+            if (!UserBusiness.CheckUser2(this.userId, this.checkString))
+                return ret;
+
             return UserBusiness.GetKUsersByCondition(condition, exCondition);
         }
     }
