@@ -653,7 +653,7 @@ namespace WelteTia
 					{
 						GlobalEngines.memEngines.Destroy();
 						string pDataPath=Global.DataPath;
-						if(Global.IsTermDataSaveToOutDB==false)
+						if(Global.IsMemDataSaveToOutDB==false)
 						{
 							GlobalEngines.memEngines.Init(Global.LanguageInfoList,System.IO.Path.Combine(pDataPath,"mem"),true);
 						}
@@ -670,7 +670,7 @@ namespace WelteTia
 								MemEngine.MemEngine engine=GlobalEngines.memEngines.GetEngineByIndex(i);
 								if(engine!=null)
 								{
-									engine.IsDataSaveWithOut=Global.IsDictDataSaveToOutDB;
+									engine.IsDataSaveWithOut=Global.IsMemDataSaveToOutDB;
 									engine.OutDataDBPoolName=OutDataDBPoolName;
 									engine.OutDataDBType=OutDataDBType;
 									try
