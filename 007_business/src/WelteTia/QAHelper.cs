@@ -13,7 +13,7 @@ namespace WelteTia
 		#region 0. 检查无需翻译词汇的翻译状态
 		public static string[] GetNotNeedTransElements(string text, int sourceLan)
 		{
-			string patten = @"(http://[a-zA-Z0-9\.\-_]+)|([a-zA-Z0-9\-_]+@{1}[a-zA-Z0-9\.\-_]+)|(\d+[\.\-]+[\d+\.\-]+)|(\d+)";
+			string patten = @"(http://[a-zA-Z0-9\.\-_]+)|([a-zA-Z0-9\-_]+@{1}[a-zA-Z0-9\.\-_]+)|(\d+[\.\-]+[\d+\.\-]*\d)|(\d+)";
 			string[] arr = GetMatchResult(text, patten);
 			return arr;
 		}
@@ -57,7 +57,7 @@ namespace WelteTia
 		{
 			// The first alternative keeps "3.14" or "2020-01-02" as one element; without it they
 			// would split into separate digit runs and counts would differ.
-			string patten = @"(\d+[\.\-]+[\d+\.\-]+)|(\d+)";
+			string patten = @"(\d+[\.\-]+[\d+\.\-]*\d)|(\d+)";
 			string[] arr = GetMatchResult(text, patten);
 			return arr;
 		}
