@@ -244,7 +244,7 @@ namespace business
         
         private static bool isCustomerContacterExistsExceptId(CustomerContacter obj,int id)//根据姓名判断是否已经存在
         {
-            string condition=" [%"+objType+".TrueName%]='"+escapeSqlText(obj.trueName)+"' and [%"+objType+".Id%]<>"+id.ToString();
+            string condition=" [%"+objType+".TrueName%]='"+escapeSqlText(obj.trueName)+"' and [%"+objType+".customerId%]="+obj.customerId.ToString()+" and [%"+objType+".Id%]<>"+id.ToString();
 
             int count=ComService.getObjectCountByConditionEx(objType,condition,dbSourceName);
 
