@@ -371,7 +371,7 @@ namespace business
 
 			    //口译天数
 			    try{
-			    obj.days=(float)int.Parse(row["days"].ToString());
+			    obj.days=float.Parse(row["days"].ToString());
 			    }catch{}
 
 			    //口译费率
