@@ -52,18 +52,31 @@ namespace business
                     }
                     else
                     {
+                        while (SysMessageList.ContainsKey(lastDate))
+                        {
+                            lastDate++;
+                        }
+                        msg.varString = lastDate.ToString();
                         SysMessageList[lastDate] = objTmp;
                     }
                 }
                 else
                 {
-                    if (!MessageList.ContainsKey(lastDate))
+                    lock (MessageList.SyncRoot)
                     {
-                        MessageList.Add(lastDate, objTmp);
-                    }
-                    else
-                    {
-                        MessageList[lastDate] = objTmp;
+                        if (!MessageList.ContainsKey(lastDate))
+                        {
+                            MessageList.Add(lastDate, objTmp);
+                        }
+                        else
+                        {
+                            while (MessageList.ContainsKey(lastDate))
+                            {
+                                lastDate++;
+                            }
+                            msg.varString = lastDate.ToString();
+                            MessageList[lastDate] = objTmp;
+                        }
                     }
                 }
             }
@@ -83,6 +96,11 @@ namespace business
         public static model.Message[] GetUserMessage(int userId, string user, int msgType, long lastDate, string checkString, out long rLastDate)
         {
             rLastDate = DateTime.Now.Ticks;
+            //判断用户是否可用和合法
+            if (!UserBusiness.CheckUser2(userId, checkString))
+            {
+                return new model.Message[] { };
+            }
             if (msgType == 0)
             {
                 return GetSysMessage(userId,user,lastDate,checkString,out rLastDate);
@@ -98,35 +116,38 @@ namespace business
                 ArrayList readIds = new ArrayList();
                 long id;
                 model.Message objTmp = null;
-                System.Collections.IDictionaryEnumerator e = MessageList.GetEnumerator();
-                for (e.Reset(); e.MoveNext(); )
+                lock (MessageList.SyncRoot)
                 {
-                    id = (long)e.Key;
-                    objTmp = (model.Message)e.Value;
-                    if (objTmp != null && id > lastDate && objTmp.toUser.ToLower().Trim() == user.ToLower().Trim())
+                    System.Collections.IDictionaryEnumerator e = MessageList.GetEnumerator();
+                    for (e.Reset(); e.MoveNext(); )
                     {
-                        if (msgType == objTmp.types)
+                        id = (long)e.Key;
+                        objTmp = (model.Message)e.Value;
+                        if (objTmp != null && id > lastDate && objTmp.toUser.ToLower().Trim() == user.ToLower().Trim())
                         {
-                            if (objTmp.state == 1)
+                            if (msgType == objTmp.types)
                             {
-                                readIds.Add(id);
-                                continue;
+                                if (objTmp.state == 1)
+                                {
+                                    readIds.Add(id);
+                                    continue;
+                                }
+                                else
+                                {
+                                    objTmp.state = 1;
+                                }
                             }
-                            else
-                            {
-                                objTmp.state = 1;
-                            }
+                            AList.Add(objTmp);
                         }
-                        AList.Add(objTmp);
                     }
-                }
-                foreach (object readId in readIds)
-                {
-                    try
+                    foreach (object readId in readIds)
                     {
-                        MessageList.Remove(readId);
+                        try
+                        {
+                            MessageList.Remove(readId);
+                        }
+                        catch { }
                     }
-                    catch { }
                 }
                 AMessage = new model.Message[AList.Count];
                 for (int i = 0; i < AList.Count; i++)
@@ -211,6 +232,8 @@ namespace business
                 ArrayList AList = new ArrayList();
                 long id;
                 model.Message objTmp = null;
+                lock (MessageList.SyncRoot)
+                {
                 System.Collections.IDictionaryEnumerator e = MessageList.GetEnumerator();
                 for (e.Reset(); e.MoveNext(); )
                 {
@@ -220,6 +243,7 @@ namespace business
                     {
                         ret ++;
                     }
+                }
                 }
             }
             catch { }
@@ -280,19 +304,22 @@ namespace business
                 long id;
                 long offline = 0;
                 ArrayList expired = new ArrayList();
-                System.Collections.IDictionaryEnumerator e = MessageList.GetEnumerator();
-                for (e.Reset(); e.MoveNext(); )
+                lock (MessageList.SyncRoot)
                 {
-                    id = (long)e.Key;
-                    offline = nowTicks - id;
-                    if (offline > MessageMaxOffline * 10000)
+                    System.Collections.IDictionaryEnumerator e = MessageList.GetEnumerator();
+                    for (e.Reset(); e.MoveNext(); )
                     {
-                        expired.Add(id);
+                        id = (long)e.Key;
+                        offline = nowTicks - id;
+                        if (offline > MessageMaxOffline * 10000)
+                        {
+                            expired.Add(id);
+                        }
                     }
-                }
-                foreach (object key in expired)
-                {
-                    MessageList.Remove(key);
+                    foreach (object key in expired)
+                    {
+                        MessageList.Remove(key);
+                    }
                 }
             }
             catch (Exception ex)
@@ -427,18 +454,31 @@ namespace business
                     }
                     else
                     {
+                        while (SysMessageList.ContainsKey(lastDate))
+                        {
+                            lastDate++;
+                        }
+                        msg.varString = lastDate.ToString();
                         SysMessageList[lastDate] = objTmp;
                     }
                 }
                 else
                 {
-                    if (!MessageList.ContainsKey(lastDate))
+                    lock (MessageList.SyncRoot)
                     {
-                        MessageList.Add(lastDate, objTmp);
-                    }
-                    else
-                    {
-                        MessageList[lastDate] = objTmp;
+                        if (!MessageList.ContainsKey(lastDate))
+                        {
+                            MessageList.Add(lastDate, objTmp);
+                        }
+                        else
+                        {
+                            while (MessageList.ContainsKey(lastDate))
+                            {
+                                lastDate++;
+                            }
+                            msg.varString = lastDate.ToString();
+                            MessageList[lastDate] = objTmp;
+                        }
                     }
                 }
             }
