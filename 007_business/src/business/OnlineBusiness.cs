@@ -6,7 +6,7 @@ namespace business
 {
 	public class OnlineBusiness
 	{
-		private static Hashtable OnlineList=new Hashtable();
+		private static Hashtable OnlineList=Hashtable.Synchronized(new Hashtable());
 		private static long MaxOfflineInterval=300000;
 		private static System.Timers.Timer CheckTimer=new System.Timers.Timer(Global.CheckOnlineUserInterval);
 		public static void AddClientLogin(string ip, string userName){
@@ -1064,7 +1064,7 @@ namespace business
 				string key;
 				long varValue;
 				long tickCount=0;
-				IDictionaryEnumerator s=OnlineList.GetEnumerator();
+				IDictionaryEnumerator s=((Hashtable)OnlineList.Clone()).GetEnumerator();
 				s.Reset();
 				while(s.MoveNext())
 				{
@@ -1105,7 +1105,7 @@ namespace business
 				string key;
 				long varValue;
 				long tickCount=0;
-				IDictionaryEnumerator s=TQOnlineList.GetEnumerator();
+				IDictionaryEnumerator s=((Hashtable)TQOnlineList.Clone()).GetEnumerator();
 				s.Reset();
 				while(s.MoveNext())
 				{
@@ -1146,7 +1146,7 @@ namespace business
 				string key;
 				long varValue;
 				long tickCount=0;
-				IDictionaryEnumerator s=WebOnlineList.GetEnumerator();
+				IDictionaryEnumerator s=((Hashtable)WebOnlineList.Clone()).GetEnumerator();
 				s.Reset();
 				while(s.MoveNext())
 				{
@@ -1177,16 +1177,16 @@ namespace business
 		}		
 		#region 在线用户
 		
-		private static ArrayList OnlineUserNameList=new ArrayList();
+		private static ArrayList OnlineUserNameList=ArrayList.Synchronized(new ArrayList());
 		private static string OnlineUserNames="";
-		private static ArrayList WebOnlineUserNameList=new ArrayList();
-		private static Hashtable WebOnlineList=new Hashtable();
+		private static ArrayList WebOnlineUserNameList=ArrayList.Synchronized(new ArrayList());
+		private static Hashtable WebOnlineList=Hashtable.Synchronized(new Hashtable());
 		private static string WebOnlineUserNames="";
 		// TQ	 
-		private static Hashtable TQOnlineList=new Hashtable();
-		private static ArrayList TQOnlineUserNameList=new ArrayList();
+		private static Hashtable TQOnlineList=Hashtable.Synchronized(new Hashtable());
+		private static ArrayList TQOnlineUserNameList=ArrayList.Synchronized(new ArrayList());
 		private static string TQOnlineUserNames="";
-		private static Hashtable ClientOnlineList=new Hashtable();
+		private static Hashtable ClientOnlineList=Hashtable.Synchronized(new Hashtable());
 
 		
 		private static void CheckTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
@@ -1204,7 +1204,7 @@ namespace business
 				try
 				{
 					
-					if(OnlineUserNameList.Count<1)
+					if(OnlineUserNameList.Count<1 && WebOnlineUserNameList.Count<1)
 					{
 						return;
 					}
