@@ -444,6 +444,8 @@ namespace business
             if (user == null) return;
             try
             {
+                if (ProjectList.Count < 1)
+                    LoadAllProjectToCatch();
                 DeleteProjectByIdFromCatch(user.id);
                 ProjectList.Add(user);
             }
