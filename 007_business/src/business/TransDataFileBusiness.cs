@@ -11,9 +11,9 @@ namespace business
     {
 
         //正在传输的文件列表
-        private static Hashtable FileList = new Hashtable();
+        private static Hashtable FileList = Hashtable.Synchronized(new Hashtable());
         //正在传输的文件数据列表
-        private static Hashtable DataList = new Hashtable();
+        private static Hashtable DataList = Hashtable.Synchronized(new Hashtable());
 
         //最大离线时间为五小时
         private static long MaxOffline = 18001 * 1000;
@@ -100,6 +100,11 @@ namespace business
             if (data == null)
             {
                 return -3;
+            }
+            //验证会话期
+            if (!UserBusiness.CheckUser2(userId, checkString))
+            {
+                return result;
             }
             //生成文件唯一标识名
             string fName = fileName.Trim().ToLower();
@@ -301,6 +306,10 @@ namespace business
                         isAddEngine = true;
                     }
                 }
+                else
+                {
+                    isAddEngine = true;
+                }
 
                 //出错处理
                 if (!isAddEngine)
@@ -430,6 +439,11 @@ namespace business
             if (data == null)
             {
                 return result;
+            }
+            //验证会话期
+            if (!UserBusiness.CheckUser2(userId, checkString))
+            {
+                return -1;
             }
             try
             {
