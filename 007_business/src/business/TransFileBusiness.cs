@@ -45,6 +45,7 @@ namespace business {
 				transFile.varString = ticks.ToString();
 				model.TransFile theFile=(model.TransFile)transFile;
 				byte[] theData = new byte[transFile.len];
+				lock(FileList.SyncRoot)
 				if(!FileList.ContainsKey(key))
 				{
 					FileList.Add(key,theFile);
@@ -70,6 +71,10 @@ namespace business {
 			if(data==null)
 			{
 				return -3;
+			}
+			if(!UserBusiness.CheckUser2(userId,checkString))
+			{
+				return rst;
 			}
 			string key = fileName.Trim().ToLower();
 			if(!FileList.ContainsKey(key))
@@ -133,6 +138,7 @@ namespace business {
 			{
 				return rst;
 			}
+			lock(FileList.SyncRoot)
 			try
 			{
 				byte[] theData=(byte[])DataList[key];
@@ -143,6 +149,7 @@ namespace business {
 			catch
 			{
 			}
+			lock(FileList.SyncRoot)
 			try
 			{
 				DataList.Remove(key);
@@ -150,6 +157,7 @@ namespace business {
 			catch
 			{
 			}
+			lock(FileList.SyncRoot)
 			try
 			{
 				FileList.Remove(key);
@@ -177,11 +185,16 @@ namespace business {
 				lastDate=0;
 			}
 			model.TransFile[] rst = new model.TransFile[0];
+			if(!UserBusiness.CheckUser2(userId,checkString))
+			{
+				return rst;
+			}
 			if(FileList.Count<1)
 			{
 				return rst;
 			}
 
+			lock(FileList.SyncRoot)
 			try
 			{
 				System.Collections.ArrayList list = new System.Collections.ArrayList();
@@ -257,6 +270,10 @@ namespace business {
 		{
 			data = new byte[0];
 			int rst= posBegin;
+			if(!UserBusiness.CheckUser2(userId,checkString))
+			{
+				return -1;
+			}
 			if(data==null)
 			{
 				return rst;
@@ -322,6 +339,7 @@ namespace business {
 			{
 				return;
 			}
+			lock(FileList.SyncRoot)
 			try
 			{
 				long nowticks = DateTime.Now.Ticks;
