@@ -37,21 +37,25 @@ namespace business
                 }
                 fileName = baseDir + @"\" + fileName;
                 if (!IsUnderFolder(fileName, WelteTia.Global.CurrentAppPath)) { return result; }
+                if (!File.Exists(fileName)) { return result; }
 
                 byte[] data = GetDataFromFile(fileName);
                 fileSize = data.Length;
                 transFile.len = fileSize;
                 transFile.varInt = fileSize;
                 model.TransFile theFile = (model.TransFile)transFile;
-                if (!FileList.ContainsKey(key))
+                lock (FileList)
                 {
-                    FileList.Add(key, theFile);
-                    DataList.Add(key, data);
-                }
-                else
-                {
-                    FileList[key] = theFile;
-                    DataList[key] = data;
+                    if (!FileList.ContainsKey(key))
+                    {
+                        FileList.Add(key, theFile);
+                        DataList.Add(key, data);
+                    }
+                    else
+                    {
+                        FileList[key] = theFile;
+                        DataList[key] = data;
+                    }
                 }
                 result = key;
             }
@@ -108,6 +112,8 @@ namespace business
             if (fileName == null) { return size; }
             string key = fileName.Trim().ToLower();
             if (key.Length < 1) { return size; }
+            lock (FileList)
+            {
             try
             {
                 byte[] data = (byte[])DataList[key];
@@ -128,6 +134,8 @@ namespace business
                 FileList.Remove(key);
             }
             catch { }
+
+            }
 
             try
             {
@@ -155,6 +163,7 @@ namespace business
                 string fileKey = null;
                 long keepTime = 0;
                 ArrayList expiredKeys = new ArrayList();
+                lock (FileList)
                 {
 
                     IDictionaryEnumerator oEnum = FileList.GetEnumerator();
@@ -170,6 +179,7 @@ namespace business
                         }
                     }
                 }
+                lock (FileList)
                 foreach (string expiredKey in expiredKeys)
                 {
                     try
@@ -284,7 +294,7 @@ namespace business
             byte[] data = new byte[0];
             try
             {
-                System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+                System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
                 byte[] b = new byte[fs.Length];
                 fs.Read(b, 0, b.Length);
 
