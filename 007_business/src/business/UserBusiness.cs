@@ -1080,7 +1080,7 @@ namespace business
                 {
                     for (int i = 0; i < cnt; i++)
                     {
-                        userIds = ds.Tables[0].Rows[i]["userid"].ToString() + "," +userIds ;
+                        userIds = userIds + ds.Tables[0].Rows[i]["userid"].ToString() + ",";
                     }
                     userIds = userIds.TrimStart(',');
                     userIds = userIds.TrimEnd(',');
