@@ -280,6 +280,7 @@ namespace DocumentBusiness
 				string filePath = this.SaveToPath;
 				string filename = Files[i].docName;
 				this.Act_GetFile(filePath, filename, true);
+				if (this.IsDisposed || !this.Visible || this.DialogResult == DialogResult.Cancel) return;	// Mono leaves DialogResult None after Close()
 				// DialogResult is set to OK before Close, so the Closing handler returns without
 				// asking.
 				if (i == Files.Length-1)
