@@ -113,6 +113,19 @@ namespace DocumentBusiness
 			this.DoGetTransFile(SaveToFileName, XTransFileSize);
 		}
 
+		// Runs action on the window's thread; directly when already there or the window is gone.
+		private void RunOnUi(MethodInvoker action)
+		{
+			try
+			{
+				if(this.InvokeRequired) this.Invoke(action);
+				else if(!this.IsDisposed) action();
+			}
+			catch(InvalidOperationException)
+			{
+			}
+		}
+
 		private void DoGetTransFile(string fileName, int fileSize)
 		{
 			TransState=2;
@@ -120,9 +133,12 @@ namespace DocumentBusiness
 
 			int blockSize=Global.TransFileBlockSize;
 
-			this.lblNote.Text="正在下载文件...请稍候";
-			this.lblNote.Refresh();
-			this.Refresh();
+			RunOnUi(new MethodInvoker(delegate
+			{
+				this.lblNote.Text="正在下载文件...请稍候";
+				this.lblNote.Refresh();
+				this.Refresh();
+			}));
 			FileStream stream=null;
 			string errText="";
 			try
@@ -135,8 +151,11 @@ namespace DocumentBusiness
 				int pos=0;
 				int totalSize=0;
 				
-				this.pbarTransFile.Minimum=0;
-				this.pbarTransFile.Maximum=fileSize;
+				RunOnUi(new MethodInvoker(delegate
+				{
+					this.pbarTransFile.Minimum=0;
+					this.pbarTransFile.Maximum=fileSize;
+				}));
 				
 				while(true)
 				{
@@ -164,8 +183,11 @@ namespace DocumentBusiness
 					
 					if(totalSize>0)
 					{
-						this.pbarTransFile.Value=totalSize;
-						this.pbarTransFile.Refresh();
+						RunOnUi(new MethodInvoker(delegate
+						{
+							this.pbarTransFile.Value=totalSize;
+							this.pbarTransFile.Refresh();
+						}));
 					}
 
 					if(totalSize == fileSize)
@@ -197,7 +219,10 @@ namespace DocumentBusiness
 					}
 				}
 
-				this.TopMost=false;
+				RunOnUi(new MethodInvoker(delegate
+				{
+					this.TopMost=false;
+				}));
 				
 				try
 				{
@@ -214,12 +239,18 @@ namespace DocumentBusiness
 				}
 				if(!aa)
 				{
-					MessageBox.Show(errText, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					RunOnUi(new MethodInvoker(delegate
+					{
+						MessageBox.Show(this, errText, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					}));
 				}
 
 				XTransFileName="-1";
 
-				this.Close();
+				RunOnUi(new MethodInvoker(delegate
+				{
+					this.Close();
+				}));
 			}
 		}
 
