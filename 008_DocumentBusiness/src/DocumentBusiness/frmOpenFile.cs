@@ -161,6 +161,17 @@ namespace DocumentBusiness
 		{
 			DoGetTransFile(SaveToFileName,XTransFileSize);
 		}
+		private void RunOnUi(MethodInvoker action)
+		{
+			try
+			{
+				if(this.InvokeRequired) this.Invoke(action);
+				else if(!this.IsDisposed) action();
+			}
+			catch(InvalidOperationException)
+			{
+			}
+		}
 		private void DoGetTransFile(string fileName,int fileSize)
 		{
 			TransState = 2;
@@ -168,9 +179,12 @@ namespace DocumentBusiness
 			//定义文件数据传输缓冲区大小
 			int blockSize = TransServer.Global.TransFileBlockSize;
 
-			lblNote.Text="正在准备打开文件......请稍候...";
-			lblNote.Refresh();
-			this.Refresh();
+			RunOnUi(delegate
+			{
+				lblNote.Text="正在准备打开文件......请稍候...";
+				lblNote.Refresh();
+				this.Refresh();
+			});
 			FileStream rFile = null;
 			string strError="";
 			try
@@ -182,8 +196,11 @@ namespace DocumentBusiness
 				int nGet = trans_size;
 				int progress=0;
 				int retSize=0;
-				this.pbarTransFile.Minimum=0;
-				this.pbarTransFile.Maximum=fileSize;
+				RunOnUi(delegate
+				{
+					this.pbarTransFile.Minimum=0;
+					this.pbarTransFile.Maximum=fileSize;
+				});
 				while(true)
 				{
 					//加缓冲，提高系统响应速度
@@ -209,8 +226,11 @@ namespace DocumentBusiness
 
 					if(retSize>0)
 					{
-						this.pbarTransFile.Value=retSize;
-						this.pbarTransFile.Refresh();
+						RunOnUi(delegate
+						{
+							this.pbarTransFile.Value=retSize;
+							this.pbarTransFile.Refresh();
+						});
 					}
 					//文件传输完毕
 					if(retSize==fileSize)
@@ -241,7 +261,7 @@ namespace DocumentBusiness
 						strError="准备打开文件时发生错误，文件可能已经打开。";
 					}
 				}
-				TopMost=false;
+				RunOnUi(delegate{ TopMost=false; });
 				
 				try
 				{
@@ -260,8 +280,11 @@ namespace DocumentBusiness
 						MessageBox.Show(strError,"提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
 					}
 				}
-				XTransFileName="-1";
-				this.Close();
+				RunOnUi(delegate
+				{
+					XTransFileName="-1";
+					this.Close();
+				});
 				if(strError.Length<1)
 				{
 					Process p=null;
