@@ -246,7 +246,7 @@ namespace WelraNor.TeamMessage
 		public void  LoadMessageLogs(string userName,string xUserName)
 		{
 			// Requests at most 100 logs.
-			LoadMessageLogs( userName,XUserName, false, 100);
+			LoadMessageLogs( userName,xUserName, false, 100);
 		}
 		public void LoadMessageLogs( string userName,string xUserName, bool isInloudeSys, int top)
 		{
