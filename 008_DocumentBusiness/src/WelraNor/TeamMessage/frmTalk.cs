@@ -1157,6 +1157,8 @@ namespace WelraNor.TeamMessage {
 						}
 					}
 				} catch {
+					MessageBox.Show("消息发送失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return;
 				}
 				//------------------------------------
 				if (chbxCloseFormAfterSendMsg.Checked) {
