@@ -909,6 +909,8 @@ namespace WelraNor.TeamMessage
 			}
 			catch
 			{
+				MessageBox.Show("消息发送失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
 			}
 
 			if (chbxCloseFormAfterSendMsg.Checked)
