@@ -1107,7 +1107,7 @@ namespace NetEngine
 
             try
             {
-                rValue = NetService.UpdateCancelGetFile(this.UserId, fileName, this.CheckString);
+                rValue = NetService.UpdateFinalGetFile(this.UserId, fileName, this.CheckString);
             }
             catch
             {
