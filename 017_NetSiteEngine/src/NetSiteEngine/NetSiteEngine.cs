@@ -535,7 +535,7 @@ namespace NetSiteEngine
 		{
 			int ret = -5;
 			if(!IsInited||!IsEnable) return ret;
-			try{ret = NetService.CancelGetFile(UserId, fileName, CheckString);}catch(Exception e){}
+			try{ret = NetService.FinalGetFile(UserId, fileName, CheckString);}catch(Exception e){}
 			return ret;
 		}
 
