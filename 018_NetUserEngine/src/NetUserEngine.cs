@@ -704,7 +704,7 @@ namespace NetUserEngine
         /// <returns>true设置成功,false设置失败</returns>
         public bool SetIsUserCanIMWithEveryone(string user, bool bValue)
         {
-            bool bT = true;
+            bool bT = false;
             if (!this.IsInited) return bT;
             if (!this.IsEnable) return bT;
             try
@@ -752,7 +752,7 @@ namespace NetUserEngine
         /// <returns>设置是否成功</returns>
         public bool SetIsUserCanIMUsers(string user, string strValue)
         {
-            bool bT = true;
+            bool bT = false;
             if (!this.IsInited) return bT;
             if (!this.IsEnable) return bT;
             try
@@ -980,7 +980,7 @@ namespace NetUserEngine
         /// <returns>true设置成功,false设置失败</returns>
         public bool SetIsUserMustTransWithProject(string user, bool bValue)
         {
-            bool bT = true;
+            bool bT = false;
             if (!this.IsInited) return bT;
             if (!this.IsEnable) return bT;
             try
