@@ -1443,14 +1443,14 @@ namespace TransServer
                 {
                     strGetData = "select top " + pageSize
                     + " * from " + tableName
-                    + " where id<(select min (id) from (select top " + (pageIndex - 1) * pageSize + " id from " + tableName + " order by " + orderBy + ") as T ) "
+                    + " where id not in (select id from (select top " + (pageIndex - 1) * pageSize + " id from " + tableName + " order by " + orderBy + ") as T) "
                     + " order by " + orderBy;
 
                     if (!strCondition.Equals(""))
                     {
                         strGetData = "select top " + pageSize
                         + " * from " + tableName
-                        + " where id<(select min (id) from (select top " + (pageIndex - 1) * pageSize + " id from " + tableName + " where " + strCondition + " order by " + orderBy + ") as T ) "
+                        + " where id not in (select id from (select top " + (pageIndex - 1) * pageSize + " id from " + tableName + " where " + strCondition + " order by " + orderBy + ") as T) "
                         + " and " + strCondition
                         + " order by " + orderBy;
                     }
@@ -2425,7 +2425,20 @@ namespace TransServer
             rBool = v.Count != 0;
             if (rBool)
             {
-                toDate = ((ProState)v[v.Count - 1]).endDate;
+                toDate = ((ProState)v[0]).endDate;
+                DateTime maxDate;
+                DateTime curDate;
+                bool hasMax = DateTime.TryParse(toDate, out maxDate);
+                for (int i = 1; i < v.Count; i++)
+                {
+                    string curEnd = ((ProState)v[i]).endDate;
+                    if (DateTime.TryParse(curEnd, out curDate) && (!hasMax || curDate > maxDate))
+                    {
+                        maxDate = curDate;
+                        toDate = curEnd;
+                        hasMax = true;
+                    }
+                }
                 stateStr = "忙碌";
             }
 
@@ -3188,7 +3201,7 @@ namespace TransServer
                         continue;
                     }
 
-                    pro.code = pro.id.ToString();
+                    if (pro.code == null || pro.code.Length < 1) pro.code = pro.id.ToString();
                     po.exStringD = "笔译";
                     po.exStringC = pro.code;
                     if (pro.code.StartsWith("K"))
