@@ -123,10 +123,20 @@ namespace WelraNor
 			// afterTime is taken before the workbook opens, so the window covers only the
 			// application start.
 			afterTime = DateTime.Now;
-			workBook = app.Workbooks.Open(
-					fileName,missing,missing,missing,missing,missing,missing,
-					missing,missing,missing,missing,missing,missing);
-			workSheet = (Excel.Worksheet)workBook.Sheets.get_Item(1);
+			try
+			{
+				workBook = app.Workbooks.Open(
+						fileName,missing,missing,missing,missing,missing,missing,
+						missing,missing,missing,missing,missing,missing);
+				workSheet = (Excel.Worksheet)workBook.Sheets.get_Item(1);
+			}
+			catch
+			{
+				app.Quit();
+				if (Marshal.IsComObject(app)) Marshal.ReleaseComObject(app);
+				app = null;
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -294,11 +304,12 @@ namespace WelraNor
         {
             try
             {
-                // Save errors are swallowed; the caller gets no signal.
+                // Save errors are passed on to the caller.
                 workBook.Save();
             }
             catch (Exception)
             {
+                throw;
                 
             }
         }
@@ -311,13 +322,13 @@ namespace WelraNor
         {
             try
             {
-                // Unlike the other SaveAs methods, this one swallows errors and keeps the helper
-                // open.
+                // Unlike the other SaveAs methods, this one keeps the helper open; errors are
+                // passed on to the caller.
                 workBook.SaveAs(toFileName, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing);
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         #endregion
