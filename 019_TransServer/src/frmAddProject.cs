@@ -2133,7 +2133,7 @@ namespace TransServer
         }
 
         /// <summary>
-        /// The price unit drives both unit labels and the total calculation. Any unit with 字 after
+        /// The price unit drives both unit labels and the total calculation. Any unit with 千 after
         /// the first character is displayed as 元/千字 with a 字数 workload.
         /// </summary>
         private void cbxPriceUnit_SelectedIndexChanged(object sender, EventArgs e)
@@ -2144,7 +2144,7 @@ namespace TransServer
                 this.lblWorkCountUnit.Text = "(" + Share.Get2String(this.cbxPriceUnit.Text, '/') + ")";
                 this.lblWorkCount0Unit.Text = this.lblWorkCountUnit.Text;
 
-                if (cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (cbxPriceUnit.Text.IndexOf("千") > 0)
                 {
                     this.lblPriceUnit.Text = "(元/千字)";
                     this.lblWorkCountUnit.Text = "(字数)";
@@ -2163,7 +2163,7 @@ namespace TransServer
 
         /// <summary>
         /// The estimated total uses edtWorkCount0 and the actual total uses edtWorkCount. Both use
-        /// the same unit price. When the unit contains 字 or is blank, the price counts per
+        /// the same unit price. When the unit contains 千 or is blank, the price counts per
         /// thousand. Example: price 120 and workload 3500 give 120 × 3500 / 1000 = 420, shown as
         /// "420" estimated and "420.00" actual.
         /// </summary>
@@ -2176,7 +2176,7 @@ namespace TransServer
                 int workCount = int.Parse(edtWorkCount0.Text.Trim());
                 float dd = price * workCount;
 
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text=="")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text=="")
                 {
                     dd = dd / 1000;
                 }
@@ -2193,7 +2193,7 @@ namespace TransServer
                 float price = float.Parse(edtPrice.Text.Trim());
                 int workCount = int.Parse(edtWorkCount.Text.Trim());
                 float dd = price * workCount;
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
                     dd = dd / 1000;
                 }
