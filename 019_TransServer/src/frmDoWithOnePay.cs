@@ -1082,7 +1082,8 @@ namespace TransServer
 
             // The ceiling is the outstanding text written in load with two decimals, so an amount
             // equal to it passes. A blank amount skips parsing and leaves f1 at 0.
-            if (f1 > float.Parse(this.edtNotPaidPrice.Text))
+            float fNotPaid;
+            if (!float.TryParse(this.edtNotPaidPrice.Text, out fNotPaid) || f1 > fNotPaid)
             {
                 MessageBox.Show("回款金额不能大于订单金额，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
