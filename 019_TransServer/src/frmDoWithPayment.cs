@@ -1099,6 +1099,7 @@ namespace TransServer
 				else
 				{
 				    //改变订单标记
+				    int failCount = 0;
 				    for (int i = 0; i < this.lvProejct.Items.Count;i++)
 				    {
                         try
@@ -1121,15 +1122,24 @@ namespace TransServer
                             obj.payRemark = payment.code;
                             obj.exDateD = payment.exDateD;
                             obj.payStyle = payment.exStringF;
-                            Global.netProEngine.ModifyProject(obj);
+                            if (!Global.netProEngine.ModifyProject(obj)) failCount++;
                         }
                         catch
                         {
+                            failCount++;
                         }
 				    }
 
-					MessageBox.Show("申请处理完成。", "提示信息",
-						MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					if (failCount > 0)
+					{
+						MessageBox.Show(string.Format("有{0}个订单未能更新，请检查！", failCount), "提示信息",
+							MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					}
+					else
+					{
+						MessageBox.Show("申请处理完成。", "提示信息",
+							MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					}
 					this.DialogResult = DialogResult.OK;
 					this.Close();
 				}
@@ -1150,6 +1160,7 @@ namespace TransServer
                 else
                 {
                     //释放订单
+                    int failCount = 0;
                     for (int i = 0; i < this.lvProejct.Items.Count; i++)
                     {
                         try
@@ -1158,14 +1169,23 @@ namespace TransServer
                             // Rejecting resets exIntI to 0, so the orders can be picked again for
                             // a new request.
                             obj.exIntI = 0;
-                            Global.netProEngine.ModifyProject(obj);
+                            if (!Global.netProEngine.ModifyProject(obj)) failCount++;
                         }
                         catch
                         {
+                            failCount++;
                         }
                     }
-                    MessageBox.Show("申请已被驳回（作废）。", "提示信息",
-                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (failCount > 0)
+                    {
+                        MessageBox.Show(string.Format("有{0}个订单未能释放，请检查！", failCount), "提示信息",
+                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    else
+                    {
+                        MessageBox.Show("申请已被驳回（作废）。", "提示信息",
+                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
                     this.DialogResult = DialogResult.OK;
                     this.Close();
                 }
