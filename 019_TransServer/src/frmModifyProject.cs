@@ -2216,13 +2216,13 @@ namespace TransServer
 		private void cbxPriceUnit_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// The workload labels take the part Share.Get2String returns from the unit. Units
-			// containing "字" after the first character fall back to the per-thousand labels.
+			// containing "千" after the first character fall back to the per-thousand labels.
 			if(cbxPriceUnit.Text!="")
 			{
 				lblPriceUnit.Text = "(" +cbxPriceUnit.Text +")";
 				lblWorkCountUnit.Text = "("+Share.Get2String(cbxPriceUnit.Text,'/')+")";
 				lblWorkCount0Unit.Text = lblWorkCountUnit.Text ;
-                if (cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (cbxPriceUnit.Text.IndexOf("千") > 0)
                 {
                     lblPriceUnit.Text = "(元/千字)";
                     lblWorkCountUnit.Text = "(字数)";
@@ -2242,17 +2242,17 @@ namespace TransServer
         /// </summary>
         private void CacTotalPrice()
         {
-            int priceValue = 0; int workCountValue = 0; 
+            float priceValue = 0; int workCountValue = 0; 
             float result = 0;
 
             #region 预估总价
             try
             {
-                priceValue = int.Parse(edtPrice.Text.Trim());
+                priceValue = float.Parse(edtPrice.Text.Trim());
                 workCountValue = int.Parse(edtWorkCount0.Text.Trim());
 
                 result = priceValue * workCountValue;
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text=="")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text=="")
                 {
                     result = result / 1000;
                 }
@@ -2267,11 +2267,11 @@ namespace TransServer
             // Any change to price, unit or actual workload overwrites a total typed by hand.
             try
             {
-                priceValue = int.Parse(edtPrice.Text.Trim());
+                priceValue = float.Parse(edtPrice.Text.Trim());
                 workCountValue = int.Parse(edtWorkCount.Text.Trim());
 
                 result = priceValue * workCountValue;
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
                     result = result / 1000;
                 }
