@@ -2181,7 +2181,7 @@ namespace TransServer
 			this.edtRemark.Text = project.remark;
 			this.edtInfo.Text = project.exInfo;
 			this.edtRequirement.Text = project.requirement;
-			this.edtRemark.Text = project.description;
+			this.edtRemark.Text = project.remark;
 			this.edtPrice.Text = project.price.ToString();
 			if (project.price <= 0) this.edtPrice.Text = "";
 			this.edtTotalPrice.Text = project.totalPrice.ToString("f2");
@@ -2216,7 +2216,7 @@ namespace TransServer
 			try
 			{
 				this.edtProBeginTime_.Text = project.beginDate;
-				this.edtProEndTime_.Text = project.endDate;
+				this.edtProEndTime_.Text = project.proEndDate;
 				// Assigning Value raises ValueChanged when the value changes, and that rewrites
 				// the text box in yyyy-MM-dd HH:mm:ss. A parse failure skips the remaining
 				// assignments.
@@ -2516,12 +2516,10 @@ namespace TransServer
 		{
 			try
 			{
-				// Int32.Parse rejects decimals, so a price of "0.5" or an empty count clears the
-				// result field instead of computing.
-				int unitPrice = System.Int32.Parse(this.edtPrice.Text.Trim());
+				// The price may have decimals; an empty price or count clears the result field
+				// instead of computing.
+				float unitPrice = System.Single.Parse(this.edtPrice.Text.Trim());
 				int totalCount = System.Int32.Parse(this.edtWorkCount0.Text.Trim());
-				// The product is formed in int before the float conversion, so it wraps past
-				// Int32.MaxValue unless the build enables overflow checking.
 				float total = (float)(unitPrice * totalCount);
 				// A blank unit, or any unit containing 字, is priced per thousand words. For
 				// example, 120 at 元/千字原文 for 2500 words gives 120 × 2500 / 1000 = 300, shown as
@@ -2539,7 +2537,7 @@ namespace TransServer
 			}
 			try
 			{
-				int unitPrice = System.Int32.Parse(this.edtPrice.Text.Trim());
+				float unitPrice = System.Single.Parse(this.edtPrice.Text.Trim());
 				int totalCount = System.Int32.Parse(this.edtWorkCount.Text.Trim());
 				float total = (float)(unitPrice * totalCount);
 				if (this.cbxPriceUnit.Text.IndexOf("字") >= 0 | this.cbxPriceUnit.Text == "")
