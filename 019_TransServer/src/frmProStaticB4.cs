@@ -788,8 +788,8 @@ namespace TransServer
         }
 
         /// <summary>
-        /// Appends one project block to the text report. It also sets obj.code to the id text,
-        /// which the Excel export reads later.
+        /// Appends one project block to the text report. obj.code is left as stored, since the
+        /// Excel export reads it later.
         /// </summary>
         public void AddStatic(Project obj, bool isLast)
         {
@@ -800,8 +800,8 @@ namespace TransServer
 
                 box.AppendText(string.Format(" 项目类型: {0} \r\n", "笔译"));
 
-                obj.code = obj.id.ToString();
-                box.AppendText(string.Format(" 订单编号: {0} \r\n", obj.code));
+                string code = obj.id.ToString();
+                box.AppendText(string.Format(" 订单编号: {0} \r\n", code));
                 box.AppendText(string.Format(" 属于客户: {0} \r\n", Global.GetCustomerNameById(obj.customer)));
 
                 string proName = obj.name;
@@ -1578,8 +1578,8 @@ namespace TransServer
 
         /// <summary>
         /// Builds the whole workbook from statics. It returns false for an empty array or when
-        /// building the sheet throws. Failures while saving or closing are swallowed and do not
-        /// change the result.
+        /// building the sheet throws. A failure while saving also returns false. Failures while
+        /// closing are swallowed and do not change the result.
         /// </summary>
         private bool ExportStaticsToExcel(Project[] statics, string toFileName, bool isShowExcel, bool isCloseExcel)
         {
@@ -1673,6 +1673,7 @@ namespace TransServer
 
                     ExcelObj.SetWorkSheetAutoFit(1);
 
+                    bool isSaved = true;
                     try
                     {
                         // "-1" means no file is wanted. The workbook is only shown in Excel and
@@ -1684,6 +1685,7 @@ namespace TransServer
                     }
                     catch
                     {
+                        isSaved = false;
                     }
                     // The workbook is disposed only when the caller asks for it. Views opened for
                     // the user keep Excel running.
@@ -1698,7 +1700,7 @@ namespace TransServer
                         {
                         }
                     }
-                    isExportOk = true;
+                    isExportOk = isSaved;
 
                 }
                 catch
@@ -1783,11 +1785,11 @@ namespace TransServer
 
                 if (states.Length > 1)
                 {
-                    obj.code = obj.id.ToString();
+                    string code = obj.id.ToString();
                     // The merge runs from fromIndex+1-n-1 to fromIndex-1. With n = 3 and fromIndex
                     // = 7, that is rows 4 to 6, exactly the rows the states were written on. This
                     // formula only works while the increments above stay as they are.
-                    ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 1, fromIndex - 1, 1, obj.code, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
+                    ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 1, fromIndex - 1, 1, code, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
                     ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 1 + KCount, fromIndex - 1, 1 + KCount, obj.name, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
                     ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 2 + KCount, fromIndex - 1, 2 + KCount, obj.domain, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
                     ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 3 + KCount, fromIndex - 1, 3 + KCount, Global.GetCustomerNameById(obj.customer), Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
@@ -1816,7 +1818,7 @@ namespace TransServer
 
                     if (obj.exIntI == 1)
                     {
-                        ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 29 + KCount, fromIndex - 1, 29 + KCount, Share.GetProPaymentId(obj.id, obj.code).ToString(), Excel.XlHAlign.xlHAlignCenter, Excel.XlVAlign.xlVAlignTop);
+                        ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 29 + KCount, fromIndex - 1, 29 + KCount, Share.GetProPaymentId(obj.id, code).ToString(), Excel.XlHAlign.xlHAlignCenter, Excel.XlVAlign.xlVAlignTop);
                         // A leading apostrophe makes Excel store the invoice number as text
                         // instead of converting it to a number.
                         ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 30 + KCount, fromIndex - 1, 30 + KCount, "'" + obj.payRemark, Excel.XlHAlign.xlHAlignCenter, Excel.XlVAlign.xlVAlignTop);
@@ -1840,8 +1842,8 @@ namespace TransServer
                     // fromIndex-1. This covers both a project with one state and a project with
                     // none.
                     states = new ProState[1];
-                    obj.code = obj.id.ToString();
-                    ExcelObj.MergeCells(1, fromIndex - 1, 1, fromIndex - 1, 1, obj.code, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
+                    string code = obj.id.ToString();
+                    ExcelObj.MergeCells(1, fromIndex - 1, 1, fromIndex - 1, 1, code, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
                     ExcelObj.MergeCells(1, fromIndex - 1, 1 + KCount, fromIndex - 1, 1 + KCount, obj.name, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
                     ExcelObj.MergeCells(1, fromIndex - 1, 2 + KCount, fromIndex - 1, 2 + KCount, obj.domain, Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
                     ExcelObj.MergeCells(1, fromIndex - 1, 3 + KCount, fromIndex - 1, 3 + KCount, Global.GetCustomerNameById(obj.customer), Excel.XlHAlign.xlHAlignLeft, Excel.XlVAlign.xlVAlignTop);
@@ -1869,7 +1871,7 @@ namespace TransServer
 
                     if (obj.exIntI == 1)
                     {
-                        ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 29 + KCount, fromIndex - 1, 29 + KCount, Share.GetProPaymentId(obj.id, obj.code), Excel.XlHAlign.xlHAlignCenter, Excel.XlVAlign.xlVAlignTop);
+                        ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 29 + KCount, fromIndex - 1, 29 + KCount, Share.GetProPaymentId(obj.id, code), Excel.XlHAlign.xlHAlignCenter, Excel.XlVAlign.xlVAlignTop);
                         ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 30 + KCount, fromIndex - 1, 30 + KCount, "'" + obj.payRemark, Excel.XlHAlign.xlHAlignCenter, Excel.XlVAlign.xlVAlignTop);
                         ExcelObj.MergeCells(1, fromIndex + 1 - states.Length - 1, 31 + KCount, fromIndex - 1, 31 + KCount, Share.Get1String(obj.exDateD, ' '), Excel.XlHAlign.xlHAlignCenter, Excel.XlVAlign.xlVAlignTop);
                     }
