@@ -769,7 +769,7 @@ namespace TransServer
                         item.SubItems.Add(records);
                         item.SubItems.Add(obj.price.ToString("f2"));
                         //多款支付
-                        string exInfo = obj.exInfo;
+                        string exInfo = obj.exInfo ?? "";
                         // exInfo holds one part per payment, separated by '|'. The first part
                         // fills this row, and each further part gets its own row below.
                         string[] allPart = exInfo.Split('|');
@@ -787,11 +787,9 @@ namespace TransServer
                             item.SubItems.Add(Share.Get1String(part, '='));
                             string bankInfo = Share.Get2String(part, '=');
                             bankInfo = Share.Get1String(bankInfo, '=');
-                            // A non-empty part must give four ';' fields: bank name, account,
-                            // holder name and holder ID. With fewer fields the indexing throws,
-                            // and the outer catch stops the fill, keeping only the rows added so
-                            // far.
-                            string[] infos = bankInfo.Split(';');
+                            // A non-empty part should give four ';' fields: bank name, account,
+                            // holder name and holder ID. Missing fields are shown blank.
+                            string[] infos = (bankInfo + ";;;").Split(';');
                             item.SubItems.Add(infos[0]);
                             item.SubItems.Add(Share.InsertSpaceToBankCard(infos[1]));
                             item.SubItems.Add(infos[2]);
@@ -840,7 +838,7 @@ namespace TransServer
                                     item.SubItems.Add(Share.Get1String(part, '='));
                                     string bankInfo = Share.Get2String(part, '=');
                                     bankInfo = Share.Get1String(bankInfo, '=');
-                                    string[] infos = bankInfo.Split(';');
+                                    string[] infos = (bankInfo + ";;;").Split(';');
                                     item.SubItems.Add(infos[0]);
                                     item.SubItems.Add(Share.InsertSpaceToBankCard(infos[1]));
                                     item.SubItems.Add(infos[2]);
@@ -1127,12 +1125,12 @@ namespace TransServer
 
         private void GetTotalPrice()
         {
-            // Sums are kept in float and shown rounded to two decimals.
-            float invoicePrice = 0;
-            float totalPrice00 = 0;
-            float totalPrice0 = 0;//扣税金额
+            // Sums are kept in decimal and shown rounded to two decimals.
+            decimal invoicePrice = 0;
+            decimal totalPrice00 = 0;
+            decimal totalPrice0 = 0;//扣税金额
 
-            // Continuation rows of a split payment carry "" in columns 3 to 5. float.Parse throws
+            // Continuation rows of a split payment carry "" in columns 3 to 5. decimal.Parse throws
             // on "", and the catch skips it, so each payment is counted once and its split parts
             // add nothing to the totals.
             for (int i = 0; i < lv1.Items.Count; i++)
@@ -1142,19 +1140,19 @@ namespace TransServer
                     // Column 3 holds the pre-tax amount, column 4 the tax deducted and column 5
                     // the amount paid after tax. These positions must match the order in which
                     // AddPaymentsToListView1 adds sub-items.
-                    invoicePrice += float.Parse(lv1.Items[i].SubItems[3].Text.Trim());
+                    invoicePrice += decimal.Parse(lv1.Items[i].SubItems[3].Text.Trim());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    totalPrice0 += float.Parse(lv1.Items[i].SubItems[4].Text.Trim());
+                    totalPrice0 += decimal.Parse(lv1.Items[i].SubItems[4].Text.Trim());
                 }
                 catch { }
                 try
                 {
-                    totalPrice00 += float.Parse(lv1.Items[i].SubItems[5].Text.Trim());
+                    totalPrice00 += decimal.Parse(lv1.Items[i].SubItems[5].Text.Trim());
                 }
                 catch { }
             }
