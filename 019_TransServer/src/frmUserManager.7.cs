@@ -1162,9 +1162,8 @@ namespace TransServer
 				t.Tag  = frm.FGroup.id;
 				t.ImageIndex = 3;
 				t.SelectedImageIndex =  3;
-				// The new group node goes under the second child of the first root node, so that
-				// path must exist.
-				this.tvNav.Nodes[0].Nodes[1].Nodes.Add(t);
+				// The new group node is added as a root node of the navigation tree.
+				this.tvNav.Nodes.Add(t);
 				this.tvNav.SelectedNode = t;
 			
 			}
