@@ -77,6 +77,7 @@ namespace TransServer
                 lvi.SubItems.Add("");
                 lvi.SubItems.Add("");
                 lvi.SubItems.Add("");
+                lvi.SubItems.Add("");
             }
             else
             { //已完成
