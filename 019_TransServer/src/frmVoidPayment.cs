@@ -919,22 +919,30 @@ namespace TransServer
                 string strWhere = string.Format("code in('{0}') or id in({1})", obj.members.Replace("'", "''").Replace(";", "','"), strProIdList);
                 
                 // 重置所有发票标识
+                bool bResetFailed = false;
                 try
                 {
                     // This resets the orders to not invoiced, the state that
-                    // cbxCustomer_SelectedIndexChanged filters on. Each update runs on its own, a
-                    // failure in either is swallowed, and the success message still appears.
-                    Global.netProEngine.UpdateProjectByCondition("exIntI=0", strWhere);
+                    // cbxCustomer_SelectedIndexChanged filters on. Each update runs on its own, and
+                    // a failure in either keeps the form open so the user can try again.
+                    if (!Global.netProEngine.UpdateProjectByCondition("exIntI=0", strWhere)) bResetFailed = true;
                 }
                 catch
                 { 
+                    bResetFailed = true;
                 }
                 try
                 {
-                    Global.netProEngine.UpdateProjectByCondition("PayRemark=''", strWhere);
+                    if (!Global.netProEngine.UpdateProjectByCondition("PayRemark=''", strWhere)) bResetFailed = true;
                 }
                 catch
                 {
+                    bResetFailed = true;
+                }
+                if (bResetFailed)
+                {
+                    MessageBox.Show("发票已作废，但订单开票标识重置失败，请重试！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                                 
                 MessageBox.Show("发票作废成功。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
