@@ -816,6 +816,9 @@ namespace TransServer
             }
 			catch
 			{
+				ProStates = new model.ProState[0];
+				box.Clear();
+				MessageBox.Show("统计过程中发生了错误。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally
 			{
@@ -1509,6 +1512,7 @@ namespace TransServer
 					#endregion
 
 					#region 保存并释放.....
+                    bool saved = true;
                     try
                     {
                         // "-1" means no file is written and the workbook is only shown.
@@ -1518,7 +1522,7 @@ namespace TransServer
                         }
                     }
                     catch
-                    { }
+                    { saved = false; }
 
 					// When false, the Excel instance stays open for the user.
 					if (isCloseExcel)
@@ -1533,7 +1537,7 @@ namespace TransServer
 					}
 					#endregion
 
-					b=true;
+					b=saved;
 				}
 				catch
 				{
@@ -1626,11 +1630,10 @@ namespace TransServer
             if (user != null)
             {
                 // exInfo is read as ';'-separated fields in the order of header columns 15 to 18.
-                // With fewer than four parts the indexing throws, and the exception reaches the
-                // per-user try in ExportStaticsToExcel.
+                // Missing trailing parts are written as empty cells.
                 if (user.exInfo.IndexOf(";") >= 0)
                 {
-                    string exInfoStr = user.exInfo;
+                    string exInfoStr = user.exInfo + ";;;";
                     string[] exInfoArr = exInfoStr.Split(';');
                     ExcelObj.MergeCells(1, level0 + 1, 15, level, 15, "", Excel.XlHAlign.xlHAlignGeneral, Excel.XlVAlign.xlVAlignTop);
                     // The text format is applied before the value is written. In the other order,
@@ -1667,7 +1670,6 @@ namespace TransServer
                 try
                 {
                     proId = Global.GetProjectById(obj.projectId, Projects).code;
-                    proId = obj.projectId.ToString();
                 }
                 catch
                 { }
