@@ -146,9 +146,18 @@ namespace DocumentBusiness
 			RefreshTransState();
 			int transFileBlockSize = TransServer.Global.TransFileBlockSize;
 
-			lblNote.Text = "正在准备打开文件......请稍候...";
-			lblNote.Refresh();
-			this.Refresh();
+			try
+			{
+				Invoke( (MethodInvoker)delegate
+				{
+					lblNote.Text = "正在准备打开文件......请稍候...";
+					lblNote.Refresh();
+					this.Refresh();
+				} );
+			}
+			catch
+			{
+			}
 
 			FileStream fileDest= null;
 			string errorInfo = "";
@@ -163,8 +172,11 @@ namespace DocumentBusiness
 				int filePosition=0;
 				int receivedSize = 0;
 
-				pbarTransFile.Minimum = 0 ;
-				pbarTransFile.Maximum = fileSize;
+				Invoke( (MethodInvoker)delegate
+				{
+					pbarTransFile.Minimum = 0 ;
+					pbarTransFile.Maximum = fileSize;
+				} );
 				do
 				{
 					System.Threading.Thread.Sleep( 1 );
@@ -192,8 +204,11 @@ namespace DocumentBusiness
 					//
 					if( receivedSize > 0)
 					{
-						pbarTransFile.Value = receivedSize;	
-						pbarTransFile.Refresh();
+						Invoke( (MethodInvoker)delegate
+						{
+							pbarTransFile.Value = receivedSize;
+							pbarTransFile.Refresh();
+						} );
 					}					
 
 					if( receivedSize == fileSize)
@@ -225,7 +240,14 @@ namespace DocumentBusiness
 					}
 				}
 
-				TopMost = false;
+				try
+				{
+					if( !IsDisposed )
+						Invoke( (MethodInvoker)delegate { TopMost = false; } );
+				}
+				catch
+				{
+				}
 
 				try
 				{
@@ -243,7 +265,14 @@ namespace DocumentBusiness
 				}
 
 				XTransFileName = "-1";				
-				Close();
+				try
+				{
+					if( !IsDisposed )
+						Invoke( (MethodInvoker)delegate { Close(); } );
+				}
+				catch
+				{
+				}
 
 				if( errorInfo.Length<1 )
 				{
