@@ -964,16 +964,19 @@ namespace TransServer
 
         private void btnCustomerFileFresh_Click(object sender, EventArgs e)
         {
+            if (NowCustomer == null) return;
             Act_ShowCustomerFile(NowCustomer.id);
         }
 
         private void btnCustomerContractFileRefresh_Click(object sender, EventArgs e)
         {
+            if (NowCustomer == null) return;
             Act_ShowCustomerFile(NowCustomer.id);
         }
 
         private void btnCustomerOtherFileRefresh_Click(object sender, EventArgs e)
         {
+            if (NowCustomer == null) return;
             Act_ShowCustomerFile(NowCustomer.id);
         }
 
