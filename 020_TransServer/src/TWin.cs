@@ -133,8 +133,7 @@ namespace TransServer
 		/// <returns></returns>
 		public static string GetUserTypeName(int types)
 		{
-			// Codes 11, 30 and 40, which GetUserType can produce, have no label here. They fall
-			// back to 一般译员, as does any unknown code.
+			// Any unknown code falls back to 一般译员.
 			string str = "一般译员";
 			switch(types)
 			{				
@@ -159,8 +158,17 @@ namespace TransServer
 				case 10:
 					str = "项目经理";
 					break;
+				case 11:
+					str = "项目总监";
+					break;
 				case 20:
 					str = "财务";
+					break;
+				case 30:
+					str = "排版员";
+					break;
+				case 40:
+					str = "质控员";
 					break;
 
 			}
