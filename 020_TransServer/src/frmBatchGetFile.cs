@@ -274,10 +274,12 @@ namespace TransServer
 				// The batch runs on the UI thread. Pumping messages here lets Cancel and repaints
 				// get through between files.
 				Application.DoEvents();
+				if(this.DialogResult == DialogResult.Cancel) return;
 
                 string path = SaveToPath;
                 string fN = Files[i].docName;
                 Act_GetFile(path, fN, true);
+                if(!this.Visible || this.DialogResult == DialogResult.Cancel) return;
 
 				// DialogResult is set to OK before Close so the Closing handler skips its cancel
 				// prompt.
