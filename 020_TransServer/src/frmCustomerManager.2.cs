@@ -403,8 +403,9 @@ namespace TransServer
                 {
                     AppLoad();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             finally
