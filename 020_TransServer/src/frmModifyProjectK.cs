@@ -2721,9 +2721,9 @@ namespace TransServer
         {
             try
             {
-                // Both values must be whole numbers. "12.5" fails and clears the box. The product
-                // is an int multiplication, so large values wrap before the conversion to float.
-                int price = int.Parse(edtPrice.Text.Trim());
+                // The price may have a fractional part; the workload must be a whole number.
+                // A workload of "12.5" fails and clears the box.
+                float price = float.Parse(edtPrice.Text.Trim());
                 int workCount = int.Parse(edtWorkCount0.Text.Trim());
                 float total = price * workCount;
                 //千字计算，带字的是千字。除以逗号前面的项的字样
@@ -2744,7 +2744,7 @@ namespace TransServer
             {
                 // The billed total uses the actual workload box, not the estimate used above, and
                 // is kept to two decimals.
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int workCount = int.Parse(edtWorkCount.Text.Trim());
                 float total = price * workCount;
                 //千字计算，带字的是千字。除以逗号前面的项的字样
