@@ -1243,7 +1243,18 @@ namespace TransServer
 							excelObj.SaveToFile(toFileName);
 						}
 					}
-					catch{}
+					catch
+					{
+						if(isCloseExcel)
+						{
+							try
+							{
+								excelObj.Dispose();
+							}
+							catch{}
+						}
+						return false;
+					}
 					// With isCloseExcel false the helper is left alive, so the shown workbook
 					// stays open for the user. The open-in-Excel paths pass isShowExcel true and
 					// isCloseExcel false.
