@@ -543,6 +543,8 @@ namespace TransServer
 			}
 			catch
 			{
+				this.Projects=new model.Project[0];
+				System.Windows.Forms.MessageBox.Show("统计过程中发生了错误。","提示信息",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
 			}
 			finally
 			{
@@ -1083,6 +1085,7 @@ namespace TransServer
 					int rowIndex=nstartHeadNo;
 					AddProStaticsToExcel(excelObj,statics,ref rowIndex);
 					excelObj.SetWorkSheetAutoFit(1);
+					bool saved=true;
 
 					try
 					{
@@ -1092,7 +1095,7 @@ namespace TransServer
 						excelObj.SaveToFile(toFileName);
 					}
 					}
-					catch{}
+					catch{ saved=false; }
 					
 					//第一次关闭excel，以后的多次操作，会出错
 					if(isCloseExcel)
@@ -1104,7 +1107,7 @@ namespace TransServer
 						}
 						catch{}
 					}
-					hasSuccess=true;
+					hasSuccess=saved;
 				}
 				catch{}
 			}
