@@ -1115,13 +1115,14 @@ namespace TransServer {
 					AddProStaticsToExcel(oWorkbook, statics, ref startRowIndex);
 					oWorkbook.SetWorkSheetAutoFit(1);
 
+					bool isSaved = true;
 					try {
 						// "-1" means do not save: the workbook is only shown to the user.
 						if (toFileName != "-1") {
 							oWorkbook.SaveToFile(toFileName);
 						}
 					}
-					catch { }
+					catch { isSaved = false; }
 
 					// When Excel is not closed here, the workbook stays open in the Excel instance
 					// for the user.
@@ -1132,7 +1133,7 @@ namespace TransServer {
 						catch { }
 					}
 
-					bSucc = true;
+					bSucc = isSaved;
 				}
 				catch { }
 			}
