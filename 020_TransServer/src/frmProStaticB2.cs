@@ -1429,8 +1429,9 @@ namespace TransServer
 
                         ExcelObj.SetWorkSheetAutoFit(1);
 
-                        // Save errors are caught here and do not change the returned result.
-                        // retBool is set to true once the sheet has been filled.
+                        // Save errors are caught here and make the method return false.
+                        // retBool is set to true once the sheet has been filled and saved.
+                        bool isSaved = true;
                         try
                         {
                             if (toFileName != "-1")
@@ -1440,6 +1441,7 @@ namespace TransServer
                         }
                         catch
                         {
+                            isSaved = false;
                         }
 
                         // When isCloseExcel is false, the helper is not disposed here, and the
@@ -1456,7 +1458,7 @@ namespace TransServer
                             }
                         }
 
-                        retBool = true;
+                        retBool = isSaved;
                     }
                     catch
                     {
