@@ -772,7 +772,7 @@ namespace TransServer
 				try{box.Clear();}catch{}
 				this.AddProStaticsToBox(statics);
 			}
-			catch{}
+			catch{System.Windows.Forms.MessageBox.Show("统计过程中发生了错误。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Error);}
 			finally
 			{
 				Cursor.Current = Cursors.Default;
@@ -1313,6 +1313,7 @@ namespace TransServer
 					int startRowIndex = rowIndex;
 					this.AddProStaticsToExcel(ExcelObj,statics,ref startRowIndex);
 					ExcelObj.SetWorkSheetAutoFit(1);
+					bool isSaved = true;
 					try
 					{
 						if(toFileName !="-1")
@@ -1320,7 +1321,7 @@ namespace TransServer
 							ExcelObj.SaveToFile(toFileName);
 						}
 					}
-					catch{}
+					catch{isSaved = false;}
 					// Only the export-to-file path closes Excel. The open-with-Excel paths keep
 					// the instance alive for viewing.
 					if(isCloseExcel)
@@ -1332,7 +1333,7 @@ namespace TransServer
 						}
 						catch{}
 					}
-					ret = true;
+					ret = isSaved;
 				}
 				catch{}
 			}
@@ -1474,7 +1475,7 @@ namespace TransServer
 			catch{}
 			ExcelObj.SetCellValue(rowIndex,5,strExStringA);//稿件分派
 			ExcelObj.SetCellValue(rowIndex,6,obj.beginDate);//下达时间
-			ExcelObj.SetCellValue(rowIndex,7,obj.beginDate);//完成时间
+			ExcelObj.SetCellValue(rowIndex,7,obj.endDate);//完成时间
 			ExcelObj.SetCellValue(rowIndex,8,obj.workType);//工作类型
 			ExcelObj.SetCellValue(rowIndex,9,projObj.code);//项目编号
 			ExcelObj.SetCellValue(rowIndex,10,Share.GetUserDocName(projObj.id,obj.userName,obj.id,"原文"));//文件名
