@@ -848,7 +848,7 @@ namespace TransServer
                 {
                     _UserNam = Share.GetFixedLenString(_UserNam.Trim(), 11);
                 }
-                // A date that does not parse throws out of AddStatic. GetStatics swallows it, so
+                // A date that does not parse throws out of AddStatic. GetStatics catches it, so
                 // the listing ends at this project.
                 start = DateTime.Parse(proState.proBeginDate).ToString("yyyy-MM-dd");
                 end = DateTime.Parse(proState.proEndDate).ToString("yyyy-MM-dd");
@@ -992,10 +992,11 @@ namespace TransServer
 		private void GetStatics(string conditionEx)
 		{
 			Cursor.Current = Cursors.WaitCursor;
+			this.Projects = new Project[0];
 			try
 			{
-				// Any exception from loading, filtering or rendering is swallowed by the outer
-				// catch. The box and Projects then keep whatever state they had reached.
+				// Any exception from loading, filtering or rendering is reported by the outer
+				// catch. Projects is emptied first, so an earlier run's data is not kept.
 				Project[] objs = Share.GetProjects(this.XName,this.BeginDate,this.EndDate,
 					this.IsIncludeNowProject,this.SourceLan,this.TargetLan, conditionEx);
 
@@ -1075,7 +1076,10 @@ namespace TransServer
 
 				this.AddProStaticsToBox(objs);
 			}
-			catch{}
+			catch
+			{
+				MessageBox.Show("统计过程中发生了错误。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Stop);
+			}
 			finally
 			{
 				Cursor.Current=Cursors.Default;
@@ -1721,6 +1725,7 @@ namespace TransServer
 					excel.SetWorkSheetAutoFit(1);
 
 					//保存
+					bool saved = true;
 					try
 					{
 						// "-1" means open only, without saving a file.
@@ -1730,7 +1735,9 @@ namespace TransServer
 						}
 					}
 					catch
-					{}
+					{
+						saved = false;
+					}
 
 
 					//<2>退出Excel
@@ -1745,7 +1752,7 @@ namespace TransServer
 						{}
 					}
 
-					ret =true;
+					ret =saved;
 
 				}
 				catch{}
