@@ -139,7 +139,6 @@ namespace TransServer
             Project pro = Global.netProEngine.GetProjectById(NowProject.id);
             if (pro == null) return;
             pro.name = edtName.Text.Trim();
-            pro.description = edtDesc.Text.Trim();
             if (pro.name.Length < 1)
             {
                 MessageBox.Show("项目名称不能为空，请输入！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -328,7 +327,7 @@ namespace TransServer
             edtWorkCount.Text = pro.workCount.ToString();
             if (pro.workCount <= 0) edtWorkCount.Text = "";
             edtRemark.Text = pro.remark;
-            edtInfo.Text = "";
+            edtInfo.Text = pro.exInfo;
             edtRequirement.Text = pro.requirement;
             try
             {
@@ -879,6 +878,8 @@ namespace TransServer
                 ssState = "未分配";
                 lvi.SubItems.Add("未分配");
                 lvi.SubItems.Add(ssState);
+                lvi.SubItems.Add("");
+                lvi.SubItems.Add("");
                 lvi.SubItems.Add("");
                 lvi.SubItems.Add("");
                 lvi.SubItems.Add("");
