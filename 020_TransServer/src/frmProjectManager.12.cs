@@ -596,7 +596,7 @@ namespace TransServer
             }
             
             if (strProName.Length > 0)
-                con1 += string.Format(" and (name like '%{0}%')", strProName);
+                con1 = "(" + con1 + ")" + string.Format(" and (name like '%{0}%')", strProName);
 
             //包含文本条件
             strPC = "";
