@@ -318,6 +318,7 @@ namespace TransServer
         {
             //带分页版本
             this.NowCondition =this.GetGroupProjectsCondition(groupId);
+            if (this.NowCondition.Length < 1) this.NowCondition = "(1=0)";
             // The parts are joined with " and " and none is checked for being empty, so each must
             // already be a complete boolean SQL fragment.
             this.NowCondition = this.NowCondition + " and " + this.UserCondition + " and " + this.ProjectCondition;
@@ -519,6 +520,8 @@ namespace TransServer
                     for (int i = 0; i < projects.Length; i++)
                     {
                         pro = projects[i];
+                        try
+                        {
                         // Row-level visibility check. A project is shown when the option allows
                         // it, the user is admin, or the user manages the project. Failing that, a
                         // type 11 user still sees it when exIntG equals the group id read into
@@ -551,6 +554,8 @@ namespace TransServer
                             continue;
                         }
                         AddProjectToListView(pro, lv);
+                        }
+                        catch { }
                     }
                 }
                 catch
@@ -774,6 +779,26 @@ namespace TransServer
                 btnBidWeb.Visible = true;
                 sp7.Visible = true;
             }
+            // When login is skipped, the engines and user are set up here. DoEvents between the
+            // steps keeps the window painting.
+            if (Global.IgnoreLoginCheck)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Global.InitEngine0();
+                System.Windows.Forms.Application.DoEvents();
+                Global.InitEngine1();
+                System.Windows.Forms.Application.DoEvents();
+                Global.InitEngine2();
+                System.Windows.Forms.Application.DoEvents();
+                Global.User = Global.netUserEngine.GetUserById(Global.UserId);
+                if (Global.User != null)
+                {
+                    Global.UserName = Global.User.name;
+                }
+                System.Windows.Forms.Application.DoEvents();
+                Global.LoadConfig();
+                System.Windows.Forms.Application.DoEvents();
+            }
             int userTeamId = -1;
             string tempQueryName = Global.UserName.ToLower();
             string tempUserTeam = "";
@@ -805,7 +830,7 @@ namespace TransServer
                     catch { }
                 }
             }
-            Global.UserGroupId = 0;
+            Global.UserGroupId = userTeamId >= 0 ? userTeamId : 0;
             if (Global.VerCode == "ST2")
             {
                 mmiAddCustomer.Visible = false;
@@ -849,26 +874,6 @@ namespace TransServer
                     tabPageTask.Parent = tabControlProDo;
                     tabPageState.Parent = tabControlProDo;
                     tabPageDatabase.Parent = tabControlProDo;
-            }
-            // When login is skipped, the engines and user are set up here. DoEvents between the
-            // steps keeps the window painting.
-            if (Global.IgnoreLoginCheck)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                Global.InitEngine0();
-                System.Windows.Forms.Application.DoEvents();
-                Global.InitEngine1();
-                System.Windows.Forms.Application.DoEvents();
-                Global.InitEngine2();
-                System.Windows.Forms.Application.DoEvents();
-                Global.User = Global.netUserEngine.GetUserById(Global.UserId);
-                if (Global.User != null)
-                {
-                    Global.UserName = Global.User.name;
-                }
-                System.Windows.Forms.Application.DoEvents();
-                Global.LoadConfig();
-                System.Windows.Forms.Application.DoEvents();
             }
 
             try
