@@ -1463,6 +1463,7 @@ namespace TransServer
 						}
 					}
 					helper.SetWorkSheetAutoFit(1);
+					bool saved = true;
 					try
 					{
 						// "-1" means no file is written. The workbook is only shown, which is how
@@ -1474,6 +1475,7 @@ namespace TransServer
 					}
 					catch
 					{
+						saved = false;
 					}
 					// When isCloseExcel is false, the Excel instance stays open so the user can
 					// work in the shown workbook.
@@ -1489,7 +1491,7 @@ namespace TransServer
 						}
 					}
 
-					result = true;
+					result = saved;
 				}
 				catch
 				{
@@ -1564,7 +1566,7 @@ namespace TransServer
 			{
 				// exInfo is split on ';' into the four parts shown in columns 15–18: ID number,
 				// bank, account number and account name.
-				if (u.exInfo.IndexOf(";") >= 0)
+				if (u.exInfo.Split(';').Length >= 4)
 				{
 					string iden = u.exInfo;
 					string[] idens = iden.Split(';');
@@ -1578,7 +1580,7 @@ namespace TransServer
 				}
 				else
 				{
-					// With no ';' in exInfo, the cells are still merged but left empty, so the
+					// With fewer than four parts in exInfo, the cells are still merged but left empty, so the
 					// block lines up with the rows of the users that have details.
 					ExcelObj.MergeCells(1, ori_raw + 1, 15, end_raw, 15, "", Excel.XlHAlign.xlHAlignGeneral, Excel.XlVAlign.xlVAlignTop);
 					ExcelObj.MergeCells(1, ori_raw + 1, 16, end_raw, 16, "", Excel.XlHAlign.xlHAlignGeneral, Excel.XlVAlign.xlVAlignTop);
