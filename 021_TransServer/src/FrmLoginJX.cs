@@ -356,7 +356,7 @@ namespace TransServer
 
 			Cursor.Current = Cursors.WaitCursor;
 			Global.Password = password;
-			Global.cfgEngine.SetStrValue( cFile,"Password",Encrypt.EncryptString(password,PasswordKey) );
+			Global.cfgEngine.SetStrValue( cFile,"Password",Encrypt.EncryptString(chbxRemberPwd.Checked ? password : "",PasswordKey) );
 			Global.IsRememberPassword = chbxRemberPwd.Checked;
 			Global.IsAutoLogin = chbxAutoLogin.Checked;
 			Global.cfgEngine.SetBoolValue( cFile,"RememberPassword",Global.IsRememberPassword );
