@@ -366,7 +366,7 @@ namespace TransServer
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ACME 用户管理登录";
             this.Load += new System.EventHandler(this.FrmLogin_Load);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FrmLogin_KeyUp);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmLogin_KeyUp);
             this.pnlMain.ResumeLayout(false);
             this.gbxServer.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -470,13 +470,19 @@ namespace TransServer
 
                     if (safecode.Length < 1)
                     {
+                        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                         MessageBox.Show("安全码不能为空，请输入！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        this.Show();
+                        CheckFormPos();
                         return;
                     }
 
                     if (safecode != this.SafeCode)
                     {
+                        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                         MessageBox.Show("安全码输入有误，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        this.Show();
+                        CheckFormPos();
                         return;
                     }
                 }
@@ -528,7 +534,7 @@ namespace TransServer
 
             Global.Password = password;
 
-            Global.cfgEngine.SetStrValue(AppConfigFile, "Password", Encrypt.EncryptString(password, PasswordKey));
+            Global.cfgEngine.SetStrValue(AppConfigFile, "Password", Encrypt.EncryptString(chbxRemberPwd.Checked ? password : "", PasswordKey));
 
             Global.IsRememberPassword = chbxRemberPwd.Checked;
             Global.IsAutoLogin = chbxAutoLogin.Checked;
