@@ -144,7 +144,13 @@ namespace TransServer
 					edtFileName.Text = xFileName;
 					this.XTransFileName = xFileName;
 
-					int fileSize = int.Parse(Share.GetFileSize(xFileName).ToString());
+					long longFileSize = long.Parse(Share.GetFileSize(xFileName).ToString());
+					if (longFileSize > int.MaxValue)
+					{
+						MessageBox.Show("文件过大，不能上传！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						continue;
+					}
+					int fileSize = (int)longFileSize;
 					string fileSizeString = Share.GetFileSizeWithString(fileSize);
 					lblSize.Text = string.Format("大小:{0}", fileSizeString);
 					edtFileName.Focus();
@@ -562,7 +568,11 @@ namespace TransServer
 						}
 					}
 					catch
-					{;}
+					{
+						MessageBox.Show("上传文件失败！", "提示信息", MessageBoxButtons.OK,
+							MessageBoxIcon.Information);
+						Close();
+					}
 
 					if (bAdd == true)
 					{
