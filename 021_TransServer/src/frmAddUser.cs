@@ -1545,7 +1545,7 @@ namespace TransServer
 			// 
 			// frmAddUser
 			// 
-			this.AcceptButton = this.btnCancel;
+			this.AcceptButton = this.btnOk;
 			this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
 			this.ClientSize = new System.Drawing.Size(539, 601);
 			this.Controls.Add(this.pnlMain);
@@ -1851,7 +1851,7 @@ namespace TransServer
 
 			if(Global.VerCode =="YP")
 			{
-				defaultPassword="CHANGE_ME";
+				defaultPassword="";
 				this.lblSkillArea.Text="译员领域";
 			}
 			
@@ -1869,8 +1869,7 @@ namespace TransServer
 			catch
 			{
 			}
-			// Both boxes get the same default so the match check passes unless one is edited;
-			// outside the YP edition the default is empty and a password must be typed.
+			// Both boxes get the same default, which is empty, so a password must be typed.
 			this.edtPassword.Text=defaultPassword;
 			this.edtConfirmPassword.Text=defaultPassword;
 			// Selects the first entry whose mapped type is 0; if none maps to 0, nothing is
