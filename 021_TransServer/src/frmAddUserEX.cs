@@ -1522,7 +1522,7 @@ namespace TransServer
 
 				try
 				{
-					this.edtBeginTime.Value=DateTime.Parse(user.exStringB);
+					this.edtBeginTime.Value=DateTime.Parse(user.exDateB);
 				}
 				catch
 				{
@@ -1703,18 +1703,28 @@ namespace TransServer
 		}
 
 		/// <summary>
-		/// Opens another instance of this form with the box text passed in Text. Its Text is copied
+		/// Opens a plain editing dialog with the box text. The edited text is copied
 		/// back only when that dialog returns OK.
 		/// </summary>
 		private void edtText_DoubleClick(object sender,EventArgs e)
 		{
-			frmAddUserEX frm=new frmAddUserEX();
+			Form frm=new Form();
+			RichTextBox box=new RichTextBox();
+			box.Dock=DockStyle.Fill;
+			Button ok=new Button();
+			ok.Text="确定";
+			ok.Dock=DockStyle.Bottom;
+			ok.DialogResult=DialogResult.OK;
+			frm.Controls.Add(box);
+			frm.Controls.Add(ok);
+			frm.StartPosition=FormStartPosition.CenterParent;
 
-			frm.Text=((RichTextBox)sender).Text;
-			if(frm.ShowDialog()==DialogResult.OK)
+			box.Text=((RichTextBox)sender).Text;
+			if(frm.ShowDialog(this)==DialogResult.OK)
 			{
-				((RichTextBox)sender).Text=frm.Text;
+				((RichTextBox)sender).Text=box.Text;
 			}
+			frm.Dispose();
 		}
 
 		private void edtTraining_DoubleClick(object sender, System.EventArgs e)
