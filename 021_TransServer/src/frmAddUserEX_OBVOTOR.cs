@@ -1762,7 +1762,7 @@ namespace TransServer
 			user.exStringL  = edtLanLevel.Text;
 			user.exStringP = edtProLevel.Text;
 			user.exStringQ = edtWorkLevel.Text;
-			user.birthday=edtBirthday.Value.ToString("yyyy-MM-dd 00:00:00");
+			user.birthday=dateTimePicker1.Value.ToString("yyyy-MM-dd 00:00:00");
 			user.city=cbxCity.Text;
 			user.exStringG=edtGoCountry.Text;
 			user.exStringS =edtSpeedStrA.Text;
@@ -1989,6 +1989,7 @@ namespace TransServer
 				try
 				{
 					edtBirthday.Value = DateTime.Parse(user.birthday);
+					dateTimePicker1.Value = edtBirthday.Value;
 				}
 				catch
 				{
