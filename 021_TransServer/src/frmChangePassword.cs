@@ -1570,7 +1570,7 @@ namespace TransServer
 				try
 				{
 					// An unparseable stored date leaves the designer default in the picker.
-					this.edtBeginTime.Value=DateTime.Parse(userEx.exStringB);
+					this.edtBeginTime.Value=DateTime.Parse(userEx.exDateB);
 					
 				}
 				catch
@@ -1764,16 +1764,28 @@ namespace TransServer
 		}
 
 		/// <summary>
-		/// The box text is written back only when the second dialog returns OK.
+		/// Opens a plain editing dialog with the box text. The edited text is written back only
+		/// when that dialog returns OK.
 		/// </summary>
 		private void edtText_DoubleClick(object sender, System.EventArgs e)
 		{
-			frmAddUserEX_MELVANEX frm=new frmAddUserEX_MELVANEX();
-			frm.Text=((RichTextBox)sender).Text;
-			if(frm.ShowDialog()==DialogResult.OK)
+			Form frm=new Form();
+			RichTextBox box=new RichTextBox();
+			box.Dock=DockStyle.Fill;
+			Button ok=new Button();
+			ok.Text="确定";
+			ok.Dock=DockStyle.Bottom;
+			ok.DialogResult=DialogResult.OK;
+			frm.Controls.Add(box);
+			frm.Controls.Add(ok);
+			frm.StartPosition=FormStartPosition.CenterParent;
+
+			box.Text=((RichTextBox)sender).Text;
+			if(frm.ShowDialog(this)==DialogResult.OK)
 			{
-				((RichTextBox)sender).Text=frm.Text;
+				((RichTextBox)sender).Text=box.Text;
 			}
+			frm.Dispose();
 		}
 
 		private void edtTraining_DoubleClick(object sender, System.EventArgs e)
