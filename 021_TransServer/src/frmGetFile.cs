@@ -115,6 +115,12 @@ namespace TransServer
 			this.TransThread.Start(  );
 		}
 
+		// Runs d on the window's thread; directly when already there or before the window exists.
+		private void OnUIThread(MethodInvoker d)
+		{
+			if(InvokeRequired) Invoke(d); else d();
+		}
+
 		private void DoGetTrans()
 		{
 			DoGetTransFile(SaveToFileName, XTransFileSize);
@@ -128,9 +134,12 @@ namespace TransServer
 
 			int xnetBlockSize = Global.TransFileBlockSize;
 
-			lblNote.Text = "正在下载文件...请稍候";
-			lblNote.Refresh();
-			this.Refresh();
+			OnUIThread(delegate
+			{
+				lblNote.Text = "正在下载文件...请稍候";
+				lblNote.Refresh();
+				this.Refresh();
+			});
 			FileStream fileSaver = null;
 			string errMsg = "";
 			
@@ -146,8 +155,11 @@ namespace TransServer
 				int sizeToGet = blockSize;
 				int readPosition = 0;
 				int hadGet = 0;
-				pbarTransFile.Minimum = 0;
-				pbarTransFile.Maximum = fileSize;
+				OnUIThread(delegate
+				{
+					pbarTransFile.Minimum = 0;
+					pbarTransFile.Maximum = fileSize;
+				});
 				//开始下载文件
 				do
 				{
@@ -169,11 +181,17 @@ namespace TransServer
 						break;
 					}
 					fileSaver.Position = readPosition;
-					fileSaver.Write(outData,0,outData.Length);
+					if(hadGet > readPosition)
+					{
+						fileSaver.Write(outData,0,hadGet - readPosition);
+					}
 					if(hadGet > 0)
 					{
-						pbarTransFile.Value = hadGet;
-						pbarTransFile.Refresh();
+						OnUIThread(delegate
+						{
+							pbarTransFile.Value = hadGet;
+							pbarTransFile.Refresh();
+						});
 					}
 					// Ends the loop once the received offset reaches the announced size, so no
 					// request is made past the end.
