@@ -185,7 +185,7 @@ namespace TransServer
                             System.Environment.Exit(0);
                         }
                     }
-                    if (Global.VerCode == "MW")
+                    else if (Global.VerCode == "MW")
                     {
                         FrmLoginMW frmLoginMW = new FrmLoginMW();
 
@@ -254,10 +254,10 @@ namespace TransServer
                     Global.UserName = Global.User.name;
                 }
 				//--------------------------------
-				if (Global.User.types==1 | Global.User.types==50)
+				if (Global.User != null && (Global.User.types==1 | Global.User.types==50))
 				{
 				}
-				else if (Global.User.types==10 | Global.User.types==11)
+				else if (Global.User != null && (Global.User.types==10 | Global.User.types==11))
 				{
 					
 				}
