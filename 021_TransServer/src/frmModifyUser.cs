@@ -720,7 +720,7 @@ namespace TransServer
                 MessageBox.Show("两次输入密码不同，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
-			user.types=GetUserType(cbxTypes);
+			if(cbxTypes.SelectedIndex>=0) user.types=GetUserType(cbxTypes);
             if (user.types == 1 && Global.User.name.ToLower()!="admin" && UserId != Global.UserId) //admin is administrator
             {
                 MessageBox.Show("不能将用户修改为管理员！请通过上级修改。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
