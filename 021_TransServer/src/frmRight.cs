@@ -725,6 +725,8 @@ namespace TransServer
 		{
 			// Act_Load runs on the first timer tick so the dialog can appear before the server
 			// calls. Act_Load turns the timer off, so it runs once.
+			// OK stays disabled until the load has finished.
+			btnOk.Enabled = false;
 			timerLoad.Enabled = true;
 			string [] ids = UserIds.Split(',');
 			// More than one comma-separated id means a batch edit.
@@ -847,6 +849,7 @@ namespace TransServer
 				chbxIsCanMarkProject.Checked = b;
 			}
 			Application.DoEvents();
+			btnOk.Enabled = true;
 		}
 
 		/// <summary>
@@ -915,7 +918,7 @@ namespace TransServer
 
 			frmUserNetDatabaseSelect f = new frmUserNetDatabaseSelect();
 			f.UserId = this.UserId ;
-			f.UserName = this.Name;
+			f.UserName = this.UserName;
 			f.UserTrueName = this.UserTrueName  ;
 			f.UserIds = this.UserIds  ;
 			
@@ -951,7 +954,7 @@ namespace TransServer
 
 			frmUserIMSetup f = new frmUserIMSetup();
 			f.UserId = this.UserId ;
-			f.UserName = this.Name;
+			f.UserName = this.UserName;
 			f.UserTrueName = this.UserTrueName  ;
 			f.UserIds = this.UserIds  ;
 			
