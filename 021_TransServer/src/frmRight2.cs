@@ -632,6 +632,7 @@ namespace TransServer
         /// </summary>
         private void frmAddUser_Load(object sender, System.EventArgs e)
         {
+            btnOk.Enabled = false;
             timerLoad.Enabled = true;
 
         }
@@ -734,6 +735,7 @@ namespace TransServer
                 }
                 chbxIsCanMarkProject.Checked = b;
             }
+            btnOk.Enabled = true;
             System.Windows.Forms.Application.DoEvents();
         }
 
