@@ -30,7 +30,7 @@ namespace model
         /// Discount is parsed as a whole number and divided by 100 in DiscountPrice, so a value of
         /// "80" means 80 percent of the price.
         /// </summary>
-        private string _discount = "1";
+        private string _discount = "100";
         private string _size = string.Empty;
         private string _decorate = string.Empty;
         private string _cover = string.Empty;
