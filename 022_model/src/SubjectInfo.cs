@@ -73,10 +73,11 @@ namespace model
                 // The arrow always comes first, and indentation is put in front of it. An all-zero
                 // code such as "000000" gives just "→" plus the name.
                 string subName = "→" + _subName;
-                // The code must be at least six characters long. Shorter codes, including the
-                // default empty string, make Substring throw ArgumentOutOfRangeException.
+                // Shorter codes, including the default empty string, are padded with '0' to six
+                // characters, so missing segments count as "00".
                 // Characters after the sixth are ignored.
-                if (!_subCode.Substring(0, 2).Equals("00"))
+                string code = _subCode.PadRight(6, '0');
+                if (!code.Substring(0, 2).Equals("00"))
                 {
                     // Each non-"00" segment adds four HTML non-breaking spaces. For example,
                     // "010200" has two non-zero segments, so eight &nbsp; entities come before the
@@ -85,11 +86,11 @@ namespace model
                 }
                 // Each segment is checked on its own. "000100" still gets one level of indentation
                 // even though its first segment is "00".
-                if (!_subCode.Substring(2, 2).Equals("00"))
+                if (!code.Substring(2, 2).Equals("00"))
                 {
                     subName = "&nbsp;&nbsp;&nbsp;&nbsp;" + subName;
                 }
-                if (!_subCode.Substring(4, 2).Equals("00"))
+                if (!code.Substring(4, 2).Equals("00"))
                 {
                     subName = "&nbsp;&nbsp;&nbsp;&nbsp;" + subName;
                 }
@@ -122,7 +123,7 @@ namespace model
 
         /// <summary>
         /// Factory that returns a new empty instance. Its code is empty, so the SubName getter
-        /// throws until SubCode is set to six or more characters.
+        /// returns the name without indentation until SubCode is set.
         /// </summary>
         public static SubjectInfo GetSubjectInfo()
         {
