@@ -733,6 +733,13 @@ namespace TransServer
 
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
+			if (ManagerType == 2)
+			{
+				this.DialogResult = DialogResult.Cancel;
+				this.Close();
+				return;
+			}
+
 			string userGroupName = this.edtName.Text.Trim();
 
 			if (userGroupName.Length < 1)
