@@ -354,7 +354,7 @@ namespace business
 				//days
 				try
 				{
-					obj.days = int.Parse(row["days"].ToString());
+					obj.days = float.Parse(row["days"].ToString());
 				}
 				catch
 				{}
