@@ -73,6 +73,22 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void CustomerContacter_SameNameAtAnotherCustomer_IsModified()
+        {
+            string name = Unique("王五");
+            int c1 = customers.AddCustomer(new model.Customer { name = Unique("客户") }), c2 = customers.AddCustomer(new model.Customer { name = Unique("客户") });
+            Assert.True(customers.AddCustomerContacter(new model.CustomerContacter { trueName = name, customerId = c1 }));
+            Assert.True(customers.AddCustomerContacter(new model.CustomerContacter { trueName = name, customerId = c2 }));
+            var contacter = customers.GetCustomerContacterByCondition("customerId=" + c2).Single();
+            contacter.phone = "456";
+            Assert.True(customers.ModifyCustomerContacter(contacter));
+            Assert.Equal("456", customers.GetCustomerContacterById(contacter.id).phone);
+            customers.DeleteCustomerContacter(contacter);
+            customers.DeleteCustomerContacter(customers.GetCustomerContacterByCondition("customerId=" + c1).Single());
+            customers.DeleteCustomer(customers.GetCustomerById(c1)); customers.DeleteCustomer(customers.GetCustomerById(c2));
+        }
+
+        [Fact]
         public void Order_AddFindModifyDelete()
         {
             var p = new model.Project { name = Unique("项目"), beginDate = "2024-01-01 08:00:00", price = 1.5f };
