@@ -1256,12 +1256,14 @@ namespace TransServer {
           AddProStaticsToExcel(excelObj, statics, ref rowIndex);
           excelObj.SetWorkSheetAutoFit(1);
 
-          // A failed save is ignored, so the method still returns true.
+          // A failed save makes the method return false.
+          bool saved = true;
           try {
             if (toFileName!="-1") {
               excelObj.SaveToFile(toFileName);
             }
           } catch {
+            saved = false;
           }
           // When the workbook is shown to the user, isCloseExcel is false and Excel is left open
           // for them.
@@ -1273,7 +1275,7 @@ namespace TransServer {
             }
           }
 
-          result = true;
+          result = saved;
         } catch {
         }
       } catch {
