@@ -1434,6 +1434,7 @@ namespace TransServer
                     //设置自动适应列宽
                     excelObj.SetWorkSheetAutoFit(1);
                     //导出文件
+                    bool saved = true;
                     try
                     {
                         if (toFileName != "-1")
@@ -1443,7 +1444,7 @@ namespace TransServer
                     }
                     catch
                     {
-
+                        saved = false;
                     }
                     //关闭Excel对象
                     if (isCloseExcel)
@@ -1457,7 +1458,7 @@ namespace TransServer
                         {
                         }
                     }
-                    ret = true;
+                    ret = saved;
                 }
                 catch
                 {
@@ -1541,6 +1542,7 @@ namespace TransServer
                     //设置自动适应列宽
                     excelObj.SetWorkSheetAutoFit(1);
                     //导出文件
+                    bool saved = true;
                     try
                     {
                         if (toFileName != "-1")
@@ -1550,7 +1552,7 @@ namespace TransServer
                     }
                     catch
                     {
-
+                        saved = false;
                     }
                     //关闭Excel对象
                     if (isCloseExcel)
@@ -1564,9 +1566,9 @@ namespace TransServer
                         {
                         }
                     }
-                    // True only when the whole sheet was built. Failures while saving or closing
+                    // True only when the whole sheet was built and saved. Failures while closing
                     // are caught separately and do not clear it.
-                    ret = true;
+                    ret = saved;
                 }
                 catch
                 {
