@@ -490,6 +490,33 @@ namespace TransServer.Tests
             f.Dispose();
         }
 
+        /// <summary>The fee report's workbook names each task's order by its code, and a save that fails
+        /// (the folder is gone) is no success.</summary>
+        [Fact]
+        public void TranslatorFeeReport_OrderCodesAndFailedSave()
+        {
+            var f = new frmWorkStatic3();
+            Run(f, x =>
+            {
+                F<RadioButton>(x, "rbtnNotAll").Checked = true;
+                F<ComboBox>(x, "cbxUser").Text = Tr.name + "=" + Tr.trueName;
+                Week(x);
+                F<CheckBox>(x, "chbxNowProject").Checked = true;
+                F<CheckBox>(x, "chbxOpenAsExcelAfterStatic").Checked = false;
+            });
+            var states = F<model.ProState[]>(f, "ProStates");
+            Assert.Equal(2, states.Length);
+
+            string file = Xls("translatorfee_codes");
+            Assert.True((bool)Call(f, "ExportStaticsToExcel", states, file, false, true));
+            // Column 3 is 项目编号.
+            Assert.Equal(2, Cells(file).Count(c => c.Key.EndsWith(",3") && c.Value == "R" + Tag));
+
+            string gone = Path.Combine(Dir, "gone", "translatorfee.xls");
+            Assert.False((bool)Call(f, "ExportStaticsToExcel", states, gone, false, true));
+            f.Dispose();
+        }
+
         [Fact]
         public void TranslatorPaymentReport_PickTranslatorTotalsAndExcel()
         {
