@@ -1096,9 +1096,10 @@ namespace TransServer {
                     return;
                 }
 				
-				// Orders are updated only after the payment is saved, and a failure on one order
-				// is swallowed, so the payment can be stored while some orders are not. exIntI=1
+				// Orders are updated only after the payment is saved; the rows of orders that
+				// fail are named in the message. exIntI=1
 				// takes an order out of the exIntI=0 filter used when listing by customer.
+				string failedRows="";
 				for(int i=0;i<lvProejct.Items.Count;i++){
 					try{
 						model.Project project =(model.Project)lvProejct.Items[i].Tag;
@@ -1112,12 +1113,15 @@ namespace TransServer {
 						project.payRemark=payment.code;
 						project.exDateD=payment.exDateD;
 						project.payStyle=payment.exStringF;
-						Global.netProEngine.ModifyProject(project);
+						if(!Global.netProEngine.ModifyProject(project)) failedRows+=(i+1).ToString()+";";
 					}
-					catch{}
+					catch{ failedRows+=(i+1).ToString()+";"; }
 				}
 				
-				MessageBox.Show("申请处理完成。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				if(failedRows.Length>0)
+					MessageBox.Show("发票已开具，但以下行的订单未能更新，请检查："+failedRows.TrimEnd(';'),"提示信息",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				else
+					MessageBox.Show("申请处理完成。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				this.DialogResult = DialogResult.OK;
 				this.Close();
 			}
@@ -1131,15 +1135,19 @@ namespace TransServer {
 				}
 				// Rejecting sets exIntI back to 0, so these orders match the exIntI=0 customer
 				// filter again.
+				string failedRows="";
 				for(int i=0;i<lvProejct.Items.Count;i++){
 					try{
 						model.Project project =(model.Project)lvProejct.Items[i].Tag;
 						project.exIntI=0;
-						Global.netProEngine.ModifyProject(project);
+						if(!Global.netProEngine.ModifyProject(project)) failedRows+=(i+1).ToString()+";";
 					}
-					catch{}
+					catch{ failedRows+=(i+1).ToString()+";"; }
 				}
-				MessageBox.Show("申请已被驳回（作废）。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				if(failedRows.Length>0)
+					MessageBox.Show("申请已被驳回，但以下行的订单未能更新，请检查："+failedRows.TrimEnd(';'),"提示信息",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				else
+					MessageBox.Show("申请已被驳回（作废）。","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				this.DialogResult = DialogResult.OK;
 				this.Close();
 			}
