@@ -56,15 +56,16 @@ namespace TransServer
                         continue;
                     }
 
+                    string code = pro.code ?? "";
                     pro.code = pro.id.ToString();
                     po.exStringD = "笔译";
                     po.exStringC = pro.code;
-                    if (pro.code.StartsWith("K"))
+                    if (code.StartsWith("K"))
                     {
                         po.varInt = 1;
                         po.exStringD = "口译";
                     }
-                    if (pro.code.StartsWith("E"))
+                    if (code.StartsWith("E"))
                     {
                         po.varInt = 2;
                         po.exStringD = "设备";
