@@ -470,6 +470,7 @@ namespace TransServer {
       // Selects 全部客户 first, so a customer item is selected even when XName matches nothing.
       cbxCustomer.SelectedIndex = 0;
       SelectCustomerItemByName(cbxCustomer, XName);
+      cbxPayState.SelectedIndex = 0;
 
       // 语言初始化
       model.Language[] lans = Global.Languages;
