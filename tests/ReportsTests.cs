@@ -188,6 +188,31 @@ namespace TransServer.Tests
             finally { Basis(old); }
         }
 
+        /// <summary>The pay-state box is hidden: an order saved with a pay state (frmAddProject's 支付情况) counts too.</summary>
+        [Fact]
+        public void CustomerFeeReport_CountsPaidOrders()
+        {
+            string old = Basis("enddate");
+            var paid = Made(NewOrder("已付稿件" + Tag, "法律", 0, 1000, 100f, 100f, 1, 3));
+            paid.code = "Q" + Tag;
+            paid.payState = "已支付";
+            Assert.True(Global.netProEngine.ModifyProject(paid), "engine ModifyProject");
+            try
+            {
+                var f = new frmCustomerStatic3 { XName = "-1" };
+                Run(f, x =>
+                {
+                    F<ComboBox>(x, "cbxCustomer").Text = Cust.id + "=" + Cust.name;
+                    Week(x);
+                    F<CheckBox>(x, "chbxOpenAsExcelAfterStatic").Checked = false;
+                });
+                Assert.Equal(new[] { P1.id, P2.id, paid.id }, Projects(f).Select(p => p.id).OrderBy(i => i));
+                Assert.Contains("费用合计: ￥790.00", Box(f));
+                f.Dispose();
+            }
+            finally { Basis(old); }
+        }
+
         /// <summary>As a user exports: 导出到Excel and 导出到文本 through the save dialog, and 用Excel打开
         /// (with no Excel here the workbook is filled and nothing opens).</summary>
         [Fact]
