@@ -410,6 +410,38 @@ namespace TransServer.Tests
             }
         }
 
+        /// <summary>客户订单项目及费用统计 over all customers: each customer's block ends with its own total.</summary>
+        [Fact]
+        public void CustomerReport_EachCustomerHasItsOwnTotal()
+        {
+            var c = new model.Customer { name = "报表客户B" + Tag, shortName = "报表B" + Tag, address = "", zip = "", web = "", contacter = "李四", contacterTitle = "", phone = "", mobile = "", email = "", fax = "", remark = "", exInfo = "", addUser = "admin", managerUser = "admin", password = "" };
+            c.id = Global.netCustomerEngine.AddCustomer(c);
+            Assert.True(c.id > 0, "engine AddCustomer");
+            Global.Customers = Global.netCustomerEngine.GetAllCustomer();
+            var other = Made(NewOrder("说明书" + Tag, "医学", 0, 1000, 100f, 100f, 1, 3));
+            other.code = "Q" + Tag;
+            other.customer = c.id.ToString();
+            Assert.True(Global.netProEngine.ModifyProject(other), "engine ModifyProject");
+            try
+            {
+                var f = new frmCustomerStatic2 { XName = "-1" };
+                Run(f, x =>
+                {
+                    F<ComboBox>(x, "cbxCustomer").SelectedIndex = 0;   // 全部客户
+                    Week(x);
+                    F<CheckBox>(x, "chbxNowProject").Checked = true;
+                    F<CheckBox>(x, "chbxOpenAsExcelAfterStatic").Checked = false;
+                });
+                // P3 ends three weeks later: outside the week (this report takes begin and end in it).
+                Assert.Equal(3, Projects(f).Length);
+                string text = Box(f);
+                Assert.Contains("费用: 690.00", text);
+                Assert.Contains("费用: 100.00", text);
+                f.Dispose();
+            }
+            finally { Global.netCustomerEngine.DeleteCustomer(c); }
+        }
+
         /// <summary>项目综合统计(口译): each interpreter of an order with the order's meetings, at the
         /// interpreter's fee for each (price per person per day x days).</summary>
         [Fact]
