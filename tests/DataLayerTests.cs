@@ -270,6 +270,26 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void DBConfig_PasswordWithAmpersandAndComment()
+        {
+            var cfg = DBConfig.getInstance();
+            var xml = new XmlDocument();
+            xml.LoadXml("<config><dbsource><!-- 本地库 --><name>amp</name><pooltype>MYSQL</pooltype><dbtype>MYSQL</dbtype>"
+                + "<connectstring>Server=127.0.0.1;Pwd=a&amp;b</connectstring></dbsource></config>");
+            try
+            {
+                cfg.loadConfigFromXml(xml);
+                Assert.Equal(1, cfg.getConfigCount());
+                Assert.Equal("MYSQL", cfg.getPoolTypeByName("amp"));
+                Assert.Equal("Server=127.0.0.1;Pwd=a&b", DBConnectionPoolFactory.newPool(cfg.getConfigInfoByName("amp")).getDBConnectString());
+            }
+            finally
+            {
+                cfg.loadConfigFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cfgdb.dll"));
+            }
+        }
+
+        [Fact]
         public void DuplicateNames_AreRefused()
         {
             var u1 = new model.User { name = Unique("dup"), password = "p" };
