@@ -10,6 +10,7 @@ namespace org.quanora.db.connection
     public class DBConnectionPoolManager
     {
         private static DBConnectionPoolManager instance = null;
+        private static readonly object instanceLock = new object();
 
         private System.Collections.SortedList pools = new System.Collections.SortedList();
 
@@ -19,14 +20,18 @@ namespace org.quanora.db.connection
 
         /// <summary>
         /// Building the manager also loads DBConfig, so the first call reads the settings file;
-        /// like DBConfig, this check is not locked.
+        /// like DBConfig, this check is locked and the instance is published only after loading.
         /// </summary>
         public static DBConnectionPoolManager getInstance()
         {
-            if (instance == null)
+            lock (instanceLock)
             {
-                instance = new DBConnectionPoolManager();
-                instance.loadAllPool();
+                if (instance == null)
+                {
+                    DBConnectionPoolManager manager = new DBConnectionPoolManager();
+                    manager.loadAllPool();
+                    instance = manager;
+                }
             }
             return instance;
         }
