@@ -119,6 +119,27 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void Query_ByNumberAndName_ListsOnlyTheNamedProject()
+        {
+            var a = NewProject("查询甲" + Tag, "admin", 0);
+            var b = NewProject("查询乙" + Tag, "admin", 0);
+            var w = new frmProjectManager();
+            try
+            {
+                w.Show();
+                Application.DoEvents();
+                var lv = F<ListView>(w, "LV");
+                Text(w, "edtProId", Tag);   // both codes hold it (P + Tag)
+                Text(w, "edtProName", "查询甲" + Tag);
+                Click(w, "btnProQuery_Click");
+                var names = lv.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)).ToList();
+                Assert.Contains(a.name, names);
+                Assert.DoesNotContain(b.name, names);
+            }
+            finally { w.Dispose(); }
+        }
+
+        [Fact]
         public void Task_MembersThenTask_AddEditAndState()
         {
             var p = NewProject("任务" + Tag, "", 0);
