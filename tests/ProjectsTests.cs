@@ -140,6 +140,25 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void BasicSave_KeepsDescriptionAndExtraInfo()
+        {
+            var p = NewProject("基本" + Tag, "admin", 0);
+            p.description = "说明" + Tag;
+            p.exInfo = "is100:是;is101:否;is1000:否;is10:否;picdo:";
+            p.proEndDate = DateTime.Now.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss");
+            Assert.True(Global.netProEngine.ModifyProject(p));
+            var w = OpenOn(Global.netProEngine.GetProjectById(p.id));
+            try
+            {
+                var msgs = Catch(() => Click(w, "btnBasicSave_Click"));
+                var saved = Global.netProEngine.GetProjectById(p.id);
+                Assert.True(saved.description == p.description, string.Join("|", msgs) + " description " + saved.description);
+                Assert.Equal(p.exInfo, saved.exInfo);
+            }
+            finally { w.Dispose(); }
+        }
+
+        [Fact]
         public void Task_MembersThenTask_AddEditAndState()
         {
             var p = NewProject("任务" + Tag, "", 0);
