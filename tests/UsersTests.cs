@@ -88,6 +88,22 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void User_ModifyKeepsATypeItsListDoesNotOffer()
+        {
+            string name = "k" + Tag;
+            AddUser(name, "pw1", "Kay");
+            model.User u = UserNamed(name);
+            u.types = 50;                                   // a type frmModifyUser's list does not offer
+            u.password = Encrypt.DecryptString(u.password, 123);
+            Assert.True(Global.netUserEngine.ModifyUser(u));
+
+            Run(new frmModifyUser { UserId = u.id }, f => Text(f, "edtPhone", "555-0102"));
+            model.User u2 = Global.netUserEngine.GetUserById(u.id);
+            Assert.Equal("555-0102", u2.phone);
+            Assert.Equal(50, u2.types);
+        }
+
+        [Fact]
         public void Rights_SavedByFrmRightAndShownAgain()
         {
             string name = "r" + Tag;
