@@ -104,6 +104,19 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void UserEx_BeginDateIsShownAgainAndKept()
+        {
+            string name = "x" + Tag;
+            AddUser(name, "pw1", "Xu");
+            model.User u = UserNamed(name);
+            var begin = new DateTime(2015, 3, 2);
+            Run(new frmAddUserEX { UserId = u.id, UserName = name, IsModify = true },
+                f => F<DateTimePicker>(f, "edtBeginTime").Value = begin);
+            Run(new frmAddUserEX { UserId = u.id, UserName = name, IsModify = true },
+                f => Assert.Equal(begin, F<DateTimePicker>(f, "edtBeginTime").Value), null);
+        }
+
+        [Fact]
         public void Rights_SavedByFrmRightAndShownAgain()
         {
             string name = "r" + Tag;
