@@ -214,6 +214,11 @@ namespace TransServer
                 this.edtFileName.Text = fileName;
                 this.XTransFileName = fileName;
 
+                if (Share.GetFileSize(fileName) > int.MaxValue)
+                {
+                    MessageBox.Show("文件过大，不能上传！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 int fileSize = int.Parse(Share.GetFileSize(fileName).ToString());
                 string strSize = Share.GetFileSizeWithString(fileSize);
                 this.lblSize.Text = string.Format("大小:{0}", strSize);
