@@ -77,7 +77,7 @@ namespace WelraNor.TeamMessage
 		public void SetXTransFileName(string xTransFileName)
 		{
 			// A missing file leaves "-1" in place, so Load opens the picker instead.
-			if(!File.Exists(xTransFileName))
+			if(!File.Exists(xTransFileName) || Share.GetFileSize(xTransFileName)>int.MaxValue)
 			{
 				this.XTransFileName	= "-1";
 				return;
@@ -144,6 +144,11 @@ namespace WelraNor.TeamMessage
 				}
 				catch
 				{}
+				return;
+			}
+			if(tmpFileName.Length>0 && Share.GetFileSize(tmpFileName)>int.MaxValue)
+			{
+				MessageBox.Show("文件过大，不能发送！","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
 			}
 			if(tmpFileName.Length>0)
