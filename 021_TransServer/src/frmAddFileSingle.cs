@@ -432,6 +432,8 @@ namespace TransServer
                 }
                 catch
                 {
+                    MessageBox.Show("上传文件失败！",
+                        "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 if (isOk)
