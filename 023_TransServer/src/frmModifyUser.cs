@@ -754,7 +754,7 @@ namespace TransServer
 				return;
 			}
 
-			user.types = GetUserType(cbxTypes);
+			if (cbxTypes.SelectedIndex >= 0) user.types = GetUserType(cbxTypes);
 			if (user.types == 1 && Global.User.name.ToLower() != "admin" && this.UserId != Global.UserId)
 			{
 				MessageBox.Show("不能将用户修改为管理员！请通过上级修改。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
