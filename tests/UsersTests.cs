@@ -149,6 +149,26 @@ namespace TransServer.Tests
             Assert.True(Global.netUserEngine.IsUserHasRight(u.id, "1001"));
         }
 
+        [Fact]
+        public void Rights_OkPressedBeforeFrmRightHasLoadedKeepsTheRights()
+        {
+            string name = "q" + Tag;
+            AddUser(name, "pw", "Right User");
+            model.User u = UserNamed(name);
+            Run(new frmRight { UserId = u.id, UserName = u.name, UserTrueName = u.trueName }, f =>
+            {
+                Call(f, "Act_Load");
+                F<GroupBox>(f, "gbxRight").Controls.OfType<CheckBox>().First(c => (string)c.Tag == "1001").Checked = true;
+            });
+            Assert.True(Global.netUserEngine.IsUserHasRight(u.id, "1001"));
+
+            // OK pressed while the boxes are still being loaded (before the load timer's Act_Load has run)
+            var early = new frmRight { UserId = u.id, UserName = u.name, UserTrueName = u.trueName };
+            Catch(() => { early.Show(); F<Button>(early, "btnOk").PerformClick(); });
+            if (!early.IsDisposed) early.Dispose();
+            Assert.True(Global.netUserEngine.IsUserHasRight(u.id, "1001"));
+        }
+
         // ---- companies ----
 
         [Fact]
