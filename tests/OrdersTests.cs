@@ -274,6 +274,39 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void OrderK_MeetingAndDeviceEditedKeepTheirEndDateAndInfo()
+        {
+            var c = NewCustomer("口译改会客户" + Tag);
+            List<string> msgs;
+            var p = AddOrderK(c, out msgs);
+            // stored values other than the dialogs' defaults (three days from now)
+            string end = DateTime.Now.AddDays(10).ToString("yyyy-MM-dd 17:30:00");
+            var mt = Global.netProEngine.GetMeetingByCondition("projectid=" + p.id)[0];
+            mt.endDate = end;
+            mt.exInfo = "同传两人" + Tag;
+            Assert.True(Global.netProEngine.ModifyMeeting(mt));
+            var dv = Global.netProEngine.GetDeviceByCondition("projectid=" + p.id)[0];
+            dv.endDate = end;
+            Assert.True(Global.netProEngine.ModifyDevice(dv));
+
+            // the meeting and the device edited through the order's 修改 buttons, OK pressed without changes
+            Assert.Empty(Run(new frmModifyProjectK { ProjectId = p.id }, f =>
+            {
+                F<ListView>(f, "lvMeeting").Items[0].Selected = true;
+                OnDialog["frmAddMeeting"] = d => Click(d, "btnOk_Click");
+                Click(f, "btnMeetingModify_Click");
+                F<TabControl>(f, "tabControlCustomerFile").SelectedTab = F<TabPage>(f, "tabPageCustomerContractFile");
+                F<ListView>(f, "lvDevice").Items[0].Selected = true;
+                OnDialog["frmAddDevice"] = d => Click(d, "btnOk_Click");
+                Click(f, "btnDeviceModify_Click");
+            }, "btnCancel_Click"));
+            mt = Global.netProEngine.GetMeetingByCondition("projectid=" + p.id)[0];
+            Assert.Equal(end, mt.endDate);
+            Assert.Equal("同传两人" + Tag, mt.exInfo);
+            Assert.Equal(end, Global.netProEngine.GetDeviceByCondition("projectid=" + p.id)[0].endDate);
+        }
+
+        [Fact]
         public void Order_ModifyFeesViewAndDuplicateName()
         {
             var c = NewCustomer("改单客户" + Tag);
