@@ -332,6 +332,24 @@ namespace TransServer.Tests
             Run(view, f => Assert.Equal("改单" + Tag, F<TextBox>(f, "edtName").Text), null);
         }
 
+        [Fact]
+        public void Order_ModifyKeepsInquiryTypeAndDepartment()
+        {
+            var c = NewCustomer("询价客户" + Tag);
+            List<string> msgs;
+            var p = AddOrder(c, "询价单" + Tag, out msgs);
+            // stored as an inquiry order of a department
+            var groups = Global.netUserEngine.GetAllUserGroup();
+            int dept = groups.Length > 0 ? groups[0].id : 1;
+            Assert.True(Global.netProEngine.UpdateProjectByCondition(string.Format("exStringB='询价订单', exIntG={0}", dept), "id=" + p.id));
+
+            Run(new frmModifyProject { ProjectId = p.id }, f => Text(f, "edtDesc", "询价" + Tag));
+            var saved = Global.netProEngine.GetProjectById(p.id);
+            Assert.Equal("询价" + Tag, saved.description);
+            Assert.Equal("询价订单", saved.exStringB);
+            Assert.Equal(dept, saved.exIntG);
+        }
+
         // ---- rules ----
 
         [Fact]
