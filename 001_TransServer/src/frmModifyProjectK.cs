@@ -3536,9 +3536,9 @@ namespace TransServer
         }
 
         /// <summary>
-        /// This works from an integer unit price and workload. A unit containing 字, or no unit at
+        /// This works from a unit price and an integer workload. A unit containing 字, or no unit at
         /// all, is priced per thousand. For example, price 150 and workload 2000 give 300. A
-        /// decimal or empty input fails to parse and clears the target box. It writes both
+        /// decimal workload or empty input fails to parse and clears the target box. It writes both
         /// edtCalcTotalPrice and edtTotalPrice.
         /// </summary>
         private void CacTotalPrice()
@@ -3548,7 +3548,7 @@ namespace TransServer
 
             try
             {
-                int price = int.Parse(this.edtPrice.Text.Trim());
+                float price = float.Parse(this.edtPrice.Text.Trim());
                 int workcount = int.Parse(this.edtWorkCount0.Text.Trim());
                 float totalPrice = price * workcount;
                 if ((this.cbxPriceUnit.Text.IndexOf("字") >= 0) | (this.cbxPriceUnit.Text=="" ))
@@ -3570,7 +3570,7 @@ namespace TransServer
 
             try
             {
-                int price = int.Parse(this.edtPrice.Text.Trim());
+                float price = float.Parse(this.edtPrice.Text.Trim());
                 int workcount = int.Parse(this.edtWorkCount.Text.Trim());
                 float totalPrice = price * workcount;
                 if ((this.cbxPriceUnit.Text.IndexOf("字") >= 0) | (this.cbxPriceUnit.Text == ""))
