@@ -2596,12 +2596,12 @@ namespace TransServer
 		{
 			try
 			{
-				int		p	= int.Parse(this.edtPrice.Text.Trim());
+				float	p	= float.Parse(this.edtPrice.Text.Trim());
 				int		x	= int.Parse(this.edtWorkCount0.Text.Trim());
 				float	a	= p*x;
 				// A unit containing "千" or "1000", or an empty unit, is priced per thousand.
-				// Example: price 80, count 2500 gives 200000/1000 = 200.00. Both fields go through
-				// int.Parse, so a price with decimals makes this step throw.
+				// Example: price 80, count 2500 gives 200000/1000 = 200.00. The count goes through
+				// int.Parse, so a count with decimals makes this step throw.
 				if (this.cbxPriceUnit.Text.IndexOf("千")>=0|this.cbxPriceUnit.Text.IndexOf("1000")>=0|this.cbxPriceUnit.Text=="")
 				{
 					a	/=1000;
@@ -2618,7 +2618,7 @@ namespace TransServer
 			//计算总价
 			try
 			{
-				int		p	= int.Parse(this.edtPrice.Text.Trim());
+				float	p	= float.Parse(this.edtPrice.Text.Trim());
 				int		x	= int.Parse(this.edtWorkCount.Text.Trim());
 				float	a	= p*x;
 				if (this.cbxPriceUnit.Text.IndexOf("千")>=0|this.cbxPriceUnit.Text.IndexOf("1000")>=0|this.cbxPriceUnit.Text=="")
