@@ -1948,7 +1948,7 @@ namespace TransServer
         private void cbxPriceUnit_SelectedIndexChanged(object sender, System.EventArgs e)
         {
 
-            // The unit labels follow the chosen unit. Any unit containing "字" after the first
+            // The unit labels follow the chosen unit. Any unit containing "千" after the first
             // character falls back to per-thousand-word labels, matching how CacTotalPrice divides
             // by 1000.
             if (this.cbxPriceUnit.Text != "")
@@ -1957,7 +1957,7 @@ namespace TransServer
                 lblWorkCountUnit.Text = "(" + Share.Get2String(this.cbxPriceUnit.Text, '/') + ")";
                 lblWorkCount0Unit.Text = lblWorkCountUnit.Text;
 
-                if (this.cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (this.cbxPriceUnit.Text.IndexOf("千") > 0)
                 {
                     lblPriceUnit.Text = "(元/千字)";
                     lblWorkCountUnit.Text = "(字数)";
@@ -1986,24 +1986,23 @@ namespace TransServer
         {
             #region 预估总价
 
-            // int.Parse rejects a decimal price such as "1.5", so any non-integer or empty input
-            // clears the total instead of showing a partial value.
+            // A decimal count such as "1.5" or an empty input clears the total instead of showing
+            // a partial value.
             try
             {
 
 
                 // 统一折算成同一单位的总价
-                int iUnitPrice = int.Parse(edtPrice.Text.Trim());
+                float iUnitPrice = float.Parse(edtPrice.Text.Trim());
                 int iWordCount = int.Parse(edtWorkCount0.Text.Trim());
 
                 float fTotal = 0;
-                // The product is taken in int before it widens to float, so a very large price and
-                // count wrap around instead of failing. Example: price 120 and count 3500 give
-                // 420000; under "元/千字" that becomes 420.00, under "元/页" it stays 420000.00.
+                // Example: price 120 and count 3500 give 420000; under "元/千字" that becomes
+                // 420.00, under "元/页" it stays 420000.00.
                 fTotal = iUnitPrice * iWordCount;
-                // Every unit containing "字" counts as per thousand, including "元/中文字" and
-                // "元/源语言字", and so does an empty unit. All other units multiply directly.
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 || cbxPriceUnit.Text == "")
+                // Every unit containing "千" counts as per thousand, and so does an empty unit. All
+                // other units, such as "元/中文字", multiply directly.
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 || cbxPriceUnit.Text == "")
                     fTotal = fTotal / 1000;
 
                 edtCalcTotalPrice.Text = fTotal.ToString("f2");
@@ -2023,12 +2022,12 @@ namespace TransServer
             try
             {
                 // 统一折算成同一单位的总价
-                int iUnitPrice = int.Parse(edtPrice.Text.Trim());
+                float iUnitPrice = float.Parse(edtPrice.Text.Trim());
                 int iWordCount = int.Parse(edtWorkCount.Text.Trim());
 
                 float fTotal = 0;
                 fTotal = iUnitPrice * iWordCount;
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 || cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 || cbxPriceUnit.Text == "")
                     fTotal = fTotal / 1000;
 
 
