@@ -1915,16 +1915,16 @@ namespace TransServer
         private void CacTotalPrice() { 
             try
             {
-                // Price and workload must both parse as whole numbers. If either is empty or has a
-                // fraction, the estimated total is blanked.
-                int price = int.Parse(this.edtPrice.Text.Trim());
+                // The workload must parse as a whole number. If price or workload is empty or
+                // invalid, the estimated total is blanked.
+                float price = float.Parse(this.edtPrice.Text.Trim());
                 int workCount0 = int.Parse(this.edtWorkCount0.Text.Trim());
                 float calcTotal = price * workCount0;
-                // Any unit containing 字, and an empty unit, is priced per thousand; all others are
+                // Any unit containing 千, and an empty unit, is priced per thousand; all others are
                 // priced per item. Example: 80 元/千字 with 5000 words gives 80*5000/1000 = 400.00,
                 // while 20 元/页 with 15 pages gives 300.00. The single | evaluates both sides,
                 // which is harmless here.
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
                     calcTotal /= 1000.0f;
                 }
@@ -1938,10 +1938,10 @@ namespace TransServer
             // It overwrites whatever was typed into the actual total box.
             try
             {
-                int price = int.Parse(this.edtPrice.Text.Trim());
+                float price = float.Parse(this.edtPrice.Text.Trim());
                 int workCount = int.Parse(this.edtWorkCount.Text.Trim());
                 float total = price * workCount;
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
                     total /= 1000.0f;
                 }
@@ -2026,11 +2026,11 @@ namespace TransServer
             {
                 this.lblPriceUnit.Text = "(" + this.cbxPriceUnit.Text + ")";
                 // The workload label takes the part of the unit after the slash, for example 页
-                // from 元/页. Units containing 字 after the first character fall back to the
+                // from 元/页. Units containing 千 after the first character fall back to the
                 // per-thousand labels.
                 this.lblWorkCountUnit.Text = "(" + Share.Get2String(this.cbxPriceUnit.Text, '/') + ")";
                 this.lblWorkCount0Unit.Text = this.lblWorkCountUnit.Text;
-                if (this.cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (this.cbxPriceUnit.Text.IndexOf("千") > 0)
                 {
                     this.lblPriceUnit.Text = "(元/千字)";
                     this.lblWorkCountUnit.Text = "(字数)";
