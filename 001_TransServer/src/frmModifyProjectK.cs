@@ -2710,7 +2710,6 @@ namespace TransServer
                 // this field as an integer.
                 project.customer = Share.Get1String(project.customer, '=');
                 project.customerContacter = this.edtCustomerContacter.Text.Trim();
-                project.exIntG = 0;
                 //项目经理
                 project.projectManager = Share.GetUserNameById(Share.GetSelectId(this.cbxProjectManager));
                 //客户经理
