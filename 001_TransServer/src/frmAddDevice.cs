@@ -2041,14 +2041,14 @@ namespace TransServer
 
         /// <summary>
         /// Only changes to edtWorkCount0 call this. It computes price × work count, divided by 1000
-        /// when the unit text contains "字" or is empty. Example: 120 × 5000 / 1000 = 600. Both
-        /// prices must be whole numbers, or the output box is cleared.
+        /// when the unit text contains "字" or is empty. Example: 120 × 5000 / 1000 = 600. The
+        /// counts must be whole numbers and the price a number, or the output box is cleared.
         /// </summary>
         private void CacTotalPrice()
         {
             try
             {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int workcount0 = int.Parse(edtWorkCount0.Text.Trim());
                 float total = price * workcount0;
 
@@ -2071,7 +2071,7 @@ namespace TransServer
 
             try
             {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int workcount0 = int.Parse(edtCount.Text.Trim());
                 float total = price * workcount0;
 

@@ -246,13 +246,13 @@ namespace TransServer
         /// <summary>
         /// Fills two totals from the unit price. The subtotal uses the estimated work count and is
         /// rounded to whole units. The total uses edtCount and keeps two decimals. Either box is
-        /// cleared if its inputs are not integers.
+        /// cleared if its price is not a number or its count not an integer.
         /// </summary>
         private void CacTotalPrice()
         {
             try
             {
-                int num = int.Parse(this.edtPrice.Text.Trim());
+                float num = float.Parse(this.edtPrice.Text.Trim());
                 int num2 = int.Parse(this.edtWorkCount0.Text.Trim());
                 float num3 = num * num2;
                 // A unit containing 字, or no unit at all, is priced per thousand. For example,
@@ -269,7 +269,7 @@ namespace TransServer
             }
             try
             {
-                int num4 = int.Parse(this.edtPrice.Text.Trim());
+                float num4 = float.Parse(this.edtPrice.Text.Trim());
                 int num5 = int.Parse(this.edtCount.Text.Trim());
                 float num6 = num4 * num5;
                 if ((this.cbxPriceUnit.Text.IndexOf("字") >= 0) || (this.cbxPriceUnit.Text == ""))

@@ -1207,7 +1207,7 @@ namespace TransServer
 
         }
         /// <summary>
-        /// Unit price and work count must both parse as int, or the matching result box is cleared.
+        /// Unit price must parse as float and work count as int, or the matching result box is cleared.
         /// For example, 30 and 1000 give "30000" for the planned total and "30000.00" for the
         /// actual total.
         /// </summary>
@@ -1215,7 +1215,7 @@ namespace TransServer
         {
             try//计算计划价格
             {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int workCount = int.Parse(edtWorkCount0.Text.Trim());
                 float n1 = ((float)(price * workCount));
                 edtCalcTotalPrice.Text = n1.ToString("f0");
@@ -1226,7 +1226,7 @@ namespace TransServer
             }
             try//计算实际价格
             {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int workCount = int.Parse(edtWorkCount.Text.Trim());
                 float n1 = ((float)(price * workCount));
                 edtTotalPrice.Text = n1.ToString("f2");

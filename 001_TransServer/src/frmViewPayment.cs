@@ -1279,18 +1279,18 @@ namespace TransServer
             }          
 		}
 		/// <summary>
-		/// Both products use int inputs: price times edtWorkCount0 goes to the calculated total,
+		/// Both products use a float price and int counts: price times edtWorkCount0 goes to the calculated total,
 		/// and price times edtWorkCount goes to the invoice amount. For example, 50 × 1200 shows as
-		/// "60000" and "60000.00". Any text that is not an int, including a decimal or an empty
+		/// "60000" and "60000.00". A price that is not a number, a count that is not an int, or an empty
 		/// box, leaves that box empty.
 		/// </summary>
 		private void CacTotalPrice()
 		{
             try
             {               
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int wordscount = int.Parse(edtWorkCount0.Text.Trim());
-                // The multiplication is done in int and only then converted to float.
+                // The multiplication is done in float.
                 float calcTotalPrice = price * wordscount;
                 edtCalcTotalPrice.Text =calcTotalPrice.ToString("f0");
             }
@@ -1300,7 +1300,7 @@ namespace TransServer
             }
             try
             {               
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int wordscount = int.Parse(edtWorkCount.Text.Trim());
                 float calcTotalPrice = price * wordscount;
                 edtTotalPrice.Text =calcTotalPrice.ToString("f2");

@@ -1263,8 +1263,8 @@ namespace TransServer {
 		}
 
 		/// <summary>
-		/// Any float passes this check, but CacTotalPrice parses the price as an int. So a price
-		/// such as 12.5 clears both totals instead of showing an error.
+		/// Any float passes this check, and CacTotalPrice parses the price as a float too. So a price
+		/// such as 12.5 is used in both totals.
 		/// </summary>
 		private void edtPrice_TextChanged(object sender, System.EventArgs e) {
 			float price = 0;
@@ -1312,12 +1312,12 @@ namespace TransServer {
 
         /// <summary>
         /// The first total uses edtWorkCount0 and the second uses edtWorkCount. If either input is
-        /// empty or not an int, that total is cleared. For example, price 12 with count 3000 gives
+        /// empty or not a number (the count not an int), that total is cleared. For example, price 12 with count 3000 gives
         /// "36000" and "36000.00".
         /// </summary>
         private void CacTotalPrice() {
             try {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int facWorkCount = int.Parse(edtWorkCount0.Text.Trim());
                 float fTotal = price * facWorkCount;
                 this.edtCalcTotalPrice.Text = fTotal.ToString("f0");
@@ -1327,7 +1327,7 @@ namespace TransServer {
             }
 
             try {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int actWorkCount = int.Parse(edtWorkCount.Text.Trim());
                 float fTotal = price * actWorkCount;
                 // Writing edtTotalPrice fires its TextChanged check again.

@@ -1396,11 +1396,11 @@ namespace TransServer
         {
             try
             {
-                int size   = int.Parse(this.edtPrice.Text.Trim());
+                float size = float.Parse(this.edtPrice.Text.Trim());
                 int count0 = int.Parse(this.edtWorkCount0.Text.Trim());
-                // The multiplication is done in int before the result is converted to float. For
+                // The price may have decimals and the multiplication is done in float. For
                 // example, price 3 and count 1000 give "3000" here and "3000.00" below. A
-                // non-integer or empty field clears the result box.
+                // non-numeric price, non-integer count or empty field clears the result box.
                 float totalprice = size * count0;
                 this.edtCalcTotalPrice.Text = totalprice.ToString("f0");
             }
@@ -1411,7 +1411,7 @@ namespace TransServer
 
             try
             {
-                int size   = int.Parse(this.edtPrice.Text.Trim());
+                float size = float.Parse(this.edtPrice.Text.Trim());
                 int count0 = int.Parse(this.edtWorkCount.Text.Trim());
                 float totalprice = size * count0;
                 // Writing edtTotalPrice raises edtTotalPrice_TextChanged. An empty string is

@@ -1261,16 +1261,16 @@ namespace TransServer
 
         /// <summary>
         /// Fills two totals from the same unit price. The computed total uses edtWorkCount0 and is
-        /// formatted "f0". The payable total uses edtWorkCount and is formatted "f2". Both need
-        /// whole numbers, so a price of "12.5" fails int.Parse and blanks both. With price 80 and
-        /// count 1500, the totals are "120000" and "120000.00". The product is taken in int before
-        /// it becomes a float.
+        /// formatted "f0". The payable total uses edtWorkCount and is formatted "f2". The counts need
+        /// whole numbers, while a price of "12.5" is used as it is. With price 80 and
+        /// count 1500, the totals are "120000" and "120000.00". The product is taken in
+        /// float.
         /// </summary>
         private void CacTotalPrice()
         {
             try
             {
-                int p = int.Parse(edtPrice.Text.Trim());
+                float p = float.Parse(edtPrice.Text.Trim());
                 int c = int.Parse(edtWorkCount0.Text.Trim());
                 float v = p * c;
                 edtCalcTotalPrice.Text = v.ToString("f0");
@@ -1281,7 +1281,7 @@ namespace TransServer
             }
             try
             {
-                int p = int.Parse(edtPrice.Text.Trim());
+                float p = float.Parse(edtPrice.Text.Trim());
                 int c = int.Parse(edtWorkCount.Text.Trim());
                 float v = p * c;
                 edtTotalPrice.Text = v.ToString("f2");

@@ -1360,10 +1360,10 @@ namespace TransServer
 			//复制换算总计,即价格乘以公式字数
 			try
 			{
-				// Price and counts are parsed as int, so a price such as "0.5" fails and clears
-				// the result field. The product is computed in int and then converted to float.
+				// The price is parsed as float and the counts as int, so a count such as "0.5" fails and clears
+				// the result field. The product is computed in float.
 				// Example: price 12 and count 3000 give "36000" here and "36000.00" below.
-				int price=int.Parse(this.edtPrice.Text.Trim());
+				float price=float.Parse(this.edtPrice.Text.Trim());
 				int workCount0=int.Parse(this.edtWorkCount0.Text.Trim());
 				float t=price*workCount0;
 				this.edtCalcTotalPrice.Text=t.ToString("f0");
@@ -1376,7 +1376,7 @@ namespace TransServer
 			//复制计费总计,即价格乘以稿件字数
 			try
 			{
-				int price=int.Parse(this.edtPrice.Text.Trim());
+				float price=float.Parse(this.edtPrice.Text.Trim());
 				int workCount=int.Parse(this.edtWorkCount.Text.Trim());
 				float t=price*workCount;
 				this.edtTotalPrice.Text=t.ToString("f2");

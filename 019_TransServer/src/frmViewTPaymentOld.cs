@@ -1238,8 +1238,8 @@ namespace TransServer
             //检查格式是否能转换
 
             float dd = 0;
-            // float.Parse follows the current culture. A value like "12.5" passes this check but
-            // fails int.Parse in CacTotalPrice, which then clears both totals.
+            // float.Parse follows the current culture. A value like "12.5" passes this check and
+            // is parsed the same way in CacTotalPrice, which uses it in both totals.
             string tmp = edtPrice.Text.Trim();
             if (tmp.Length > 0)
             {
@@ -1310,11 +1310,11 @@ namespace TransServer
 
         private void CacTotalPrice()
         {
-            // Price, edtWorkCount0 and edtWorkCount are all parsed as int. The product is taken in
-            // int before it becomes float, so price 12 and count 500 give "6000" here.
+            // Price is parsed as float, edtWorkCount0 and edtWorkCount as int. The product is taken in
+            // float, so price 12 and count 500 give "6000" here.
             try
             {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int count = int.Parse(edtWorkCount0.Text.Trim());
 
                 float dd = price * count;
@@ -1327,7 +1327,7 @@ namespace TransServer
 
             try
             {
-                int price = int.Parse(edtPrice.Text.Trim());
+                float price = float.Parse(edtPrice.Text.Trim());
                 int count = int.Parse(edtWorkCount.Text.Trim());
 
                 float dd = price * count;

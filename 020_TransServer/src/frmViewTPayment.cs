@@ -1429,8 +1429,8 @@ namespace TransServer
 			if(s.Length > 0)
 			{
 				try{
-					// A decimal price passes this check, but CacTotalPrice parses the price as int
-					// and then clears both totals.
+					// A decimal price passes this check, and CacTotalPrice parses the price as float
+					// and uses it in both totals.
 					ff = float.Parse( s );
 				}catch
 				{
@@ -1490,9 +1490,9 @@ namespace TransServer
 			//计算价值
 			try
 			{
-				// Both values must parse as int, or the result box is cleared. For example, a
+				// The price must parse as float and the count as int, or the result box is cleared. For example, a
 				// price of 12 and a count of 500 give "6000".
-				int price = int.Parse(this.edtPrice.Text.Trim());
+				float price = float.Parse(this.edtPrice.Text.Trim());
 				int count = int.Parse(this.edtWorkCount0.Text.Trim());
 				float t = price * count;
 				this.edtCalcTotalPrice.Text = t.ToString("f0");
@@ -1504,7 +1504,7 @@ namespace TransServer
 
 			try
 			{
-				int price = int.Parse(this.edtPrice.Text.Trim());
+				float price = float.Parse(this.edtPrice.Text.Trim());
 				int count = int.Parse(this.edtWorkCount.Text.Trim());
 				float t = price * count;
 				// Setting this text raises edtTotalPrice_TextChanged. An empty string passes its
