@@ -2576,7 +2576,7 @@ namespace TransServer
 				lblPriceUnit.Text				="("+cbxPriceUnit.Text+")";
 				lblWorkCountUnit.Text			="("+Share.Get2String(cbxPriceUnit.Text,'/')+")";
                 this.lblWorkCount0Unit.Text = this.lblWorkCountUnit.Text;
-				if (cbxPriceUnit.Text.IndexOf("字")>0)
+				if (cbxPriceUnit.Text.IndexOf("千")>0)
 				{
 					lblPriceUnit.Text			="(元/千字)";
 					lblWorkCountUnit.Text		="(字数)";

@@ -3088,7 +3088,7 @@ namespace TransServer
 
 
         /// <summary>
-        /// Shows price and workload units in the labels. Units that mention 字 keep the
+        /// Shows price and workload units in the labels. Units that mention 千 keep the
         /// per-thousand-characters labels, for example "元/千字原文" shows "(元/千字)". Ends with a
         /// recalculation.
         /// </summary>
@@ -3099,7 +3099,7 @@ namespace TransServer
                 lblPriceUnit.Text = "(" + cbxPriceUnit.Text + ")";
                 lblWorkCountUnit.Text = "(" + Share.Get2String(cbxPriceUnit.Text, '/') + ")";
                 lblWorkCount0Unit.Text = lblWorkCountUnit.Text;
-                if (cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (cbxPriceUnit.Text.IndexOf("千") > 0)
                 {
                     lblPriceUnit.Text = "(元/千字)";
                     lblWorkCountUnit.Text = "(字数)";
@@ -3117,7 +3117,7 @@ namespace TransServer
 
         /// <summary>
         /// Price times count; the count must be a whole number. An empty or invalid price or count
-        /// clears the target box. Units containing 字, or no unit at all, are priced per thousand, so 120 ×
+        /// clears the target box. Units containing 千, or no unit at all, are priced per thousand, so 120 ×
         /// 2500 / 1000 = 300. The estimated count feeds the fee box rounded to whole units, and the
         /// actual count feeds the actual total with two decimals.
         /// </summary>
@@ -3128,7 +3128,7 @@ namespace TransServer
                 float i1 = float.Parse(edtPrice.Text.Trim());
                 int i2 = int.Parse(edtWorkCount0.Text.Trim());
                 float f1 = i1 * i2;
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
                     f1 = f1 / 1000;
                 }
@@ -3145,7 +3145,7 @@ namespace TransServer
                 float i1 = float.Parse(edtPrice.Text.Trim());
                 int i2 = int.Parse(edtWorkCount.Text.Trim());
                 float f1 = i1 * i2;
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 | cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
                     f1 = f1 / 1000;
                 }

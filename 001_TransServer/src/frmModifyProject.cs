@@ -2731,9 +2731,9 @@ namespace TransServer
                 lblPriceUnit.Text = "(" + cbxPriceUnit.Text + ")";
                 lblWorkCountUnit.Text = "(" + Share.Get2String(cbxPriceUnit.Text, '/') + ")";
                 lblWorkCount0Unit.Text = lblWorkCountUnit.Text;
-                // Any unit with 字 after its first character falls back to the
+                // Any unit with 千 after its first character falls back to the
                 // per-thousand-characters labels.
-                if (cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (cbxPriceUnit.Text.IndexOf("千") > 0)
                 {
                     lblPriceUnit.Text = "(元/千字)";
                     lblWorkCountUnit.Text = "(字数)";

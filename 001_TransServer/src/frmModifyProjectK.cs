@@ -3516,9 +3516,9 @@ namespace TransServer
                 // For example, "元/页" becomes "(页)".
                 this.lblWorkCountUnit.Text = "(" + Share.Get2String(this.cbxPriceUnit.Text , '/') + ")";
                 this.lblWorkCount0Unit.Text = this.lblWorkCountUnit.Text;
-                // Every per-word unit starts with "元/", so 字 is never at position 0 and > 0 is
+                // Every per-thousand unit starts with "元/", so 千 is never at position 0 and > 0 is
                 // enough. These units go back to the per-thousand-word labels.
-                if (this.cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (this.cbxPriceUnit.Text.IndexOf("千") > 0)
                 {
                     this.lblPriceUnit.Text = "(元/千字)";
                     this.lblWorkCountUnit.Text = ("(字数)");
@@ -3535,7 +3535,7 @@ namespace TransServer
         }
 
         /// <summary>
-        /// This works from a unit price and an integer workload. A unit containing 字, or no unit at
+        /// This works from a unit price and an integer workload. A unit containing 千, or no unit at
         /// all, is priced per thousand. For example, price 150 and workload 2000 give 300. A
         /// decimal workload or empty input fails to parse and clears the target box. It writes both
         /// edtCalcTotalPrice and edtTotalPrice.
@@ -3550,7 +3550,7 @@ namespace TransServer
                 float price = float.Parse(this.edtPrice.Text.Trim());
                 int workcount = int.Parse(this.edtWorkCount0.Text.Trim());
                 float totalPrice = price * workcount;
-                if ((this.cbxPriceUnit.Text.IndexOf("字") >= 0) | (this.cbxPriceUnit.Text=="" ))
+                if ((this.cbxPriceUnit.Text.IndexOf("千") >= 0) | (this.cbxPriceUnit.Text=="" ))
                 {
                     totalPrice = totalPrice / 1000;
                 }
@@ -3572,7 +3572,7 @@ namespace TransServer
                 float price = float.Parse(this.edtPrice.Text.Trim());
                 int workcount = int.Parse(this.edtWorkCount.Text.Trim());
                 float totalPrice = price * workcount;
-                if ((this.cbxPriceUnit.Text.IndexOf("字") >= 0) | (this.cbxPriceUnit.Text == ""))
+                if ((this.cbxPriceUnit.Text.IndexOf("千") >= 0) | (this.cbxPriceUnit.Text == ""))
                 {
                     totalPrice = totalPrice / 1000;
                 }

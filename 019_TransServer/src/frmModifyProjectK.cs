@@ -2479,8 +2479,8 @@ namespace TransServer
 		}
 
 		/// <summary>
-		/// Units are shown in brackets. A unit with 字 after its first character falls back to the
-		/// per-thousand-words labels. CacTotalPrice tests with &gt;= 0, which also counts a 字 in
+		/// Units are shown in brackets. A unit with 千 after its first character falls back to the
+		/// per-thousand-words labels. CacTotalPrice tests with &gt;= 0, which also counts a 千 in
 		/// first place.
 		/// </summary>
 		private void cbxPriceUnit_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -2491,7 +2491,7 @@ namespace TransServer
 				this.lblPriceUnit.Text = "(" + this.cbxPriceUnit.Text + ")";
 				this.lblWorkCountUnit.Text = "(" + Share.Get2String(this.cbxPriceUnit.Text, '/') + ")";
 				this.lblWorkCount0Unit.Text = this.lblWorkCountUnit.Text;
-				if (this.cbxPriceUnit.Text.IndexOf("字") > 0)
+				if (this.cbxPriceUnit.Text.IndexOf("千") > 0)
 				{
 					this.lblPriceUnit.Text = "(元/千字)";
 					this.lblWorkCountUnit.Text = "(字数)";
@@ -2521,11 +2521,11 @@ namespace TransServer
 				float unitPrice = System.Single.Parse(this.edtPrice.Text.Trim());
 				int totalCount = System.Int32.Parse(this.edtWorkCount0.Text.Trim());
 				float total = (float)(unitPrice * totalCount);
-				// A blank unit, or any unit containing 字, is priced per thousand words. For
+				// A blank unit, or any unit containing 千, is priced per thousand words. For
 				// example, 120 at 元/千字原文 for 2500 words gives 120 × 2500 / 1000 = 300, shown as
 				// "300" and "300.00". The bitwise | evaluates both sides, which has no effect
 				// here.
-				if (this.cbxPriceUnit.Text.IndexOf("字") >= 0 | this.cbxPriceUnit.Text == "")
+				if (this.cbxPriceUnit.Text.IndexOf("千") >= 0 | this.cbxPriceUnit.Text == "")
 				{
 					total /= (float)1000.0;
 				}
@@ -2540,7 +2540,7 @@ namespace TransServer
 				float unitPrice = System.Single.Parse(this.edtPrice.Text.Trim());
 				int totalCount = System.Int32.Parse(this.edtWorkCount.Text.Trim());
 				float total = (float)(unitPrice * totalCount);
-				if (this.cbxPriceUnit.Text.IndexOf("字") >= 0 | this.cbxPriceUnit.Text == "")
+				if (this.cbxPriceUnit.Text.IndexOf("千") >= 0 | this.cbxPriceUnit.Text == "")
 				{
 					total /= (float)1000.0;
 				}

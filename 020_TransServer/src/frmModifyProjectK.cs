@@ -2689,7 +2689,7 @@ namespace TransServer
         //修改计算单位之后，单价单位也随之变化，计算公式也因此而作相应变化
         private void cbxPriceUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Units containing "字" are shown per thousand characters whatever the list text says.
+            // Units containing "千" are shown per thousand characters whatever the list text says.
             // An empty unit is treated the same way.
             if (cbxPriceUnit.Text != "")
             {
@@ -2698,7 +2698,7 @@ namespace TransServer
                 lblWorkCount0Unit.Text = lblWorkCountUnit.Text;
                 // In the unit list, "字" never stands first, so this test matches the same items as
                 // the ">= 0" test in CacTotalPrice.
-                if (cbxPriceUnit.Text.IndexOf("字") > 0)
+                if (cbxPriceUnit.Text.IndexOf("千") > 0)
                 {//包含字的，都是千字为单位的
                     lblPriceUnit.Text = "(元/千字)";
                     lblWorkCountUnit.Text = "(字数)";
@@ -2726,9 +2726,9 @@ namespace TransServer
                 float price = float.Parse(edtPrice.Text.Trim());
                 int workCount = int.Parse(edtWorkCount0.Text.Trim());
                 float total = price * workCount;
-                //千字计算，带字的是千字。除以逗号前面的项的字样
+                //千字计算，带千的是千字。除以逗号前面的项的字样
 
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 || cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 || cbxPriceUnit.Text == "")
                 {//包含字的，都是千字为单位的
                     total = total / 1000;
                 }
@@ -2747,9 +2747,9 @@ namespace TransServer
                 float price = float.Parse(edtPrice.Text.Trim());
                 int workCount = int.Parse(edtWorkCount.Text.Trim());
                 float total = price * workCount;
-                //千字计算，带字的是千字。除以逗号前面的项的字样
+                //千字计算，带千的是千字。除以逗号前面的项的字样
 
-                if (cbxPriceUnit.Text.IndexOf("字") >= 0 || cbxPriceUnit.Text == "")
+                if (cbxPriceUnit.Text.IndexOf("千") >= 0 || cbxPriceUnit.Text == "")
                 {//包含字的，都是千字为单位的
                     total = total / 1000;
                 }
