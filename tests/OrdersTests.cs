@@ -274,6 +274,22 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void OrderK_PerCharacterUnitIsNotPricedPerThousand()
+        {
+            var add = new frmAddProjectK();
+            Run(add, f =>
+            {
+                F<ComboBox>(f, "cbxPriceUnit").SelectedItem = "元/原文字数";
+                Text(f, "edtPrice", "2");
+                Text(f, "edtWorkCount", "3000");
+            }, null);
+            Assert.Equal("6000.00", F<TextBox>(add, "edtTotalPrice").Text);
+            F<ComboBox>(add, "cbxPriceUnit").SelectedItem = "元/千字原文";
+            Assert.Equal("6.00", F<TextBox>(add, "edtTotalPrice").Text);
+            add.Close();
+        }
+
+        [Fact]
         public void OrderK_MeetingAndDeviceEditedKeepTheirEndDateAndInfo()
         {
             var c = NewCustomer("口译改会客户" + Tag);
