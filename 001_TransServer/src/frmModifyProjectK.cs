@@ -2803,6 +2803,7 @@ namespace TransServer
 
                     #region 会议
 
+                    int failedRows = 0;
                     for (int i = 0; i < this.lvMeeting.Items.Count; i++)
                     {
                         try
@@ -2810,17 +2811,18 @@ namespace TransServer
                             model.Meeting oo = (model.Meeting)lvMeeting.Items[i].Tag;
                             // An id of -1 marks a row not yet stored. Stored rows were already
                             // written when they were modified. New rows are tied to the order by
-                            // id and code before being added. A failure on one row is swallowed
-                            // and the loop moves on.
+                            // id and code before being added. A row that fails is counted and
+                            // reported after both lists are written.
                             if (oo.id == -1)
                             {
                                 oo.projectId = project.id;
                                 oo.projectCode = project.code;
-                                Global.netProEngine.AddMeeting(oo);
+                                if (!Global.netProEngine.AddMeeting(oo)) failedRows++;
                             }
                         }
                         catch
                         {
+                            failedRows++;
                         }
                     }
 
@@ -2837,12 +2839,17 @@ namespace TransServer
                             {
                                 oo.projectId = project.id;
                                 oo.projectCode = project.code;
-                                Global.netProEngine.AddDevice((model.Device)lvDevice.Items[i].Tag);
+                                if (!Global.netProEngine.AddDevice((model.Device)lvDevice.Items[i].Tag)) failedRows++;
                             }
                         }
                         catch
                         {
+                            failedRows++;
                         }
+                    }
+                    if (failedRows > 0)
+                    {
+                        MessageBox.Show(string.Format("订单已修改，但有{0}条会议或设备信息保存失败，请检查！", failedRows), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
                     #endregion
