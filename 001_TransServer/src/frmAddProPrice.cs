@@ -1481,7 +1481,6 @@ namespace TransServer
         /// </summary>
         public bool CheckTotalPrice(string priceName, System.Windows.Forms.TextBox edtTotalPrice)
         {
-            string str = priceName;
             string str1 = edtTotalPrice.Text.Trim();
             if (str1.Length > 0)
             {
@@ -1491,7 +1490,7 @@ namespace TransServer
                 }
                 catch
                 {
-                    MessageBox.Show(str + "费用必须是数字，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(priceName + "费用必须是数字，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
             }
@@ -1549,28 +1548,24 @@ namespace TransServer
         public bool CheckPrice(string priceName, System.Windows.Forms.TextBox edtPrice, System.Windows.Forms.TextBox edtCount, System.Windows.Forms.TextBox edtTotalPrice, bool checkTotalPrice)
         {
             bool result = false;
-            string str = priceName;
             float price = 0;
             int count = 0;
-            System.Windows.Forms.TextBox edtPriceA = edtPrice;
-            System.Windows.Forms.TextBox edtCountA = edtCount;
-            System.Windows.Forms.TextBox edtTotalPriceA = edtTotalPrice;
 
-            string str1 = edtPriceA.Text.Trim();
+            string str1 = edtPrice.Text.Trim();
             if (str1.Length > 0)
             {
                 try
                 {
                     price = float.Parse(str1);
-                    edtPriceA.Text = price.ToString("f2");
+                    edtPrice.Text = price.ToString("f2");
                 }
                 catch
                 {
-                    MessageBox.Show(str + "单价必须是数字，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(priceName + "单价必须是数字，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
             }
-            str1 = edtCountA.Text.Trim();
+            str1 = edtCount.Text.Trim();
             if (str1.Length > 0)
             {
                 try
@@ -1579,19 +1574,19 @@ namespace TransServer
                 }
                 catch
                 {
-                    MessageBox.Show(str + "工作量必须是整数，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(priceName + "工作量必须是整数，请检查！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
             }
             if (checkTotalPrice)
             {
-                str1 = edtTotalPriceA.Text.Trim();
+                str1 = edtTotalPrice.Text.Trim();
                 if (str1.Length > 0)
                 {
                     try
                     {
                         price = float.Parse(str1);
-                        edtTotalPriceA.Text = price.ToString("f2");
+                        edtTotalPrice.Text = price.ToString("f2");
                     }
                     catch
                     {
