@@ -1458,12 +1458,12 @@ namespace TransServer
             string s = "管理费";
             if (checkTotalPrice)
             {
-                string str1 = edtTotalPriceG.Text.Trim();
-                if (str1.Length > 0)
+                string text = edtTotalPriceG.Text.Trim();
+                if (text.Length > 0)
                 {
                     try
                     {
-                        float price = float.Parse(str1);
+                        float price = float.Parse(text);
                         edtTotalPriceG.Text = price.ToString("f2");
                     }
                     catch
@@ -1481,12 +1481,12 @@ namespace TransServer
         /// </summary>
         public bool CheckTotalPrice(string priceName, System.Windows.Forms.TextBox edtTotalPrice)
         {
-            string str1 = edtTotalPrice.Text.Trim();
-            if (str1.Length > 0)
+            string text = edtTotalPrice.Text.Trim();
+            if (text.Length > 0)
             {
                 try
                 {
-                    float price = float.Parse(str1);
+                    float price = float.Parse(text);
                 }
                 catch
                 {
@@ -1503,12 +1503,12 @@ namespace TransServer
         public float GetFloatPrice(System.Windows.Forms.TextBox edtTotalPrice)
         {
             float result = 0;
-            string str1 = edtTotalPrice.Text.Trim();
-            if (str1.Length > 0)
+            string text = edtTotalPrice.Text.Trim();
+            if (text.Length > 0)
             {
                 try
                 {
-                    result = float.Parse(str1);
+                    result = float.Parse(text);
                 }
                 catch
                 {
@@ -1523,12 +1523,12 @@ namespace TransServer
         public int GetIntValue(System.Windows.Forms.TextBox textBox)
         {
             int result = 0;
-            string str1 = textBox.Text.Trim();
-            if (str1.Length > 0)
+            string text = textBox.Text.Trim();
+            if (text.Length > 0)
             {
                 try
                 {
-                    result = Int32.Parse(str1);
+                    result = Int32.Parse(text);
                 }
                 catch
                 {
@@ -1551,12 +1551,12 @@ namespace TransServer
             float price = 0;
             int count = 0;
 
-            string str1 = edtPrice.Text.Trim();
-            if (str1.Length > 0)
+            string text = edtPrice.Text.Trim();
+            if (text.Length > 0)
             {
                 try
                 {
-                    price = float.Parse(str1);
+                    price = float.Parse(text);
                     edtPrice.Text = price.ToString("f2");
                 }
                 catch
@@ -1565,12 +1565,12 @@ namespace TransServer
                     return false;
                 }
             }
-            str1 = edtCount.Text.Trim();
-            if (str1.Length > 0)
+            text = edtCount.Text.Trim();
+            if (text.Length > 0)
             {
                 try
                 {
-                    count = Int32.Parse(str1);
+                    count = Int32.Parse(text);
                 }
                 catch
                 {
@@ -1580,12 +1580,12 @@ namespace TransServer
             }
             if (checkTotalPrice)
             {
-                str1 = edtTotalPrice.Text.Trim();
-                if (str1.Length > 0)
+                text = edtTotalPrice.Text.Trim();
+                if (text.Length > 0)
                 {
                     try
                     {
-                        price = float.Parse(str1);
+                        price = float.Parse(text);
                         edtTotalPrice.Text = price.ToString("f2");
                     }
                     catch
@@ -1982,12 +1982,12 @@ namespace TransServer
         {
             float fa = 0;
 
-            string str1 = ((System.Windows.Forms.TextBox)sender).Text.Trim();
-            if (str1.Length > 0)
+            string text = ((System.Windows.Forms.TextBox)sender).Text.Trim();
+            if (text.Length > 0)
             {
                 try
                 {
-                    fa = float.Parse(str1);
+                    fa = float.Parse(text);
                 }
                 catch
                 {
