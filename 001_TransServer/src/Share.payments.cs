@@ -83,8 +83,7 @@ namespace TransServer
         {
             if (textBox == null) return;
 
-            TextBox sTextBox = textBox;
-            string sText = sTextBox.Text;
+            string sText = textBox.Text;
 
             bool endWithSpace = sText.EndsWith(" ");
 
@@ -95,10 +94,10 @@ namespace TransServer
                 sText = sText + " ";
             }
 
-            sTextBox.Text = sText;
+            textBox.Text = sText;
 
-            sTextBox.SelectionStart = sTextBox.Text.Length;
-            sTextBox.SelectionLength = 0;
+            textBox.SelectionStart = textBox.Text.Length;
+            textBox.SelectionLength = 0;
         }
 
         /// <summary>
