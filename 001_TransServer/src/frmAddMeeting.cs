@@ -293,10 +293,10 @@ namespace TransServer
         {
             try
             {
-                int num = int.Parse(this.edtCount.Text.Trim());
-                float num2 = float.Parse(this.edtPrice.Text.Trim());
-                float num3 = float.Parse(this.edtDays.Text.Trim());
-                this.edtCalcTotalPrice.Text = (num * num2 * num3).ToString("f2");
+                int count = int.Parse(this.edtCount.Text.Trim());
+                float price = float.Parse(this.edtPrice.Text.Trim());
+                float days = float.Parse(this.edtDays.Text.Trim());
+                this.edtCalcTotalPrice.Text = (count * price * days).ToString("f2");
             }
             catch
             {
@@ -415,16 +415,16 @@ namespace TransServer
             // built first and then parsed back, so the time of day is exactly those hours.
             DateTime now = DateTime.Now;
             now = now.AddDays(3.0);
-            string text = now.ToString("yyyy-MM-dd 09:00:00");
+            string beginTime = now.ToString("yyyy-MM-dd 09:00:00");
             // A picker raises ValueChanged only when its value actually changes. The text boxes
             // are therefore also set directly below.
-            this.edtProBeginTime.Value = DateTime.Parse(text);
+            this.edtProBeginTime.Value = DateTime.Parse(beginTime);
             now = DateTime.Now;
             now = now.AddDays(3.0);
-            string text2 = now.ToString("yyyy-MM-dd 18:00:00");
-            this.edtProEndTime.Value = DateTime.Parse(text2);
-            this.edtBeginDate.Text = text;
-            this.edtProEndTime_.Text = text2;
+            string endTime = now.ToString("yyyy-MM-dd 18:00:00");
+            this.edtProEndTime.Value = DateTime.Parse(endTime);
+            this.edtBeginDate.Text = beginTime;
+            this.edtProEndTime_.Text = endTime;
             // When editing or viewing, the stored order replaces the defaults set above.
             if (this.obj != null)
             {
