@@ -2880,14 +2880,14 @@ namespace TransServer
             DateTime dt = DateTime.Now;
             // Start and end default to three days from now, from 08:00 to 22:00 on that day.
             dt = dt.AddDays(3);
-            string s1 = dt.ToString("yyyy-MM-dd 08:00:00");
-            edtProBeginTime.Value = DateTime.Parse(s1);
+            string beginTime = dt.ToString("yyyy-MM-dd 08:00:00");
+            edtProBeginTime.Value = DateTime.Parse(beginTime);
             dt = DateTime.Now;
             dt = dt.AddDays(3);
-            string s2 = dt.ToString("yyyy-MM-dd 22:00:00");
-            edtProEndTime.Value = DateTime.Parse(s2);
-            edtProBeginTime_.Text = s1;
-            edtProEndTime_.Text = s2;
+            string endTime = dt.ToString("yyyy-MM-dd 22:00:00");
+            edtProEndTime.Value = DateTime.Parse(endTime);
+            edtProBeginTime_.Text = beginTime;
+            edtProEndTime_.Text = endTime;
 
             //初始化客户和经理人员
             int ic = Global.netCustomerEngine.GetCustomerCountByCondition("1=1");
@@ -3125,16 +3125,16 @@ namespace TransServer
         {
             try
             {
-                float i1 = float.Parse(edtPrice.Text.Trim());
-                int i2 = int.Parse(edtWorkCount0.Text.Trim());
-                float f1 = i1 * i2;
+                float price = float.Parse(edtPrice.Text.Trim());
+                int workCount = int.Parse(edtWorkCount0.Text.Trim());
+                float total = price * workCount;
                 if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
-                    f1 = f1 / 1000;
+                    total = total / 1000;
                 }
                 // CalcTotalPrice also writes this box, with the sum of the meeting rows, so
                 // whichever ran last decides what is shown.
-                edtMeeetingTotalPrice.Text = f1.ToString("f0");
+                edtMeeetingTotalPrice.Text = total.ToString("f0");
             }
             catch
             {
@@ -3142,14 +3142,14 @@ namespace TransServer
             }
             try
             {
-                float i1 = float.Parse(edtPrice.Text.Trim());
-                int i2 = int.Parse(edtWorkCount.Text.Trim());
-                float f1 = i1 * i2;
+                float price = float.Parse(edtPrice.Text.Trim());
+                int workCount = int.Parse(edtWorkCount.Text.Trim());
+                float total = price * workCount;
                 if (cbxPriceUnit.Text.IndexOf("千") >= 0 | cbxPriceUnit.Text == "")
                 {
-                    f1 = f1 / 1000;
+                    total = total / 1000;
                 }
-                edtTotalPrice.Text = f1.ToString("f2");
+                edtTotalPrice.Text = total.ToString("f2");
             }
             catch
             {
