@@ -2437,14 +2437,14 @@ namespace TransServer
 				// Type 4 sees itself and the users it manages. Type 5 sees only itself. Items are
 				// "name=trueName", and the save step passes this text through Share.Get1String
 				// with '='.
-				if (Global.User.types==4)
+				if (Global.User.types==(int)Share.UserTypes.SalerManager)
 				{
 					if ((colleagues[i].name.ToLower().Trim()!=Global.UserName.ToLower())&&(!Share.IsStringInArray(colleagues[i].name,Global.UserCanManageUserNamesArr)))
 					{
 						continue;
 					}
 				}
-                if (Global.User.types == 5)
+                if (Global.User.types == (int)Share.UserTypes.Saler)
 				{
                     if (colleagues[i].name.ToLower() != Global.UserName.ToLower())
                     {
