@@ -2956,7 +2956,7 @@ namespace TransServer
             if (us.Length < 1) return;
             for (int i = 0; i < us.Length; i++)
             {
-                if (Global.User.types == 4)
+                if (Global.User.types == (int)Share.UserTypes.SalerManager)
                 {
                     //部门总监
                     if (us[i].name.ToLower().Trim() != Global.UserName.ToLower() && (!Share.IsStringInArray(us[i].name, Global.UserCanManageUserNamesArr)))
@@ -2964,7 +2964,7 @@ namespace TransServer
                         continue;
                     }
                 }
-                if (Global.User.types == 5)
+                if (Global.User.types == (int)Share.UserTypes.Saler)
                 {
                     //销售员只能选择自己为订单创建者
                     if (us[i].name.ToLower() != Global.UserName.ToLower()) continue;
