@@ -1927,21 +1927,21 @@ namespace TransServer
                 return;
             }
 
-            string s1;
-            string s2;
-            string s3;
-            string s4;
+            string ping1;
+            string ping2;
+            string ping3;
+            string ping4;
             int r;
             try
             {
-                s1 = edtPingG1.Text.Trim();
-                s2 = edtPingG2.Text.Trim();
-                s3 = edtPingG3.Text.Trim();
-                s4 = edtPingG4.Text.Trim();
+                ping1 = edtPingG1.Text.Trim();
+                ping2 = edtPingG2.Text.Trim();
+                ping3 = edtPingG3.Text.Trim();
+                ping4 = edtPingG4.Text.Trim();
                 // Rounded average star count of the four ratings, where each rating is 0 to 5 star
                 // characters and an empty box counts as 0. For example ratings of 5, 4, 3 and 3
                 // stars give (15 + 2) / 4 = 4.
-                r = (s1.Length + s2.Length + s3.Length + s4.Length + 2) / 4;
+                r = (ping1.Length + ping2.Length + ping3.Length + ping4.Length + 2) / 4;
                 // Stored as "secrecy|g1,g2,g3,g4=r". Load reads it back with the same '|', ',' and
                 // '=' separators, and the customer average below reads the number after '='. Keep
                 // all three in step if the format changes.
@@ -2123,8 +2123,8 @@ namespace TransServer
             {
                 // Runs after ModifyProject, so the project just saved counts with its new score.
                 // Only projects whose difficulty contains a star are averaged.
-                string s5 = string.Format("((customer='{0}')  and (difficulty like '%☆%'))", obj.customer.Replace("'", "''"));
-                model.Project[] arr = Global.netProEngine.GetProjectByCondition(s5);
+                string condition = string.Format("((customer='{0}')  and (difficulty like '%☆%'))", obj.customer.Replace("'", "''"));
+                model.Project[] arr = Global.netProEngine.GetProjectByCondition(condition);
                 int sum = 0;
                 string pingg = "";
                 int val = 0;
