@@ -2183,7 +2183,7 @@ namespace TransServer
                 // If the days box is empty or not a number, the whole subtotal shows "0" even when
                 // line items were filled in. Example: 2 sets at 1500, 10 receivers at 20 and 1.5
                 // days give (3000 + 200) × 1.5 = 4800.00.
-                float days = (float)(float.Parse(edtDays.Text.Trim()));
+                float days = float.Parse(edtDays.Text.Trim());
                 edtCalcTotalPrice.Text = (fTotalPrice * days).ToString("f2");
 
             }
