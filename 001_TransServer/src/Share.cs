@@ -424,9 +424,9 @@ namespace TransServer
         public static string GetLanWayString(int sourceLan, int targetLan, bool isPure)
         {
             string resStr="";            
-            string s1 = GetLanguageNameById(sourceLan);
-            string s2 = GetLanguageNameById(targetLan);
-            resStr = s1 + "-->" + s2;
+            string sourceName = GetLanguageNameById(sourceLan);
+            string targetName = GetLanguageNameById(targetLan);
+            resStr = sourceName + "-->" + targetName;
             if (!isPure) { resStr ="("+ resStr + ")"; }
             return resStr;
         }
