@@ -1114,20 +1114,20 @@ namespace TransServer
             // The offset of 2 covers the customer and contact columns. SubItems[6] is the actual
             // total and SubItems[8] the payable amount, in the order AddObjsToListView builds each
             // row. Moving a column there without changing these indices sums the wrong values.
-            int i1 = 2;
+            int columnOffset = 2;
 
             for (int i = 0; i < this.lv1.Items.Count; i++)
             {
                 try
                 {
-                    totalPrice = totalPrice + float.Parse(this.lv1.Items[i].SubItems[4 + i1].Text.Trim());
+                    totalPrice = totalPrice + float.Parse(this.lv1.Items[i].SubItems[4 + columnOffset].Text.Trim());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    costTotalPrice = costTotalPrice + float.Parse(this.lv1.Items[i].SubItems[6 + i1].Text.Trim());
+                    costTotalPrice = costTotalPrice + float.Parse(this.lv1.Items[i].SubItems[6 + columnOffset].Text.Trim());
                 }
                 catch
                 {
