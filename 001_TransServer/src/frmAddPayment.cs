@@ -1547,7 +1547,6 @@ namespace TransServer
 
             if (project != null)
             {
-                model.Project obj = project;
                 // Types 3 and any type other than 4 or 5 see every order. Type 4 sees its own
                 // orders plus those of users in UserCanManageUserNamesArr. Type 5 sees only its
                 // own orders. The manager name is compared case-insensitively.
@@ -1556,11 +1555,11 @@ namespace TransServer
                 }
                 else if (Global.User.types == 4)
                 {
-                    if (obj.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                     {
                         //如果能管理此用户，则显示。
                         //如果不能管理此用户，则不显示。
-                        if (!Share.IsStringInArray(obj.customerManager, Global.UserCanManageUserNamesArr))
+                        if (!Share.IsStringInArray(project.customerManager, Global.UserCanManageUserNamesArr))
                         {
                             return;
                         }
@@ -1568,7 +1567,7 @@ namespace TransServer
                 }
                 else if (Global.User.types == 5)
                 {
-                    if (obj.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                     {
                         return;
                     }
