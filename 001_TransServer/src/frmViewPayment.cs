@@ -1576,7 +1576,6 @@ namespace TransServer
         {
             if (project != null)
             {
-                model.Project OBJ = project;
                 // Visibility by user type: type 3 and any unlisted type see every order. Type 4
                 // sees its own orders and those of managers listed in UserCanManageUserNamesArr.
                 // Type 5 sees only its own. Manager names are compared case-insensitively.
@@ -1585,9 +1584,9 @@ namespace TransServer
                 }
                 else if (Global.User.types == 4)//客户经理
                 {
-                    if (OBJ.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                     {
-                        if (!Share.IsStringInArray(OBJ.customerManager, Global.UserCanManageUserNamesArr))
+                        if (!Share.IsStringInArray(project.customerManager, Global.UserCanManageUserNamesArr))
                         {
                             return;
                         }
@@ -1595,7 +1594,7 @@ namespace TransServer
                 }
                 else if (Global.User.types == 5)//财务部　  
                 {
-                    if (OBJ.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                     {
                         return;
                     }
