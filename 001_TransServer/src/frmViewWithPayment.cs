@@ -1548,20 +1548,19 @@ namespace TransServer {
 
         public void AddProjectToListView(model.Project project, ListView lv) {
             if (project != null) {
-                model.Project proj = project;
                 // User type 4 sees its own orders and those of the managers in
                 // UserCanManageUserNamesArr. Type 5 sees only its own orders, and all other types
                 // see every order. The manager name is trimmed before comparing but UserName is
                 // not.
                 if (Global.User.types == 4) {
-                    if (proj.customerManager.ToLower().Trim()!=Global.UserName.ToLower()) {
-                        if (!Share.IsStringInArray(proj.customerManager, Global.UserCanManageUserNamesArr)) {
+                    if (project.customerManager.ToLower().Trim()!=Global.UserName.ToLower()) {
+                        if (!Share.IsStringInArray(project.customerManager, Global.UserCanManageUserNamesArr)) {
                             return;
                         }
                     }
                 }
                 else if (Global.User.types == 5) {
-                    if (proj.customerManager.ToLower().Trim()!=Global.UserName.ToLower()) {
+                    if (project.customerManager.ToLower().Trim()!=Global.UserName.ToLower()) {
                         return;
                     }
                 }
