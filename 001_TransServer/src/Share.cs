@@ -1385,9 +1385,8 @@ namespace TransServer
             if (userName == null) return res;
             userName = userName.Trim();
             if (userName.Length < 1) return res;
-            model.Project tmpPro = pro;
-            tmpPro.members = DeleteMember(tmpPro.members, ',', userName);            
-            bool mfyR = Global.netProEngine.ModifyProject(tmpPro);
+            pro.members = DeleteMember(pro.members, ',', userName);            
+            bool mfyR = Global.netProEngine.ModifyProject(pro);
             if (bDeleteOther && mfyR) 
             {
                 DeleteProState(pro.id, userName);
