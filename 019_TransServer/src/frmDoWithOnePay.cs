@@ -1114,8 +1114,8 @@ namespace TransServer
 			//---------显示项目信息
 
             model.Project project;
-            // s3 ends up holding the date string that fills both date pickers.
-            string s3;
+            // payDate ends up holding the date string that fills both date pickers.
+            string payDate;
 
 			project = Global.netProEngine.GetProjectById(this.ProjectId);
 			// For an unknown ProjectId, the order fields stay blank.
@@ -1133,29 +1133,29 @@ namespace TransServer
             this.edtNotPaidPrice.Text = (project.totalPrice-project.paidPrice).ToString("f2");
             // The payment amount is prefilled with the whole outstanding balance.
             this.edtPayPrice.Text = this.edtNotPaidPrice.Text;
-            s3 = project.payDate;
+            payDate = project.payDate;
             try
             {
-                s3 = Share.Get1String(s3, ' ') + " 12:00:00";
+                payDate = Share.Get1String(payDate, ' ') + " 12:00:00";
             }
             catch { }
             // Server time takes precedence. When it comes back empty, local today at 12:00:00 is
             // used instead.
-            s3 = Global.netEngine.GetServerNowDateTime();
-            if (s3.Length < 1)
+            payDate = Global.netEngine.GetServerNowDateTime();
+            if (payDate.Length < 1)
             {
-                s3 = DateTime.Now.ToString("yyyy-MM-dd 12:00:00");
+                payDate = DateTime.Now.ToString("yyyy-MM-dd 12:00:00");
             }
-            // DateTime.Parse requires s3 to be a parseable date string.
-            this.edtPayDateTime.Value = DateTime.Parse(s3);
-            this.edtPayDate.Text = s3;
+            // DateTime.Parse requires payDate to be a parseable date string.
+            this.edtPayDateTime.Value = DateTime.Parse(payDate);
+            this.edtPayDate.Text = payDate;
 
             
             // Setting Value raises ValueChanged, which writes the text as yyyy-MM-dd HH:mm:ss. The
-            // next line then overwrites it with s3 as given, so the box shows the server string
+            // next line then overwrites it with payDate as given, so the box shows the server string
             // until the picker is used.
-            this.edtPayDateTimeH.Value = DateTime.Parse(s3);
-            this.edtPayDateH.Text = s3;
+            this.edtPayDateTimeH.Value = DateTime.Parse(payDate);
+            this.edtPayDateH.Text = payDate;
             // Set after the item list is built. The text need not match any item, because the
             // combo box accepts free text.
             this.edtPayType.Text = project.payStyle;
@@ -1282,15 +1282,15 @@ namespace TransServer
                 // position. For example, the first added meeting shows "1".
                 item.Text = this.lvProejct.Items.Count.ToString();
 
-                string s2 = obj.beginDate;
+                string beginDate = obj.beginDate;
                 item.SubItems.Add(obj.meetingName);
                 try
                 {
                     // An unparseable beginDate is shown as the raw string.
-                    s2 = DateTime.Parse(obj.beginDate).ToString("yyyy-MM-dd");
+                    beginDate = DateTime.Parse(obj.beginDate).ToString("yyyy-MM-dd");
                 }
                 catch { }
-                item.SubItems.Add(s2);
+                item.SubItems.Add(beginDate);
                 item.SubItems.Add(obj.meetingPlace);
                 item.SubItems.Add(obj.totalPrice.ToString("f2"));
             }
@@ -1466,14 +1466,14 @@ namespace TransServer
             // The list is cleared before querying, so a customer text with nothing before '='
             // leaves it empty.
             this.lvProejct.Items.Clear();
-            string sss = Share.Get1String(this.cbxCustomer.Text.Trim(), '=');
-            if (sss.Length > 0)
+            string customer = Share.Get1String(this.cbxCustomer.Text.Trim(), '=');
+            if (customer.Length > 0)
             {
                 Project[] projects = new Project[0];
                 // Single quotes are doubled for the SQL literal, so a'b becomes a''b. Only orders
                 // with exIntI=0 are fetched.
-                string ss = string.Format("customer='{0}' and exIntI=0", sss.Replace("'", "''"));
-                projects = Global.netProEngine.GetProjectByCondition(ss);
+                string condition = string.Format("customer='{0}' and exIntI=0", customer.Replace("'", "''"));
+                projects = Global.netProEngine.GetProjectByCondition(condition);
 
                 this.AddProjectsToListView(projects, this.lvProejct);
             }
