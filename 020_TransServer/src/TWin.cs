@@ -35,95 +35,95 @@ namespace TransServer
 		public static int GetUserType(string typeName)
 		{
 			// Any label not listed here maps to 0, the same code as an ordinary translator.
-			int num = 0;
+			int type = 0;
 			switch(typeName)
 			{
 				case "一般用户":
-					num = 0;
+					type = 0;
 					break;
 				case "一般译员":
-					num = 0;
+					type = 0;
 					break;
 				case "译员":
-					num = 0;
+					type = 0;
 					break;
 				case "一般用户(译员)":
-					num = 0;
+					type = 0;
 					break;
 				case "管理员":
-					num = 1;
+					type = 1;
 					break;
 				case "审校人员":
-					num = 2;
+					type = 2;
 					break;
 				case "审校员":
-					num = 2;
+					type = 2;
 					break;
 				case "审校":
-					num = 2;
+					type = 2;
 					break;
 				case "高级译员":
-					num = 2;
+					type = 2;
 					break;
 				case "项目经理":
-					num = 10;
+					type = 10;
 					break;
 				case "项目管理员":
-					num = 10;
+					type = 10;
 					break;
 				case "项目总管":
-					num = 11;
+					type = 11;
 					break;
 				case "项目总控":
-					num = 11;
+					type = 11;
 					break;
 				case "项目总监":
-					num = 11;
+					type = 11;
 					break;
 				case "项目主管":
-					num = 11;
+					type = 11;
 					break;
 				case "客户经理":
-					num = 3;
+					type = 3;
 					break;
 				case "客户管理员":
-					num = 3;
+					type = 3;
 					break;
 				case "客户主管":
-					num = 4;
+					type = 4;
 					break;
 				case "客户专员":
-					num = 5;
+					type = 5;
 					break;
 				case "排版人员":
-					num = 30;
+					type = 30;
 					break;
 				case "排版员":
-					num = 30;
+					type = 30;
 					break;
 				case "排版":
-					num = 30;
+					type = 30;
 					break;
 				case "质控人员":
-					num = 40;
+					type = 40;
 					break;
 				case "质控员":
-					num = 40;
+					type = 40;
 					break;
 				case "质控":
-					num = 40;
+					type = 40;
 					break;
 				case "财务":
-					num = 20;
+					type = 20;
 					break;
 				case "财务员":
-					num = 20;
+					type = 20;
 					break;
 				case "财务人员":
-					num = 20;
+					type = 20;
 					break;
 			}
-			return num;
+			return type;
 		}
 
 		/// <summary>
