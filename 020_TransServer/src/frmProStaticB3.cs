@@ -1668,14 +1668,14 @@ namespace TransServer
 
 		public int GetWorkCountByProjects(Project[] objs)
 		{
-			int num = 0;
+			int workCount = 0;
 			Project obj = null;
 			for(int i=0;i<objs.Length;i++)
 			{
 				obj = objs[i];
-				num = num + obj.workCount;
+				workCount = workCount + obj.workCount;
 			}
-			return num;
+			return workCount;
 		}
 
 		/// <summary>
@@ -1683,14 +1683,14 @@ namespace TransServer
 		/// </summary>
 		public float GetTotalPriceByProjects(Project[] objs)
 		{
-			float num = 0;
+			float totalPrice = 0;
 			Project obj = null;
 			for(int i=0;i<objs.Length;i++)
 			{
 				obj = objs[i];
-				num = num + obj.totalPrice;
+				totalPrice = totalPrice + obj.totalPrice;
 			}
-			return num;
+			return totalPrice;
 		}
 
 		#endregion
@@ -1719,17 +1719,17 @@ namespace TransServer
 		
 		public int GetWorkCountByStates(string lanWayString1, ProState[] objs)
 		{
-			int num = 0;
+			int workCount = 0;
 			ProState obj = null;
 			for(int i=0;i<objs.Length;i++)
 			{
 				obj = objs[i];
 				if(lanWayString1.Trim() == obj.varString.Trim())
 				{
-					num = num + obj.workCount;
+					workCount = workCount + obj.workCount;
 				}
 			}
-			return num;
+			return workCount;
 		}
 
 		//设置统计选项
