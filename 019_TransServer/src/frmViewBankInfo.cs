@@ -401,10 +401,10 @@ namespace TransServer
 				stmp=Share.Get2String(obj,'=');//剩余的部分
 				// The state has to be read here, before stmp is cut down to the bank part on the
 				// next line.
-				string s1=Share.Get2String(stmp,'=');
+				string state=Share.Get2String(stmp,'=');
 				stmp=Share.Get1String(stmp,'=');
 				//状态栏
-				PayState=s1;
+				PayState=state;
 				// The fields come in btnOk's packing order, and obj must hold at least four of
 				// them or the indexing below throws.
 				string[] bank=stmp.Split(';');//取银行信息
