@@ -1834,12 +1834,12 @@ namespace TransServer
         private void edtWorkCount_TextChanged(object sender, System.EventArgs e)
         {
             int workCount = 0;
-            string str1 = edtWorkCount.Text.Trim();
-            if (str1.Length > 0)
+            string workCountText = edtWorkCount.Text.Trim();
+            if (workCountText.Length > 0)
             {
                 try
                 {
-                    workCount = int.Parse(str1);
+                    workCount = int.Parse(workCountText);
                 }
                 catch
                 {
@@ -1847,12 +1847,12 @@ namespace TransServer
                 }
             }
             float fPrice = 0f;
-            string str = edtPrice.Text.Trim();
-            if (str.Length > 0)
+            string priceText = edtPrice.Text.Trim();
+            if (priceText.Length > 0)
             {
                 try
                 {
-                    fPrice = float.Parse(str);
+                    fPrice = float.Parse(priceText);
                 }
                 catch
                 {
@@ -1861,7 +1861,7 @@ namespace TransServer
             float totalPrice = fPrice * workCount / 1000;
             if (totalPrice == 0)
             {
-                if (str.Length > 0 && edtWorkCount.Text.Trim().Length > 0)
+                if (priceText.Length > 0 && edtWorkCount.Text.Trim().Length > 0)
                     edtCalcTotalPrice.Text = "";
                 edtCalcTotalPrice.Text = totalPrice.ToString("f2");
             }
