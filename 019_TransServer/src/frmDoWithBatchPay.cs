@@ -1227,7 +1227,6 @@ namespace TransServer
       if (project != null)
       {
          
-        Project obj = project;
         // Role filter: types 4 sees orders it manages itself or whose manager is in
         // UserCanManageUserNamesArr. Types 5 sees only its own orders. Types 3 and every other
         // value see all orders.
@@ -1237,9 +1236,9 @@ namespace TransServer
         else if (Global.User.types == 4)
         {
           // The manager name is lower-cased and trimmed, but the user name is only lower-cased.
-          if (obj.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+          if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
           {
-            if (!Share.IsStringInArray(obj.customerManager, Global.UserCanManageUserNamesArr))
+            if (!Share.IsStringInArray(project.customerManager, Global.UserCanManageUserNamesArr))
             {
               return;
             }
@@ -1247,7 +1246,7 @@ namespace TransServer
         }
         else if(Global.User.types==5)
         {
-          if (obj.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+          if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
           {
             return;
           } 
