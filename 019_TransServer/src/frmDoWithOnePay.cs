@@ -1506,7 +1506,6 @@ namespace TransServer
         {
             if (project != null)
             {
-                Project proj = project;
                 // Type 3 sees every order. Type 4 sees its own orders and those whose manager is
                 // in the manageable-user list. Type 5 sees only its own. Any other type sees every
                 // order.
@@ -1517,9 +1516,9 @@ namespace TransServer
                 {
                     // Only the stored manager name is trimmed. Both sides are lowercased, so case
                     // differences are ignored.
-                    if (proj.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                     {
-                        if (!Share.IsStringInArray(proj.customerManager, Global.UserCanManageUserNamesArr))
+                        if (!Share.IsStringInArray(project.customerManager, Global.UserCanManageUserNamesArr))
                         {
                             return;
                         }
@@ -1527,7 +1526,7 @@ namespace TransServer
                 }
                 else if (Global.User.types == 5)        //-- 普通员工只能看到自己的客户档案信息
                 {
-                    if (proj.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                         return;
                 }
                 else
