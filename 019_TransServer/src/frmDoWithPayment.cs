@@ -1725,7 +1725,6 @@ namespace TransServer
 		{
 			if (project != null)
 			{
-                model.Project mi = project;
 
                 //客户对账查询限制
 			    //客服,翻译项目经理和管理员可以查看
@@ -1735,9 +1734,9 @@ namespace TransServer
 			    else if (Global.User.types == 4)
 			    {
 				    //3.可以显示所有的用户的
-                    if (mi.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
 				    {
-					    if (!Share.IsStringInArray(mi.customerManager, Global.UserCanManageUserNamesArr))
+					    if (!Share.IsStringInArray(project.customerManager, Global.UserCanManageUserNamesArr))
 					    {
 						    return;
 					    }
@@ -1746,7 +1745,7 @@ namespace TransServer
 			    else if (Global.User.types == 5)
 			    {
 				    //4.客户经理
-                    if (mi.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
 				    {
 					    return;
 				    }
