@@ -1635,7 +1635,6 @@ namespace TransServer
 		{
 			if(project!=null)
 			{
-			   model.Project obj=project;
 		
 
 				//对于工作组长1
@@ -1645,9 +1644,9 @@ namespace TransServer
 				//对于主管2
 				else if(Global.User.types==(int)UserType.Leader2)
 				{
-					if(obj.customerManager.ToLower().Trim()!=Global.UserName.ToLower())
+					if(project.customerManager.ToLower().Trim()!=Global.UserName.ToLower())
 					{
-						if(!Share.IsStringInArray(obj.customerManager,Global.UserCanManageUserNamesArr))
+						if(!Share.IsStringInArray(project.customerManager,Global.UserCanManageUserNamesArr))
 						{
 							return;
 						}
@@ -1656,7 +1655,7 @@ namespace TransServer
 				//对于工程师
 				else if(Global.User.types==(int)UserType.Bus)
 				{
-					if(obj.customerManager.ToLower().Trim()!=Global.UserName.ToLower())
+					if(project.customerManager.ToLower().Trim()!=Global.UserName.ToLower())
 					{
 						return;
 					}
