@@ -1425,15 +1425,14 @@ namespace TransServer
         {
             if (project != null)
             {
-                model.Project obj = project;
                 if (Global.User.types == 3)
                 {
                 }
                 else if (Global.User.types == 4)
                 {
-                    if (obj.customerManager.ToLower().Trim() != Global.UserName.ToLower())
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                     {
-                        if (!Share.IsStringInArray(obj.customerManager, Global.UserCanManageUserNamesArr))
+                        if (!Share.IsStringInArray(project.customerManager, Global.UserCanManageUserNamesArr))
                         {
                             return;
                         }
@@ -1441,7 +1440,7 @@ namespace TransServer
                 }
                 else if (Global.User.types == 5)
                 {
-                    if (obj.customerManager.ToLower().Trim() != Global.UserName.ToLower()) return;
+                    if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower()) return;
                 }
                 ListViewItem item = new ListViewItem();
                 lv.Items.Add(item);
