@@ -490,34 +490,31 @@ namespace TransServer
         /// <param name="state"></param>
         private void Act_SetProTask(ref ListViewItem item, string userName, string userTrueName, ProState state)
         {
-            ListViewItem item1 = item;
-            ProState state1 = state;
-            string userName1 = userName;
             // An empty user name leaves the item untouched, with no text and no subitems. The
             // caller still adds it to the list.
-            if (userName1.Length < 1) return;
-            item1.SubItems.Clear();
-            item1.Text = userName1;
-            item1.SubItems.Add(userTrueName);
+            if (userName.Length < 1) return;
+            item.SubItems.Clear();
+            item.Text = userName;
+            item.SubItems.Add(userTrueName);
             // A missing state or id -10000 both mean no task is assigned. Two subitems are added
             // either way, so each row keeps the same columns.
-            if (state1 == null || state1.id == -10000)
+            if (state == null || state.id == -10000)
             {
-                item1.SubItems.Add("还未分配");
-                item1.SubItems.Add("");
+                item.SubItems.Add("还未分配");
+                item.SubItems.Add("");
             }
             else
             {
-                item1.SubItems.Add(state1.workType);
-                string s = state1.workCount.ToString();
+                item.SubItems.Add(state.workType);
+                string s = state.workCount.ToString();
                 // A zero or negative work count is shown as an empty cell rather than as a number.
-                if (state1.workCount <= 0)
+                if (state.workCount <= 0)
                 {
                     s = "";
                 }
-                item1.SubItems.Add(s);
+                item.SubItems.Add(s);
             }
-            item1.ImageIndex = 0;
+            item.ImageIndex = 0;
         }
 
 
@@ -576,81 +573,78 @@ namespace TransServer
             string userTrueName, ProState state, 
             string[] onlineUserNames)
         {
-            ListViewItem item1 = item;
-            ProState state1 = state;
-            string userName1 = userName;
-            if(userName1.Length < 1) return;
-            item1.SubItems.Clear();
-            item1.Text = userName1;
-            item1.SubItems.Add(userTrueName);
+            if(userName.Length < 1) return;
+            item.SubItems.Clear();
+            item.Text = userName;
+            item.SubItems.Add(userTrueName);
             string sStateName = "";
             // A missing state or id -10000 both mean no task is assigned. All five following
             // columns are still added, empty after the first, so the column layout matches the
             // other branches.
-            if (state1 == null || state1.id == -10000)
+            if (state == null || state.id == -10000)
             {
                 sStateName = "未分配任务";
 
-                item1.SubItems.Add(sStateName);
-                item1.SubItems.Add("");
-                item1.SubItems.Add("");
-                item1.SubItems.Add("");
-                item1.SubItems.Add("");
+                item.SubItems.Add(sStateName);
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                item.SubItems.Add("");
             }
             else
             {
-                sStateName = GetProStateString(state1.state);
+                sStateName = GetProStateString(state.state);
                 // State 1000 or a rate of 100 or more counts as finished, whatever
                 // GetProStateString returned. The rate column then always reads 100% and the end
                 // date is shown in brackets.
-                if (state1.state == 1000 || state1.finishRate >= 100)
+                if (state.state == 1000 || state.finishRate >= 100)
                 {
                     sStateName = "已完成";
-                    item1.SubItems.Add(sStateName);
-                    item1.SubItems.Add(string.Format("100%", state1.finishRate));
-                    item1.SubItems.Add(state1.beginDate);
-                    item1.SubItems.Add("[" + state1.endDate + "]");
-                    item1.SubItems.Add(state1.remark);
+                    item.SubItems.Add(sStateName);
+                    item.SubItems.Add(string.Format("100%", state.finishRate));
+                    item.SubItems.Add(state.beginDate);
+                    item.SubItems.Add("[" + state.endDate + "]");
+                    item.SubItems.Add(state.remark);
                 }
                 else
-                    if (state1.state == 0)//尚未启动　
+                    if (state.state == 0)//尚未启动　
                     {
-                        item1.SubItems.Add(sStateName);
-                        item1.SubItems.Add("");
-                        item1.SubItems.Add("");
-                        item1.SubItems.Add("");
-                        item1.SubItems.Add("");
+                        item.SubItems.Add(sStateName);
+                        item.SubItems.Add("");
+                        item.SubItems.Add("");
+                        item.SubItems.Add("");
+                        item.SubItems.Add("");
                     }
                     else
                     {
                         string endDate = "";
-                        item1.SubItems.Add(sStateName);
-                        item1.SubItems.Add(string.Format("{0}%",state1.finishRate));
-                        item1.SubItems.Add(state1.beginDate);
+                        item.SubItems.Add(sStateName);
+                        item.SubItems.Add(string.Format("{0}%",state.finishRate));
+                        item.SubItems.Add(state.beginDate);
                         // The end date is selfProEndDate when it differs from createDate,
                         // otherwise proEndDate. For example, with createDate and selfProEndDate
                         // both "X", the row shows proEndDate.
-                        if (state1.createDate != state1.selfProEndDate)
+                        if (state.createDate != state.selfProEndDate)
                         {
-                            endDate = state1.selfProEndDate;
+                            endDate = state.selfProEndDate;
                         }
                         else
                         {
-                            endDate = state1.proEndDate;
+                            endDate = state.proEndDate;
                         }
-                        item1.SubItems.Add(endDate);
-                        item1.SubItems.Add(state1.remark);
+                        item.SubItems.Add(endDate);
+                        item.SubItems.Add(state.remark);
                     }
             }
             // The online column is added only for online users, so a row has one more subitem when
             // the user is online than when not. Code reading subitems by index must allow for both
             // lengths.
-            bool isOnline = IsStringInArray(userName1, onlineUserNames);
+            bool isOnline = IsStringInArray(userName, onlineUserNames);
             if (isOnline)
             {
-                item1.SubItems.Add("用户在线");
+                item.SubItems.Add("用户在线");
             }
-            item1.ImageIndex = 0;
+            item.ImageIndex = 0;
         }
         #endregion
         //==================================================================
