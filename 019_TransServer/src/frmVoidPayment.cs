@@ -1425,10 +1425,10 @@ namespace TransServer
         {
             if (project != null)
             {
-                if (Global.User.types == 3)
+                if (Global.User.types == (int)UserType.Leader1)
                 {
                 }
-                else if (Global.User.types == 4)
+                else if (Global.User.types == (int)UserType.Leader2)
                 {
                     if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower())
                     {
@@ -1438,7 +1438,7 @@ namespace TransServer
                         }
                     }
                 }
-                else if (Global.User.types == 5)
+                else if (Global.User.types == (int)UserType.Bus)
                 {
                     if (project.customerManager.ToLower().Trim() != Global.UserName.ToLower()) return;
                 }
