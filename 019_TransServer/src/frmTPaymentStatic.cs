@@ -1004,9 +1004,8 @@ namespace TransServer
         {
             // All boxes are unchecked first, so names missing from the string end up unchecked.
             SetListViewAllCheck(lv, false);//去掉所有选择
-            string str=userNames;
             // The separator must be ';', matching GetUserNames.
-            string[] sarr = str.Split(';');
+            string[] sarr = userNames.Split(';');
             if (sarr.Length < 1) return;
             string samUserName = "";
             for(int i=0;i<lv.Items.Count;i++)
