@@ -1571,7 +1571,6 @@ namespace TransServer
         private void SetListViewItemValue(ref ListViewItem item, model.ProState obj)
         {
             //从表格数据中，异出相关属性
-            ListViewItem item2 = item;
 
             item.Tag = obj;
             // Rows start checked, so they count in any sum over checked rows.
@@ -1579,31 +1578,31 @@ namespace TransServer
 
             // Clearing the sub-items also resets the first cell, which is why Text is set again
             // right after.
-            item2.SubItems.Clear();
+            item.SubItems.Clear();
 
-            item2.Text = obj.userName;// 用户名
-            item2.SubItems.Add(obj.projectCode);//项目编号
+            item.Text = obj.userName;// 用户名
+            item.SubItems.Add(obj.projectCode);//项目编号
             string pid = obj.projectId.ToString();
             try
             {
                 pid = obj.projectId.ToString();
             }
             catch { }
-            item2.SubItems.Add(pid);//项目id
-            item2.SubItems.Add(Share.Get1String(obj.proBeginDate, ' '));//开始日期
-            item2.SubItems.Add(Share.Get1String(obj.proEndDate, ' '));//结束日期
-            item2.SubItems.Add(obj.workType);//工作类型
-            item2.SubItems.Add(obj.exStringB);//任务名称
+            item.SubItems.Add(pid);//项目id
+            item.SubItems.Add(Share.Get1String(obj.proBeginDate, ' '));//开始日期
+            item.SubItems.Add(Share.Get1String(obj.proEndDate, ' '));//结束日期
+            item.SubItems.Add(obj.workType);//工作类型
+            item.SubItems.Add(obj.exStringB);//任务名称
 
-            item2.SubItems.Add(obj.totalPrice.ToString("f2"));
+            item.SubItems.Add(obj.totalPrice.ToString("f2"));
             string ss = "未支付";
             if (obj.exIntH == 1)
             {
                 ss = "已支付";
             }
-            item2.SubItems.Add(ss);//任务支付状态
+            item.SubItems.Add(ss);//任务支付状态
                        
-            string uname = item2.Text;
+            string uname = item.Text;
 
             // The user is looked up by the name shown in the row, first through Share and then in
             // ExUsers.
@@ -1626,8 +1625,8 @@ namespace TransServer
                     {
                         // If there are fewer than four fields, ss1[3] throws before anything is
                         // added, so the row has neither bank cell.
-                        item2.SubItems.Add(ss1[3] + " " + ss1[2]);
-                        item2.SubItems.Add(ss1[1]);
+                        item.SubItems.Add(ss1[3] + " " + ss1[2]);
+                        item.SubItems.Add(ss1[1]);
                     }
                     catch { }
                 }
