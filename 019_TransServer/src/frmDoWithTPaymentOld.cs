@@ -1478,38 +1478,37 @@ namespace TransServer
         private void SetListViewItemValue(ref ListViewItem item, model.ProState obj)
         {
 
-            ListViewItem lvi = item;
             item.Tag = obj;
             item.Checked = true;
-            lvi.SubItems.Clear();
+            item.SubItems.Clear();
 
-            lvi.Text =obj.userName;
+            item.Text =obj.userName;
 
-            lvi.SubItems.Add(obj.projectCode);
+            item.SubItems.Add(obj.projectCode);
             string opcode = obj.projectId.ToString();
             try
             {
                 opcode = obj.projectId.ToString();
             }
             catch { }
-            lvi.SubItems.Add(opcode);
-            lvi.SubItems.Add(Share.Get1String(obj.proBeginDate, ' '));
-            lvi.SubItems.Add(Share.Get1String(obj.proEndDate,' '));
-            lvi.SubItems.Add(obj.workType);
-            lvi.SubItems.Add(obj.exStringB);
+            item.SubItems.Add(opcode);
+            item.SubItems.Add(Share.Get1String(obj.proBeginDate, ' '));
+            item.SubItems.Add(Share.Get1String(obj.proEndDate,' '));
+            item.SubItems.Add(obj.workType);
+            item.SubItems.Add(obj.exStringB);
 
            
-            lvi.SubItems.Add(obj.totalPrice.ToString("f2"));
+            item.SubItems.Add(obj.totalPrice.ToString("f2"));
             string paystate = "未支付";
             // Only exIntH==1 counts as paid, which matches the values btnOk_Click writes.
             if(obj.exIntH==1){
                 paystate = "已支付";
             }
-            lvi.SubItems.Add(paystate);
+            item.SubItems.Add(paystate);
 
 
             //  进行银行账号信息添加
-            string CompanyN = lvi.Text;
+            string CompanyN = item.Text;
 
             // Looks the user up through Share first and falls back to ExUsers. ExUsers must be
             // loaded before this runs.
@@ -1528,8 +1527,8 @@ namespace TransServer
                     strArray = u.exInfo.Split(new char[] { ';' });
                     try
                     {
-                        lvi.SubItems.Add(strArray[3] + " " + strArray[2]);
-                        lvi.SubItems.Add(strArray[1]);
+                        item.SubItems.Add(strArray[3] + " " + strArray[2]);
+                        item.SubItems.Add(strArray[1]);
                     }
                     catch { }
                 }
