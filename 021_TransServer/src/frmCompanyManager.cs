@@ -527,18 +527,16 @@ namespace TransServer
 				if(lvItem == null)return;
 				if(obj == null)return;
 
-				ListViewItem item = lvItem;
-
 				// Sub-items must follow the column order: id, short name, full name, phone, fax,
 				// remark. Tag keeps the Company, which the button handlers cast back.
-				item.Text = (obj.id).ToString();
-				item.StateImageIndex = 0;
-				item.SubItems.Add((obj.shortName));
-				item.SubItems.Add((obj.name));
-				item.SubItems.Add((obj.phone));
-				item.SubItems.Add((obj.fax));
-				item.SubItems.Add((obj.remark));
-				item.Tag = obj;
+				lvItem.Text = (obj.id).ToString();
+				lvItem.StateImageIndex = 0;
+				lvItem.SubItems.Add((obj.shortName));
+				lvItem.SubItems.Add((obj.name));
+				lvItem.SubItems.Add((obj.phone));
+				lvItem.SubItems.Add((obj.fax));
+				lvItem.SubItems.Add((obj.remark));
+				lvItem.Tag = obj;
 			}
 			catch{}
 		}
