@@ -198,7 +198,7 @@ namespace org.quanora.mapping
             String pKeyType = "";
             try
             {
-              xml = xml = getXmlDoc(entityName);
+              xml = getXmlDoc(entityName);
               pKeyType = getPKeyTypeFromXml(xml);
             }
             catch
@@ -236,7 +236,7 @@ namespace org.quanora.mapping
             XmlDocument xml = null;
             String columnName = "";
             try{
-            xml = xml = getXmlDoc(entityName);
+            xml = getXmlDoc(entityName);
             columnName = getColumnNameByPropertyFromXml(xml, propertyName);
             }
             catch
@@ -310,7 +310,7 @@ namespace org.quanora.mapping
             String columnType = "";
             try
             {
-              xml = xml = getXmlDoc(entityName);
+              xml = getXmlDoc(entityName);
               columnType = getColumnTypeByPropertyFromXml(xml, propertyName);
             }
             catch
@@ -380,7 +380,7 @@ namespace org.quanora.mapping
             String propertyName = "";
             try
             {
-              xml = xml = getXmlDoc(entityName);
+              xml = getXmlDoc(entityName);
               propertyName = getPropertyNameByColumnFromXml(xml, columnName);
             }
             catch
@@ -526,7 +526,7 @@ namespace org.quanora.mapping
             String value = "";
             try
             {
-               xml = xml = getXmlDoc(entityName);
+               xml = getXmlDoc(entityName);
                value =  getColumnStrFromXml(xml);
             }
             catch
@@ -698,7 +698,7 @@ namespace org.quanora.mapping
             XmlDocument xml = null;
             try
             {
-                xml = xml = getXmlDoc(entityName);
+                xml = getXmlDoc(entityName);
                 String columnStr = ""; 
                 columnStr = getColumnTypeStrFromXml(xml);
                 return columnStr;  
@@ -759,7 +759,7 @@ namespace org.quanora.mapping
             XmlDocument xml = null;
             try
             {
-              xml = xml = getXmlDoc(entityName);
+              xml = getXmlDoc(entityName);
               return getPropertyStrFromXml(xml);
             }
             catch
@@ -969,7 +969,7 @@ namespace org.quanora.mapping
             String value = "";
             try
             {
-               xml = xml = getXmlDoc(entityName);
+               xml = getXmlDoc(entityName);
                value = XmlHelper.getXmlDocumentString(xml);
             }
             catch
@@ -992,7 +992,7 @@ namespace org.quanora.mapping
             String value = "";
             try
             {
-              xml = xml = getXmlDoc(entityName);
+              xml = getXmlDoc(entityName);
               value = getIdGeneratorFromXml(xml);
             }
             catch
@@ -1021,7 +1021,7 @@ namespace org.quanora.mapping
             String value = "";
             try
             {
-              xml = xml = getXmlDoc(entityName);
+              xml = getXmlDoc(entityName);
               value = getIdStartFromXml(xml);
             }
             catch
