@@ -113,8 +113,7 @@ namespace org.quanora.db.connection
                 return;
             }
 
-            string configAndHeadXml = config;
-            XmlDocument xml = ConfigXmlHelper.getXmlDocumentFromXmlStr(configAndHeadXml);
+            XmlDocument xml = ConfigXmlHelper.getXmlDocumentFromXmlStr(config);
 
             string name = ConfigXmlHelper.getXmlNodeValue(xml, "name");
             // Keys are trimmed and lower-cased, so " Main " and "main" name the same source.
