@@ -165,11 +165,11 @@ namespace WelteTia
 
 			// Count must match first, then each source element must appear in the meaning.
 			// Matching ignores case and surrounding spaces but not order, so swapped numbers pass.
-			if ((int)sourceArr.Length != (int)meaningArr.Length)
+			if (sourceArr.Length != meaningArr.Length)
 			{
 				return false;
 			}
-			if ((int)sourceArr.Length == 0) return true;
+			if (sourceArr.Length == 0) return true;
 
 			//进行如下检查：
 			for (int i = 0; i < sourceArr.Length; i++)
@@ -191,12 +191,12 @@ namespace WelteTia
 			string[] sourceArr = GetWebAddressElements(source, sourceLan);
 			string[] meaningArr = GetWebAddressElements(meaning, targetLan);
 
-			if ((int)sourceArr.Length != (int)meaningArr.Length)
+			if (sourceArr.Length != meaningArr.Length)
 			{
 				return false;
 			}
 
-			if ((int)sourceArr.Length == 0) return true;
+			if (sourceArr.Length == 0) return true;
 			//进行如下检查：
 			for (int i = 0; i < sourceArr.Length; i++)
 			{
@@ -218,12 +218,12 @@ namespace WelteTia
 			string[] sourceArr = GetEmailElements(source, sourceLan);
 			string[] meaningArr = GetEmailElements(meaning, targetLan);
 
-			if ((int)sourceArr.Length != (int)meaningArr.Length)
+			if (sourceArr.Length != meaningArr.Length)
 			{
 				return false;
 			}
 
-			if ((int)sourceArr.Length == 0) return true;
+			if (sourceArr.Length == 0) return true;
 			//进行如下检查：
 
 			for (int i = 0; i < sourceArr.Length; i++)
