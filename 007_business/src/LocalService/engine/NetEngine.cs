@@ -156,7 +156,6 @@ namespace LocalService.engine
 
         public string Get1String(string value, char split)
         {
-            string str = value;
             if (value == null)
             {
                 return "";
@@ -175,7 +174,6 @@ namespace LocalService.engine
 
         public string Get2String(string value, char split)
         {
-            string str = value;
             if (value == null)
             {
                 return "";
