@@ -63,7 +63,7 @@ namespace LocalService.engine
         {
             bool flag = false;
             string path = Global.CurrentAppPath + Path.DirectorySeparatorChar + fromDir.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + fileName;
-            string str2 = Global.CurrentAppPath + Path.DirectorySeparatorChar + toDir.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + fileName;
+            string toPath = Global.CurrentAppPath + Path.DirectorySeparatorChar + toDir.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + fileName;
             try
             {
                 this.CreateDir(toDir);
@@ -73,14 +73,14 @@ namespace LocalService.engine
             }
             try
             {
-                File.Copy(path, str2, true);
+                File.Copy(path, toPath, true);
             }
             catch
             {
             }
             try
             {
-                flag = File.Exists(str2);
+                flag = File.Exists(toPath);
             }
             catch
             {
