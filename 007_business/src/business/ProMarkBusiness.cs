@@ -77,14 +77,14 @@ namespace business
         public static string getAllProMarkWithXml()
         {
             model.ProMark[] allProMark = getAllProMark();
-            string str2 = "";
+            string xml = "";
             try
             {
-                str2 = org.quanora.helper.XmlObjectHelper.objectsToXml(allProMark);
+                xml = org.quanora.helper.XmlObjectHelper.objectsToXml(allProMark);
             }
             catch(Exception){
             }
-            return str2;
+            return xml;
         }
 
         public static model.ProMark[] getProMarkByCondition(string condition)
@@ -113,14 +113,14 @@ namespace business
         public static string getProMarkByConditionWithXml(string condition)
         {
             model.ProMark[] proMarkByCondition = getProMarkByCondition(condition);
-            string str2 = "";
+            string xml = "";
             try
             {
-                str2 = org.quanora.helper.XmlObjectHelper.objectsToXml(proMarkByCondition);
+                xml = org.quanora.helper.XmlObjectHelper.objectsToXml(proMarkByCondition);
             }
             catch(Exception){
             }
-            return str2;
+            return xml;
         }
 
         public static model.ProMark getProMarkById(int id)
@@ -137,14 +137,14 @@ namespace business
         public static string getProMarkByIdWithXml(int id)
         {
             model.ProMark obj = getProMarkById(id);
-            string str2 = "";
+            string xml = "";
             try
             {
-                str2 = org.quanora.helper.XmlObjectHelper.objectToXml(obj);
+                xml = org.quanora.helper.XmlObjectHelper.objectToXml(obj);
             }
             catch(Exception){
             }
-            return str2;
+            return xml;
         }
 
         public static int getMaxProMarkId()
