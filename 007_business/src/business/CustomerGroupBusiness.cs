@@ -77,14 +77,14 @@ namespace business
         public static string getAllCustomerGroupWithXml()
         {
             model.CustomerGroup[] allCustomerGroup = getAllCustomerGroup();
-            string str2 = "";
+            string xml = "";
             try
             {
-                str2 = org.quanora.helper.XmlObjectHelper.objectsToXml(allCustomerGroup);
+                xml = org.quanora.helper.XmlObjectHelper.objectsToXml(allCustomerGroup);
             }
             catch(Exception){
             }
-            return str2;
+            return xml;
         }
 
         public static model.CustomerGroup[] getCustomerGroupByCondition(string condition)
@@ -113,14 +113,14 @@ namespace business
         public static string getCustomerGroupByConditionWithXml(string condition)
         {
             model.CustomerGroup[] customerGroupByCondition = getCustomerGroupByCondition(condition);
-            string str2 = "";
+            string xml = "";
             try
             {
-                str2 = org.quanora.helper.XmlObjectHelper.objectsToXml(customerGroupByCondition);
+                xml = org.quanora.helper.XmlObjectHelper.objectsToXml(customerGroupByCondition);
             }
             catch(Exception){
             }
-            return str2;
+            return xml;
         }
 
         public static model.CustomerGroup getCustomerGroupById(int id)
@@ -137,14 +137,14 @@ namespace business
         public static string getCustomerGroupByIdWithXml(int id)
         {
             model.CustomerGroup obj = getCustomerGroupById(id);
-            string str2 = "";
+            string xml = "";
             try
             {
-                str2 = org.quanora.helper.XmlObjectHelper.objectToXml(obj);
+                xml = org.quanora.helper.XmlObjectHelper.objectToXml(obj);
             }
             catch(Exception){
             }
-            return str2;
+            return xml;
         }
 
         public static int getMaxCustomerGroupId()
@@ -155,9 +155,9 @@ namespace business
 
         public static string getGroupCustomersId(int groupId)
         {
-            string str = string.Format("select [%{0}.Members%] from [%{1}%] where id={2}", new object[] { objType, objType, groupId });
-            string str2 = org.quanora.comservice.ComService.findForStringEx(str, dbSourceName).Trim();
-            return str2;
+            string sql = string.Format("select [%{0}.Members%] from [%{1}%] where id={2}", new object[] { objType, objType, groupId });
+            string members = org.quanora.comservice.ComService.findForStringEx(sql, dbSourceName).Trim();
+            return members;
         }
 
         public static model.Customer[] getGroupCustomers(int groupId)
