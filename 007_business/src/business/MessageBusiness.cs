@@ -43,12 +43,11 @@ namespace business
                 msg.createDate = DateTime.Now.ToString();
                 msg.varString = lastDate.ToString();
                 //消息类型 0=系统消息 ，1=短消息，2=刷新消息
-                model.Message objTmp = msg;
                 if (msg.types == 0)
                 {
                     if (!SysMessageList.ContainsKey(lastDate))
                     {
-                        SysMessageList.Add(lastDate, objTmp);
+                        SysMessageList.Add(lastDate, msg);
                     }
                     else
                     {
@@ -57,7 +56,7 @@ namespace business
                             lastDate++;
                         }
                         msg.varString = lastDate.ToString();
-                        SysMessageList[lastDate] = objTmp;
+                        SysMessageList[lastDate] = msg;
                     }
                 }
                 else
@@ -66,7 +65,7 @@ namespace business
                     {
                         if (!MessageList.ContainsKey(lastDate))
                         {
-                            MessageList.Add(lastDate, objTmp);
+                            MessageList.Add(lastDate, msg);
                         }
                         else
                         {
@@ -75,7 +74,7 @@ namespace business
                                 lastDate++;
                             }
                             msg.varString = lastDate.ToString();
-                            MessageList[lastDate] = objTmp;
+                            MessageList[lastDate] = msg;
                         }
                     }
                 }
@@ -445,12 +444,11 @@ namespace business
                 msg.createDate = DateTime.Now.ToString();
                 msg.varString = lastDate.ToString();
                 //消息类型 0=系统消息 ，1=短消息，2=刷新消息
-                model.Message objTmp = msg;
                 if (msg.types == 0)
                 {
                     if (!SysMessageList.ContainsKey(lastDate))
                     {
-                        SysMessageList.Add(lastDate, objTmp);
+                        SysMessageList.Add(lastDate, msg);
                     }
                     else
                     {
@@ -459,7 +457,7 @@ namespace business
                             lastDate++;
                         }
                         msg.varString = lastDate.ToString();
-                        SysMessageList[lastDate] = objTmp;
+                        SysMessageList[lastDate] = msg;
                     }
                 }
                 else
@@ -468,7 +466,7 @@ namespace business
                     {
                         if (!MessageList.ContainsKey(lastDate))
                         {
-                            MessageList.Add(lastDate, objTmp);
+                            MessageList.Add(lastDate, msg);
                         }
                         else
                         {
@@ -477,7 +475,7 @@ namespace business
                                 lastDate++;
                             }
                             msg.varString = lastDate.ToString();
-                            MessageList[lastDate] = objTmp;
+                            MessageList[lastDate] = msg;
                         }
                     }
                 }
