@@ -63,20 +63,17 @@ namespace business
                 transFile.createDate = DateTime.Now.ToString();
                 transFile.varString = newTick.ToString();
 
-                //初始化文件对象
-                model.TransFile newTransFile = transFile;
-
                 //初始化文件
                 byte[] newFile = new byte[transFile.len];
 
                 if (!FileList.ContainsKey(idKey))
                 {
-                    FileList.Add(idKey, newTransFile);
+                    FileList.Add(idKey, transFile);
                     DataList.Add(idKey, newFile);
                 }
                 else
                 {
-                    FileList[idKey] = newTransFile;
+                    FileList[idKey] = transFile;
                     DataList[idKey] = newFile;
                 }
                 result = idKey;
@@ -403,17 +400,14 @@ namespace business
                 transFile.len = fileSize;
                 transFile.varInt = fileSize;
 
-                //初始化文件对象
-                model.TransFile newTransFile = transFile;
-
                 if (!FileList.ContainsKey(idKey))
                 {
-                    FileList.Add(idKey, newTransFile);
+                    FileList.Add(idKey, transFile);
                     DataList.Add(idKey, newFile);
                 }
                 else
                 {
-                    FileList[idKey] = newTransFile;
+                    FileList[idKey] = transFile;
                     DataList[idKey] = newFile;
                 }
                 result = idKey;
