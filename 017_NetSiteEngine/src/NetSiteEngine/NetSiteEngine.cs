@@ -49,8 +49,7 @@ namespace NetSiteEngine
 				address = address.Trim();
 				if(address.Length>0)
 				{
-					System.String newUrl = address;
-					_netService.Url      = newUrl;
+					_netService.Url      = address;
 				}
                 _isInited = true;
                 _isEnable = true;
