@@ -1326,13 +1326,12 @@ namespace NetEngine
 
                         client.Connect(this.SMSServerAddress, this.SMSServerPort);
 
-                        string s = msg;
                         string s2 = "";
-                        s2 = toPhone + "|" + s;
+                        s2 = toPhone + "|" + msg;
                         string[] ss = toPhone.Split(',');
                         foreach (string telS in ss)
                         {
-                            s2 = telS.Trim() + "|" + s;
+                            s2 = telS.Trim() + "|" + msg;
                             Byte[] buffer = System.Text.Encoding.UTF8.GetBytes(s2);
                             client.Send(buffer, buffer.Length);
                             System.Threading.Thread.Sleep(500);
