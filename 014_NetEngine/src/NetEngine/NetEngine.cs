@@ -1327,7 +1327,6 @@ namespace NetEngine
                         client.Connect(this.SMSServerAddress, this.SMSServerPort);
 
                         string s2 = "";
-                        s2 = toPhone + "|" + msg;
                         string[] ss = toPhone.Split(',');
                         foreach (string telS in ss)
                         {
