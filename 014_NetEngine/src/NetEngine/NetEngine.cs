@@ -1326,12 +1326,12 @@ namespace NetEngine
 
                         client.Connect(this.SMSServerAddress, this.SMSServerPort);
 
-                        string s2 = "";
+                        string packet = "";
                         string[] ss = toPhone.Split(',');
                         foreach (string telS in ss)
                         {
-                            s2 = telS.Trim() + "|" + msg;
-                            Byte[] buffer = System.Text.Encoding.UTF8.GetBytes(s2);
+                            packet = telS.Trim() + "|" + msg;
+                            Byte[] buffer = System.Text.Encoding.UTF8.GetBytes(packet);
                             client.Send(buffer, buffer.Length);
                             System.Threading.Thread.Sleep(500);
                         }
