@@ -31,24 +31,24 @@ namespace CfgEngine
             catch
             {
             }
-            string sss = GetSettingStrValueFromHashTable(hashtable, key);
+            string text = GetSettingStrValueFromHashTable(hashtable, key);
             // An empty stored value and a missing key both fall back to defValue, so a key cannot
             // hold an empty string as a distinct value.
-            if (sss.Length < 1) sss=defValue;      
+            if (text.Length < 1) text=defValue;      
 
             // The fallback is trimmed too, so defValue " x " comes back as "x".
-            return sss.Trim();        
+            return text.Trim();        
         }
 
         public int GetIntValue(string fileName, string key, int defValue)
         {
             // The default is passed as text and parsed back when the key is absent, so a missing
             // key and a malformed value both end up as defValue.
-            string sss = GetStrValue(fileName, key, defValue.ToString());
+            string text = GetStrValue(fileName, key, defValue.ToString());
             int iTmp = defValue;
             try
             {
-                iTmp = int.Parse(sss);
+                iTmp = int.Parse(text);
             }
             catch
             {
@@ -60,11 +60,11 @@ namespace CfgEngine
         {
             // Parsing uses the current culture, the same one ToString uses when saving, so a file
             // written under one decimal separator may not read back under another.
-            string sss = GetStrValue(fileName, key, defValue.ToString());
+            string text = GetStrValue(fileName, key, defValue.ToString());
             float fTmp = defValue;
            try
             {
-                fTmp = float.Parse(sss);
+                fTmp = float.Parse(text);
             }
             catch
             {
@@ -74,13 +74,13 @@ namespace CfgEngine
 
         public bool GetBoolValue(string fileName, string key, bool defValue)
         {
-            string sss = GetStrValue(fileName, key, defValue.ToString());            
+            string text = GetStrValue(fileName, key, defValue.ToString());            
             bool bTmp = defValue;
             try
             {
                 // bool.Parse accepts only "True" or "False" in any case, with surrounding spaces;
                 // "1" or "yes" give defValue.
-                bTmp = bool.Parse(sss);
+                bTmp = bool.Parse(text);
             }
             catch
             {
@@ -113,22 +113,22 @@ namespace CfgEngine
 
         public void SetIntValue(string fileName, string key, int value)
         {
-            string sss = value.ToString();
-            SetStrValue(fileName, key, sss);    
+            string text = value.ToString();
+            SetStrValue(fileName, key, text);    
         }
 
         public void SetFloatValue(string fileName, string key, float value)
         {
             // The value is saved with the current culture's formatting, matching how GetFloatValue
             // reads it back.
-            string sss = value.ToString();
-             SetStrValue(fileName, key, sss);  
+            string text = value.ToString();
+             SetStrValue(fileName, key, text);  
         }
 
         public void SetBoolValue(string fileName, string key, bool value)
         {
-            string sss = value.ToString();
-           SetStrValue(fileName, key, sss); 
+            string text = value.ToString();
+           SetStrValue(fileName, key, text); 
         }
 
 
