@@ -505,7 +505,7 @@ namespace org.quanora.persister.sql
             }
 
             string sql = "select count(*) from " + strTableName;
-            int iMaxId = 0;
+            int iRecordNum = 0;
             DataSet ds = DBUtil.getDataSet(con, sql);
 
             try
@@ -513,12 +513,12 @@ namespace org.quanora.persister.sql
                 int dsNum = DBUtil.getDataSetRecordCount(ds);
                 if (dsNum > 0)
                 {
-                    iMaxId = int.Parse(ds.Tables[0].Rows[0][0].ToString());
+                    iRecordNum = int.Parse(ds.Tables[0].Rows[0][0].ToString());
                 }
             }
             catch
             {
-                iMaxId = 0;
+                iRecordNum = 0;
             }
             finally
             {
@@ -526,7 +526,7 @@ namespace org.quanora.persister.sql
                 ds = null;
             }
 
-            return iMaxId;
+            return iRecordNum;
 
         }
 
