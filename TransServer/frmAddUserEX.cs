@@ -1702,11 +1702,16 @@ namespace TransServer
 			this.edtText_DoubleClick(sender,e);
 		}
 
+		private void edtText_DoubleClick(object sender,EventArgs e)
+		{
+			EditText(this,(RichTextBox)sender);
+		}
+
 		/// <summary>
 		/// Opens a plain editing dialog with the box text. The edited text is copied
 		/// back only when that dialog returns OK.
 		/// </summary>
-		private void edtText_DoubleClick(object sender,EventArgs e)
+		internal static void EditText(IWin32Window owner,RichTextBox sender)
 		{
 			Form frm=new Form();
 			RichTextBox box=new RichTextBox();
@@ -1719,10 +1724,10 @@ namespace TransServer
 			frm.Controls.Add(ok);
 			frm.StartPosition=FormStartPosition.CenterParent;
 
-			box.Text=((RichTextBox)sender).Text;
-			if(frm.ShowDialog(this)==DialogResult.OK)
+			box.Text=sender.Text;
+			if(frm.ShowDialog(owner)==DialogResult.OK)
 			{
-				((RichTextBox)sender).Text=box.Text;
+				sender.Text=box.Text;
 			}
 			frm.Dispose();
 		}

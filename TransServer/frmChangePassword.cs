@@ -1764,28 +1764,12 @@ namespace TransServer
 		}
 
 		/// <summary>
-		/// Opens a plain editing dialog with the box text. The edited text is written back only
-		/// when that dialog returns OK.
+		/// The box text is edited in frmAddUserEX's plain editing dialog and written back only when
+		/// that dialog returns OK.
 		/// </summary>
 		private void edtText_DoubleClick(object sender, System.EventArgs e)
 		{
-			Form frm=new Form();
-			RichTextBox box=new RichTextBox();
-			box.Dock=DockStyle.Fill;
-			Button ok=new Button();
-			ok.Text="确定";
-			ok.Dock=DockStyle.Bottom;
-			ok.DialogResult=DialogResult.OK;
-			frm.Controls.Add(box);
-			frm.Controls.Add(ok);
-			frm.StartPosition=FormStartPosition.CenterParent;
-
-			box.Text=((RichTextBox)sender).Text;
-			if(frm.ShowDialog(this)==DialogResult.OK)
-			{
-				((RichTextBox)sender).Text=box.Text;
-			}
-			frm.Dispose();
+			frmAddUserEX.EditText(this,(RichTextBox)sender);
 		}
 
 		private void edtTraining_DoubleClick(object sender, System.EventArgs e)
