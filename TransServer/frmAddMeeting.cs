@@ -443,6 +443,15 @@ namespace TransServer
                 this.edtRequirement.Text = this.obj.desc;
                 this.edtRemark.Text = this.obj.remark;
                 this.edtInfo.Text = this.obj.exInfo;
+                try
+                {
+                    string[] lanIds = this.obj.exStringE.Split('-');
+                    Share.SelectLanguageItemByLanId(this.cbxSourceLan, int.Parse(lanIds[0]));
+                    Share.SelectLanguageItemByLanId(this.cbxTargetLan, int.Parse(lanIds[1]));
+                }
+                catch
+                {
+                }
             }
             // In view mode the OK button is hidden, so neither event can be raised and the dialog
             // only closes through Cancel.

@@ -300,6 +300,7 @@ namespace TransServer.Tests
             var mt = Global.netProEngine.GetMeetingByCondition("projectid=" + p.id)[0];
             mt.endDate = end;
             mt.exInfo = "同传两人" + Tag;
+            mt.exStringE = "2-1";                                   // 中文 --> 英语, not the default pair 1-2
             Assert.True(Global.netProEngine.ModifyMeeting(mt));
             var dv = Global.netProEngine.GetDeviceByCondition("projectid=" + p.id)[0];
             dv.endDate = end;
@@ -319,6 +320,7 @@ namespace TransServer.Tests
             mt = Global.netProEngine.GetMeetingByCondition("projectid=" + p.id)[0];
             Assert.Equal(end, mt.endDate);
             Assert.Equal("同传两人" + Tag, mt.exInfo);
+            Assert.Equal("2-1", mt.exStringE);
             Assert.Equal(end, Global.netProEngine.GetDeviceByCondition("projectid=" + p.id)[0].endDate);
         }
 
