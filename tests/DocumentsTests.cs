@@ -363,6 +363,20 @@ namespace TransServer.Tests
             // conditions are filter expressions over the log's fields
             Assert.Equal(new[] { "3 a->c", "6 file c->a" }, contents(log.GetMessageLogsByCondition("content like '%c%' and (toUser='c' or types=2)")));
             Assert.Equal(6, log.GetMessageLogsByCondition("1=1").Length);
+            // a talk window loads the latest top messages of its own talk, system ones only for type 0
+            WelraNor.Global.msgLogEngine = log;
+            var talk = new WelraNor.TeamMessage.frmTalk();
+            talk.LoadMessageLogs("a", "b", 1, 2);
+            foreach (Form f in new Form[] { talk })
+            {
+                string shown = F<RichTextBox>(f, "boxMsgs").Text;
+                Assert.Contains("1 a->b", shown);
+                Assert.Contains("2 b->a", shown);
+                Assert.DoesNotContain("3 a->c", shown);
+                Assert.DoesNotContain("4 system from b", shown);
+                f.Dispose();
+            }
+            WelraNor.Global.msgLogEngine = null;
 
             // the log is kept in its file: another engine on it reads the same, ids go on
             var again = new MsgLogEngine.MsgLogEngine(dir, "amsglog.dat");

@@ -1047,7 +1047,7 @@ namespace WelraNor.TeamMessage {
         /// <param name="types"></param>
         /// <param name="top"></param>
 		public void LoadMessageLogs(string userName, string xUserName, int types, int top) {
-			model.MessageLog[] msglogs = Global.msgLogEngine.GetMessageLogsByCondition("1=1");
+			model.MessageLog[] msglogs = Global.msgLogEngine.GetMessageLogsByUser(userName, xUserName, types == 0, top);
 			if (msglogs.Length > 0) {
 				// At most four logs are shown: with ten results, only indices 0 to 3 are added.
 				for (int i = 0; i < msglogs.Length; i++) {
