@@ -366,8 +366,10 @@ namespace TransServer.Tests
             // a talk window loads the latest top messages of its own talk, system ones only for type 0
             WelraNor.Global.msgLogEngine = log;
             var talk = new WelraNor.TeamMessage.frmTalk();
+            var talk0 = new WelraNor.TeamMessage.frmTalk0();
             talk.LoadMessageLogs("a", "b", 1, 2);
-            foreach (Form f in new Form[] { talk })
+            talk0.LoadMessageLogs("a", "b", 1, 2);
+            foreach (Form f in new Form[] { talk, talk0 })
             {
                 string shown = F<RichTextBox>(f, "boxMsgs").Text;
                 Assert.Contains("1 a->b", shown);

@@ -787,8 +787,9 @@ namespace WelraNor.TeamMessage
 
 		public void LoadMessageLogs(String userName, String xUserName, int types, int top)
 		{
-			// Fetches every log and shows at most the first four returned.
-			model.MessageLog[] mlogs = Global.msgLogEngine.GetMessageLogsByCondition("1=1");
+			// Fetches the latest top logs of this talk (system ones only for type 0) and shows at
+			// most the first four returned.
+			model.MessageLog[] mlogs = Global.msgLogEngine.GetMessageLogsByUser(userName, xUserName, types == 0, top);
 			if (mlogs.Length > 0)
 			{
 				for (int i = 0; i < mlogs.Length && i < 4; i++)
