@@ -112,9 +112,8 @@ namespace TransServer
 					{
 						_files[i] = FileList.Items[i].ToString();
 					}
-					// Read only after AddProFeedback succeeds, so the highest id is taken to be
-					// this entry's id and names its file folder.
-					int _id = Global.netProEngine.GetMaxProFeedbackId();
+					// AddProFeedback sets the id of the row it stored; that id names the file folder.
+					int _id = _proFeedback.id;
 					// For Customer "C01" and id 42 this gives files\customer\feedback\C01\42.
 					string _position = String.Format("files\\customer\\feedback\\{0}\\{1}",this.Customer,_id);
 

@@ -445,6 +445,8 @@ namespace TransServer.Tests
 
             // new feedback with one file: frmAddFile uploads it under the feedback's folder
             var add = new frmAddProFeedback { ProjectId = -1, ProjectName = "", Customer = c.id.ToString(), UserName = "admin" };
+            // another user adds a feedback (of another customer) right after this one is saved, before its files go up
+            add.AddFinished += (s, e) => Global.netProEngine.AddProFeedback(new model.ProFeedback { name = "他人反馈" + Tag, customer = "-1" });
             var msgs = Run(add, f =>
             {
                 Text(f, "edtName", "反馈" + Tag);
