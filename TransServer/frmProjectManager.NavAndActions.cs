@@ -726,10 +726,12 @@ namespace TransServer
             Process p = null;
             try
             {
-                string s = "UserName={0} Password={1} IgnoreLoginCheck={2} UserId={3} CheckString={4}";
+                string s = "UserName={0} IgnoreLoginCheck={1} UserId={2} CheckString={3}";
                 // The child tool receives the session's user name, id and check string along with
-                // IgnoreLoginCheck=true.
-                string startArg = string.Format(s, Global.UserName, Encrypt.DecryptString(Global.User.password, 123), "true", Global.UserId, Global.CheckString);
+                // IgnoreLoginCheck=true; the password goes in the environment it inherits, off the
+                // command line, and is taken out of this process's environment again below.
+                string startArg = string.Format(s, Global.UserName, "true", Global.UserId, Global.CheckString);
+                Environment.SetEnvironmentVariable("UserManagerPassword", Encrypt.DecryptString(Global.User.password, 123));
                 p = Process.Start("UserManager.exe", startArg  );
 
                 // Blocks until the started tool's message loop is idle. A missing executable, or a
@@ -737,6 +739,7 @@ namespace TransServer
                 p.WaitForInputIdle();
             }
             catch { }
+            Environment.SetEnvironmentVariable("UserManagerPassword", null);
         }
 
         private void Act_AddUser()

@@ -329,6 +329,40 @@ namespace TransServer.Tests
             finally { w.Dispose(); }
         }
 
+        [Fact]
+        public void UserManagerButton_StartsUserManagerWithTheSession_PasswordOffItsCommandLine()
+        {
+            var w = new frmProjectManager();
+            int child = 0;
+            try
+            {
+                w.Show();
+                Application.DoEvents();
+                var e = new ToolBarButtonClickEventArgs(F<ToolBarButton>(w, "btnUserManager"));
+                Catch(() => Call(w, "tBarMain_ButtonClick", F<ToolBar>(w, "tBarMain"), e));
+                // the UserManager.exe this process started (its command line, NUL-separated, in /proc)
+                string me = System.Diagnostics.Process.GetCurrentProcess().Id.ToString(), cmd = "";
+                for (int i = 0; i < 100 && child == 0; i++, System.Threading.Thread.Sleep(100))
+                    foreach (var d in Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit)))
+                        try
+                        {
+                            cmd = File.ReadAllText("/proc/" + d + "/cmdline").Replace('\0', ' ');
+                            if (cmd.Contains("UserManager.exe") && File.ReadAllText("/proc/" + d + "/stat").Split(')')[1].Split(' ')[2] == me) { child = int.Parse(d); break; }
+                        }
+                        catch (IOException) { }
+                Assert.True(child > 0, "UserManager.exe started");
+                Assert.Contains("UserName=admin", cmd);
+                Assert.Contains("IgnoreLoginCheck=true", cmd);
+                Assert.DoesNotContain("admin123", cmd);
+                Assert.Contains("UserManagerPassword=admin123", File.ReadAllText("/proc/" + child + "/environ"));
+            }
+            finally
+            {
+                if (child > 0) System.Diagnostics.Process.GetProcessById(child).Kill();
+                w.Dispose();
+            }
+        }
+
         // ---- rules ----
 
         [Fact]
