@@ -920,6 +920,7 @@ namespace TransServer
 			IsIncludeNowProject = chbxNowProject.Checked;
 			Application.DoEvents();
             string conditionEx = "1=1";
+            XUserName = "";
             // Salesperson items are "name=trueName". Only the part before '=' goes into the
             // filter, with single quotes doubled so the name stays inside the SQL string literal.
             if (cbxCustomerManager.Text.Length > 0)

@@ -294,9 +294,17 @@ namespace TransServer.Tests
             var custs = F<model.Customer[]>(f, "Customers");
             Assert.Contains(custs, c => c.id == Cust.id);
             Assert.Contains(Cust.name, Box(f));
+            // a salesperson chosen and run, then the blank entry again: the header is the general one again
+            string header = Box(f).Split('\n')[1];
+            F<ComboBox>(f, "cbxCustomerManager").SelectedIndex = 1;
+            Run(f, null);
+            F<ComboBox>(f, "cbxCustomerManager").SelectedIndex = 0;
+            Run(f, null);
+            Assert.Equal(header, Box(f).Split('\n')[1]);
 
             string file = Xls("custdev");
             Assert.True((bool)Call(f, "ExportStaticsToExcel", custs, file, false, true));
+            Assert.Equal(header.Trim(), Cells(file)["1,1"].Trim());
             // One row a customer from row 4: every customer added today (by any test, any run) is in the report.
             Assert.Contains(Cells(file, 4 + custs.Length + 10).Values, v => v.Contains(Cust.name));
             f.Dispose();
