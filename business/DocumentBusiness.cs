@@ -193,7 +193,7 @@ namespace business
 		private static bool isDocumentExistsExceptId(model.Document obj,int id)
 		{
 			string tmp = "";
-			tmp = " [%" + objType + ".Id%]='" + obj.id + "' and [%" + objType + ".Id%]<>" + id.ToString();
+			tmp = string.Format("(DocPosition='{0}') and (DocName='{1}')",(obj.docPosition ?? "").Replace("'", "''"),obj.docName) + " and [%" + objType + ".Id%]<>" + id.ToString();
 			int rs = org.quanora.comservice.ComService.getObjectCountByConditionEx(objType, tmp,dbSourceName);
 			return (rs>0);
 		}

@@ -314,6 +314,12 @@ namespace TransServer.Tests
             var d = new model.Document { docName = Unique("ok"), docPosition = @"D:\p\" };
             Assert.True(documents.AddDocument(d));
             Assert.False(documents.AddDocument(d));                              // same position and name
+            var d2 = new model.Document { docName = Unique("ok"), docPosition = @"D:\p\" };
+            Assert.True(documents.AddDocument(d2));
+            var doc2 = documents.GetDocumentByCondition("docName='" + d2.docName + "'").Single();
+            doc2.docName = d.docName;
+            Assert.False(documents.ModifyDocument(doc2));                        // renamed to a name taken at the same position
+            documents.DeleteDocument(documents.GetDocumentByCondition("docName='" + d2.docName + "'").Single());
             documents.DeleteDocument(documents.GetDocumentByCondition("docName='" + d.docName + "'").Single());
             var g = new model.CustomerGroup { name = Unique("dup") };
             Assert.True(customers.AddCustomerGroup(g));
