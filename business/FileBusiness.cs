@@ -100,6 +100,7 @@ namespace business
 				TransFile fs=transFile;
 				byte[] datas=new byte[transFile.len];
 
+				lock(FileList.SyncRoot)
 				if(!FileList.ContainsKey(newKey))
 				{
 					FileList.Add(newKey,fs);
@@ -175,6 +176,7 @@ namespace business
 				return result;
 			}
 
+			lock(FileList.SyncRoot)
 			try
 			{
 				byte[] datas=(byte[]) DataList[fn];
@@ -184,12 +186,14 @@ namespace business
 			}
 			catch{}
 
+			lock(FileList.SyncRoot)
 			try
 			{
 				DataList.Remove(fn);
 			}
 			catch{}
 			
+			lock(FileList.SyncRoot)
 			try
 			{
 				FileList.Remove(fn);
@@ -363,6 +367,7 @@ namespace business
 				transFile.varInt=fileSize;
 				TransFile fs=transFile;
 
+				lock(FileList.SyncRoot)
 				if(!FileList.ContainsKey(newKey))
 				{
 					FileList.Add(newKey,fs);
@@ -461,6 +466,7 @@ namespace business
 				return result;
 			}
 
+			lock(FileList.SyncRoot)
 			try
 			{
 				byte[] datas=(byte[]) DataList[fn];
@@ -470,12 +476,14 @@ namespace business
 			}
 			catch{}
 
+			lock(FileList.SyncRoot)
 			try
 			{
 				DataList.Remove(fn);
 			}
 			catch{}
 			
+			lock(FileList.SyncRoot)
 			try
 			{
 				FileList.Remove(fn);
@@ -507,6 +515,7 @@ namespace business
 				return;
 			}
 
+			lock(FileList.SyncRoot)
 			try
 			{
 				long now=DateTime.Now.Ticks;

@@ -164,6 +164,21 @@ namespace TransServer.Tests
             finally { TestEnv.Answer = DialogResult.OK; As(Admin); }
         }
 
+        [Fact]
+        public void FileBox_UploadsStartedAtOnceAreAllKept()
+        {
+            // several uploads begin at the same time; each one's transfer is found for its data (left to the timer's sweep)
+            var keys = new System.Collections.Concurrent.ConcurrentBag<string>();
+            var threads = Enumerable.Range(0, 8).Select(t => new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 2000; i++)
+                    keys.Add(Global.netDocEngine.InitTransFile(new model.TransFile { name = "同时" + t + "_" + i + ".txt", exString = "", len = 1 }));
+            }) { IsBackground = true }).ToList();
+            threads.ForEach(x => x.Start());
+            Assert.True(threads.All(x => x.Join(30000)));
+            Assert.All(keys, k => Assert.Equal(1, Global.netDocEngine.TransFile(k, 0, 1, new byte[1])));
+        }
+
         // ---- order files ----
 
         [Fact]
