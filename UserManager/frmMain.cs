@@ -124,7 +124,7 @@ namespace TransServer
 
             //--------------------
             string paramUserName = Share.GetParamFromArgs("UserName", args);
-            string paramPassword = System.Environment.GetEnvironmentVariable("UserManagerPassword") ?? "";
+            string paramPassword = System.Environment.GetEnvironmentVariable("UserManagerPassword") ?? Share.GetParamFromArgs("Password", args);
             string paramAutoLogin = Share.GetParamFromArgs("AutoLogin", args);
             string paramServerAddress = Share.GetParamFromArgs("ServerAddress", args);
             string paramServerPort = Share.GetParamFromArgs("ServerPort", args);
