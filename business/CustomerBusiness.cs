@@ -53,7 +53,7 @@ namespace business{
 				if(bResult==false) return returnID;
 
 				//允许添加操作
-				int rid = getMaxCustomerId();
+				int rid = obj.id;
 				obj.id = rid;
 				obj = getCustomerById(rid);
 				AddCustomerToCatch(obj);

@@ -40,7 +40,7 @@ namespace business
                 {
                     return result;
                 }
-                int id = getMaxProjectId();
+                int id = obj.id;
                 obj.id = id;
 
                 return id;

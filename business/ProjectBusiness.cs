@@ -30,7 +30,7 @@ namespace business
                 {
                     return backInt;
                 }
-                int id = getMaxProjectId();
+                int id = obj.id;
                 obj.id = id;
                 AddProjectToCatch(obj);
                 return id;

@@ -39,7 +39,7 @@ namespace business
                 {
                     return retValue;
                 }
-                int cid = getMaxUserId();
+                int cid = obj.id;
                 obj.id = cid;
                 //将用户添加到内存中
                 obj = getUserById(cid);

@@ -36,7 +36,7 @@ namespace business
 				bool result = ComService.addObjectEx(obj, dbSourceName);
 				if (result == true)
 				{
-					resultId = getMaxUserExId();
+					resultId = obj.id;
 				}
 				else
 				{
