@@ -54,7 +54,6 @@ namespace business{
 
 				//允许添加操作
 				int rid = obj.id;
-				obj.id = rid;
 				obj = getCustomerById(rid);
 				AddCustomerToCatch(obj);
 				return rid;

@@ -41,7 +41,6 @@ namespace business
                     return result;
                 }
                 int id = obj.id;
-                obj.id = id;
 
                 return id;
             }

@@ -31,7 +31,6 @@ namespace business
                     return backInt;
                 }
                 int id = obj.id;
-                obj.id = id;
                 AddProjectToCatch(obj);
                 return id;
             }

@@ -40,7 +40,6 @@ namespace business
                     return retValue;
                 }
                 int cid = obj.id;
-                obj.id = cid;
                 //将用户添加到内存中
                 obj = getUserById(cid);
                 AddUserToCatch(obj);
