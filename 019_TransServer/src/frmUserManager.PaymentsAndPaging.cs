@@ -11,7 +11,6 @@ namespace TransServer
 {
     public partial class frmUserManager : System.Windows.Forms.Form
     {
-        public int PageIndex = 0;
         
      
         // 批量还账

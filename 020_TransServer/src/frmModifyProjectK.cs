@@ -2145,7 +2145,9 @@ namespace TransServer
             proj.proEndDate = edtProEndTime.Text;
             try
             {
-                proj.difficulty = edtDifficulty.Text.Trim();
+                // Saved as "secrecy|g1,g2,,g4=score", the layout the load splits: the secrecy box, the three
+                // ratings (runs of ☆) and their rounded-up mean star count.
+                proj.difficulty = edtMiji.Text.Trim() + "|" + edtPingG1.Text.Trim() + "," + edtPingG2.Text.Trim() + ",," + edtPingG4.Text.Trim() + "=" + ((edtPingG1.Text.Trim().Length + edtPingG2.Text.Trim().Length + edtPingG4.Text.Trim().Length + 2) / 3).ToString();
             }
             catch
             { }
