@@ -351,6 +351,30 @@ namespace TransServer.Tests
             As(Admin);
         }
 
+        /// <summary>A file send to user B in frmTransFile, as frmTalk0's menu opens it with the file given.</summary>
+        static WelraNor.TeamMessage.frmTransFile SendForm(WelraNor.TeamMessage.frmTeamMessage im, string file)
+        {
+            var f = new WelraNor.TeamMessage.frmTransFile { ParrentForm = im };
+            f.SetXUserName(UserB.name);
+            f.SetXTransFileName(file);
+            return f;
+        }
+
+        [Fact]
+        public void TransFile_EnterWhileWaitingForTheRecipientRegistersNoSecondTransfer()
+        {
+            var im = StartIM(Admin);
+            var f = SendForm(im, NewFile("enter.txt", "abc"));
+            Assert.Empty(Run(f, null, "btnSend_Click"));
+            string registered = f.XTransFileName;
+            Assert.NotEqual("-1", registered);
+            System.Threading.Thread.Sleep(20);  // a second registration would get a new key (ticks)
+            Call(f, "frmTransFile_KeyDown", f, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(registered, f.XTransFileName);
+            Catch(() => f.Close());
+            im.Close();
+        }
+
         [Fact]
         public void MessageHistory_FiltersByPartnerDirectionTypeAndCount()
         {

@@ -798,8 +798,10 @@ namespace WelraNor.TeamMessage
 		{
 			if(e.KeyCode==System.Windows.Forms.Keys.Enter)
 			{
-				// KeyPreview is on, so Enter anywhere on the form starts a send.
-				this.btnSend_Click(null,System.EventArgs.Empty);
+				// KeyPreview is on, so Enter anywhere on the form starts a send, but only while no
+				// transfer is waiting or running, the state in which Send is enabled.
+				if(this.TransState<1)
+					this.btnSend_Click(null,System.EventArgs.Empty);
 				e.Handled	= true;
 			}
 		}
