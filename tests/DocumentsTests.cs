@@ -376,6 +376,18 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void TransFile_SendsAFileAnotherProgramHasOpenForReading()
+        {
+            var im = StartIM(Admin);
+            string file = NewFile("open.txt", "abc");
+            var f = SendForm(im, file);
+            Assert.Empty(Run(f, null, "btnSend_Click"));
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))   // a viewer has it open
+                Assert.Equal(new[] { "文件“open.txt”传输完毕！" }, Catch(() => Call(f, "DoTrans")));
+            im.Close();
+        }
+
+        [Fact]
         public void MessageHistory_FiltersByPartnerDirectionTypeAndCount()
         {
             string dir = Path.Combine(Work, "msg");

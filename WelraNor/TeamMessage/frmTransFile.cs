@@ -245,7 +245,7 @@ namespace WelraNor.TeamMessage
 			{
 				#region "::::::::   以两边同时可以连接的方式传输文件   ::::::::"
 				#region "=============   打开文件   ==============="
-				fs				= new FileStream(fileName,FileMode.Open);
+				fs				= new FileStream(fileName,FileMode.Open,FileAccess.Read);
 
 				#endregion
 
