@@ -309,7 +309,7 @@ namespace TransServer
             string errStr = "";
             try
             {
-                fileContent = new FileStream(fileName, System.IO.FileMode.Open);
+                fileContent = new FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 // Global.TransFileBlockSize is in KB; e.g. 64 gives a 65536-byte buffer.
                 int iBlockSize = blockSize * 1024;
                 byte[] oBuffer = new byte[iBlockSize];

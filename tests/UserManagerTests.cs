@@ -198,7 +198,9 @@ namespace TransServer.Tests
             var w = Open();
             Select(w, "admin");
             SaveAs = file;
-            Assert.Empty(Menu(w, "miAddFile_Click"));
+            // another program holds the file open for reading: the upload only reads it
+            using (new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+                Assert.Empty(Menu(w, "miAddFile_Click"));
             w.Dispose();
             Assert.Equal("cv " + Tag, System.IO.File.ReadAllText(System.IO.Path.Combine(WelteTia.Global.CurrentAppPath, "files", "user", UserNamed("admin").id.ToString(), "简历", "cv" + Tag + ".txt")));
         }
