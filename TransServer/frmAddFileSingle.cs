@@ -690,10 +690,15 @@ namespace TransServer
 
         private void frmTransFile_Load(object sender, System.EventArgs e)
         {
-            // The picker opens only when no file was set beforehand through SetXTransFileName.
+            // The picker opens only when no file was set beforehand through SetXTransFileName; a file
+            // set beforehand is uploaded at once.
             if (XTransFileName == "-1")
             {
                 Act_SelectFile();
+            }
+            else
+            {
+                Act_TransFile();
             }
 
 

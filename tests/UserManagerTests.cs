@@ -205,6 +205,19 @@ namespace TransServer.Tests
             Assert.Equal("cv " + Tag, System.IO.File.ReadAllText(System.IO.Path.Combine(WelteTia.Global.CurrentAppPath, "files", "user", UserNamed("admin").id.ToString(), "简历", "cv" + Tag + ".txt")));
         }
 
+        [Fact]
+        public void ResumeSetBeforeTheFormShowsIsUploaded()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cvset" + Tag + ".txt");
+            System.IO.File.WriteAllText(file, "cv " + Tag);
+            var admin = UserNamed("admin");
+            var f = new frmAddFileSingle { ProjectId = -1, UserName = admin.name, XUserName = admin.name, FilePosition = "files\\user\\" + admin.id + "\\简历" };
+            f.SetXTransFileName(file);
+            Assert.Empty(Catch(() => f.ShowDialog()));
+            f.Dispose();
+            Assert.Equal("cv " + Tag, System.IO.File.ReadAllText(System.IO.Path.Combine(WelteTia.Global.CurrentAppPath, "files", "user", admin.id.ToString(), "简历", "cvset" + Tag + ".txt")));
+        }
+
         // ---- rules ----
 
         /// <summary>Users for the rules: admin adds two administrators and a translator; the first administrator adds one of its own.</summary>
