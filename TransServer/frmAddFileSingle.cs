@@ -410,7 +410,9 @@ namespace TransServer
                         //如果是覆盖方式，则需要删除同名的文件
                         string condition = string.Format("docname='{0}' and docposition='{1}'", EscapeSqlText(doc.docName), EscapeSqlText(doc.docPosition));
                         // Removing matching records first leaves one record per name and position
-                        // once AddDocument succeeds.
+                        // once AddDocument succeeds (it refuses a name and position already taken);
+                        // when it fails, the removed records are added back.
+                        Document[] oldDocs = netDocEngine.GetDocumentByCondition(condition);
                         netDocEngine.DeleteDocumentByCondition(condition);
                         //向数据库中添加数据记录
                         if (netDocEngine.AddDocument(doc))
@@ -419,6 +421,8 @@ namespace TransServer
                         }
                         else
                         {
+                            foreach (Document oldDoc in oldDocs)
+                                netDocEngine.AddDocument(oldDoc);
                             MessageBox.Show("上传文件失败！",
                                 "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
