@@ -546,6 +546,7 @@ namespace TransServer
 
 							//原文件删掉
 							string sqlCondition = string.Format("docname='{0}' and docposition='{1}'", EscapeSqlValue(doc.docName), EscapeSqlValue(doc.docPosition));
+							Document[] oldDocs = netDocEngine.GetDocumentByCondition(sqlCondition);
 							netDocEngine.DeleteDocumentByCondition(sqlCondition);
 
 							if (netDocEngine.AddDocument(doc) == true)
@@ -555,6 +556,8 @@ namespace TransServer
 							}
 							else
 							{
+								foreach (Document oldDoc in oldDocs)
+									netDocEngine.AddDocument(oldDoc);
 								MessageBox.Show("上传文件失败！", "提示信息", MessageBoxButtons.OK,
 									MessageBoxIcon.Information);
 								Close();
