@@ -690,7 +690,7 @@ namespace business
 
 			try
 			{
-				FileStream f=new FileStream(fileName,FileMode.Open);
+				FileStream f=new FileStream(fileName,FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
 				byte[] b=new byte[f.Length];
 				f.Read(b,0,b.Length);
 				f.Flush();

@@ -771,7 +771,7 @@ namespace business
             try
             {
                 System.IO.FileStream outFile =
-                    new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+                    new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 
                 byte[] b = new byte[outFile.Length];
 

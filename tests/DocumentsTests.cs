@@ -127,6 +127,13 @@ namespace TransServer.Tests
             var msgs = Download((model.Document)row.Tag, saveTo);
             Assert.Contains("文件下载完毕！文件被保存到 " + saveTo, msgs);
             Assert.Equal("shared file " + Tag, File.ReadAllText(saveTo));
+            // again while the stored file is open for reading elsewhere
+            var doc = (model.Document)row.Tag;
+            string stored = WelteTia.Global.CurrentAppPath + "/" + doc.docPosition.Trim().Replace('\\', '/') + "/" + doc.docName;
+            saveTo = Path.Combine(Work, "fetched2.txt");
+            using (new FileStream(stored, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Download(doc, saveTo);
+            Assert.Equal("shared file " + Tag, File.ReadAllText(saveTo));
             box.Dispose();
             As(Admin);
             Global.netDocEngine.DeleteDocumentByCondition(string.Format("docname='{0}' or docname='{1}'", mine, pub));
