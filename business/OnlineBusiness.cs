@@ -331,6 +331,11 @@ namespace business
 					{
 						TQOnlineList[varKey]=varValue;
 					}
+					// a TQ login is online for Dispatch too (Login): its bump keeps that entry fresh
+					if(OnlineList.ContainsKey(varKey))
+					{
+						OnlineList[varKey]=varValue;
+					}
                     model.User varUser1 = UserBusiness.GetUserByIdFromCatch(userId);
 					string username="";
 					if (varUser1 == null)

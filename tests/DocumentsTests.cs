@@ -395,6 +395,22 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void Online_ATQClientThatKeepsBumpingStaysOnlineForDispatch()
+        {
+            // the TQ login puts B online for Dispatch too; five minutes on, B's TQ client bumps and the sweep runs
+            var tq = new LocalService.engine.NetEngine { UserId = UserB.id };
+            Assert.Equal(1, tq.Login(1, UserB.name));
+            var online = (System.Collections.Hashtable)typeof(business.OnlineBusiness)
+                .GetField("OnlineList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            online[UserB.id.ToString()] = (long)Environment.TickCount - 400000;
+            Assert.Equal(1, tq.Bump(1, UserB.name));
+            business.OnlineBusiness.CheckOnlineUser();
+            Assert.Contains(UserB.name, Global.netUserEngine.getAllOnlineUserNames().Split(','));
+            tq.Logout(1, UserB.name);
+            tq.Logout(0, UserB.name);
+        }
+
+        [Fact]
         public void MessageHistory_FiltersByPartnerDirectionTypeAndCount()
         {
             string dir = Path.Combine(Work, "msg");
