@@ -238,6 +238,14 @@ namespace TransServer.Tests
         }
 
         [Fact]
+        public void IncrementId_OfAnUnreachableDatabaseIsNotTheStartId()
+        {
+            // the max id query fails: the add gets no SQL, not the start id of an empty table
+            var con = DBUtil.open("MYSQL", "Server=127.0.0.1;Port=1;Database=transserver;Uid=transserver;Pwd=x;SslMode=None");
+            Assert.Equal("", PersisterUtil.getAddSQL(new model.Domain { name = "d" }, "MYSQL", con));
+        }
+
+        [Fact]
         public void DBConfig_Parsing()
         {
             var cfg = DBConfig.getInstance();

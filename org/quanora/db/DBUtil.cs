@@ -144,8 +144,9 @@ namespace org.quanora.db
             }
             catch (Exception exp)
             {
-                // Failures are swallowed; the caller gets an empty DataSet or null.
+                // Failures reach the caller.
                 string errorMessage = exp.Message;
+                throw;
             }
             finally
             {
