@@ -686,8 +686,7 @@ namespace TransServer
         /// Rebuilds the report. Customers are fetched for the date range and the extra condition.
         /// Each one's total project revenue is then filled into varString before the text is
         /// written, because AddStatic and the Excel export both print varString as the revenue. Any
-        /// exception is swallowed, so a failed fetch leaves the box unchanged and only the cursor
-        /// is restored.
+        /// exception shows an error message; a failed fetch leaves the box unchanged.
         /// </summary>
         private void GetStatics(string conditionEx)
 		{
@@ -731,6 +730,7 @@ namespace TransServer
 			} 
 			catch (Exception) 
 			{
+				MessageBox.Show("统计过程中发生了错误。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally 
 			{
