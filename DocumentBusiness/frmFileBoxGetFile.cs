@@ -457,6 +457,8 @@ namespace DocumentBusiness
 						return;
 					
 					Global.netDocEngine.CancelGetFile(XTransFileName);
+					// The transfer thread sees the cancel, reports it and closes the form; it ends first.
+					while(TransThread!=null && !TransThread.Join(10)) Application.DoEvents();
 					XTransFileName="-1";
 					TransState=0;
 					this.DialogResult=DialogResult.Cancel;

@@ -500,6 +500,8 @@ namespace DocumentBusiness
 				if( TransState == 2 )
 				{
 					netDocEngine.CancelGetFile( XTransFileName );
+					// The transfer thread sees the cancel, reports it and closes the form; it ends first.
+					while( TransThread != null && !TransThread.Join( 10 ) ) Application.DoEvents();
 					XTransFileName = "-1";
 					TransState = 0;
 					DialogResult = DialogResult.Cancel;

@@ -453,6 +453,8 @@ namespace TransServer
 					if(MessageBox.Show("正在下载文件，是否取消下载？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 						netDocEngine.CancelGetFile(XTransFileName);
+						// The transfer thread sees the cancel, reports it and closes the form; it ends first.
+						while(TransThread != null && !TransThread.Join(10)) Application.DoEvents();
 						XTransFileName = "-1";
                         TransState = 0;
 						DialogResult = DialogResult.Cancel;

@@ -431,6 +431,8 @@ namespace TransServer
 					}	
 				
 					Global.netEngine.UpdateCancelGetFile(XTransFileName);
+					// The transfer thread sees the cancel, reports it and closes the form; it ends first.
+					while( TransThread != null && !TransThread.Join( 10 ) ) Application.DoEvents();
 					this.XTransFileName = "-1";
 					TransState = 0;				
 					DialogResult = DialogResult.Cancel;

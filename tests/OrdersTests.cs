@@ -481,6 +481,37 @@ namespace TransServer.Tests
             Assert.Equal("已更正" + Tag, Global.netProEngine.GetProFeedbackByCondition("id=" + fb[0].id)[0].description);
         }
 
+        [Fact]
+        public void Download_CancelledWhileRunningEndsTheTransferThreadFirst()
+        {
+            // a file of four 5 KB blocks of which the server holds only the first yet (varInt), so the transfer thread keeps asking
+            string dir = Path.Combine(WelteTia.Global.CurrentAppPath, "files", "cancel" + Tag), saved = Path.Combine(Path.GetTempPath(), "cancel" + Tag + ".txt");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "a.txt"), new string('x', 20000));
+            var get = new frmGetFile { FilePosition = "files\\cancel" + Tag };
+            var tf = new model.TransFile { name = "a.txt" };
+            get.SetGetFile(tf);
+            tf.varInt = 5 * 1024;
+            bool runsOn = true;
+            TestEnv.Answer = DialogResult.Yes;
+            TestEnv.SaveAs = saved;
+            var msgs = Catch(() =>
+            {
+                get.Show();     // its Load opens the save dialog, answered with saved, and starts the transfer thread
+                while (F<int>(get, "TransState") != 2) Application.DoEvents();
+                var t = F<System.Threading.Thread>(get, "TransThread");
+                Click(get, "btnCancel_Click");    // 取消, and Yes to "正在下载文件，是否取消下载？"
+                runsOn = t.IsAlive;
+                while (t.IsAlive) Application.DoEvents();
+            }, f => GC.Collect());   // FileBusiness.CancelGetFile's GC.WaitForPendingFinalizers, called by both threads, may miss its wake-up under Mono for a minute
+            if (!get.IsDisposed) get.Dispose();
+            TestEnv.Answer = DialogResult.OK;
+            Directory.Delete(dir, true);
+            File.Delete(saved);
+            Assert.False(runsOn, "the transfer thread still ran after the form was closed under it");
+            Assert.Equal(new[] { "正在下载文件，是否取消下载？", "下载被取消。" }, msgs);
+        }
+
         static List<string> AddOrderMsgs(model.Customer c, string name)
         {
             List<string> msgs;
